@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Plain internal class, not a component; other assemblies cannot see it.
+/// </summary>
+internal class AdMeshBuilder
+{
+}

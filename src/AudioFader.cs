@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Unity component; renaming it breaks scene and prefab references to the script.
+/// </summary>
+public class AudioFader : MonoBehaviour
+{
+}

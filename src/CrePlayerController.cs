@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Unity component; it can only be added to a GameObject, never made with new.
+/// </summary>
+public class CrePlayerController : MonoBehaviour
+{
+}

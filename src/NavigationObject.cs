@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[ExecuteInEditMode]
+public class NavigationObject : MonoBehaviour {
+    public string Key;
+
+    [HideInInspector]
+    public NavigationObject Previous;
+}

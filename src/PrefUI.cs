@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PrefUI : MonoBehaviour
+{
+	/// <summary>
+	/// Shared key naming the PlayerPrefs entry the control reads and writes.
+	/// </summary>
+	public string PrefKey;
+}

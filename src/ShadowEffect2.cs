@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Built on Standard Assets PostEffectsBase, so it belongs on a camera.
+/// </summary>
+public class ShadowEffect2 : PostEffectsBase
+{
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Unity component; it imports UnityEngine.UI, so it works alongside uGUI elements.
+/// </summary>
+public class uBttonSetColorOnClick : MonoBehaviour
+{
+}

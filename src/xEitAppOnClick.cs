@@ -1,0 +1,6 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public partial class xEitAppOnClick : MonoBehaviour, IPointerClickHandler, IEventSystemHandler
+{
+}
