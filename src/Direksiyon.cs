@@ -22,8 +22,8 @@ public class Direksiyon : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDr
 	/// parent's name matches.
 	/// </summary>
 	void Start () {
-		if (PlayerPrefs.GetInt (StringTable.GetText1367()) == 1) {
-			if (transform.parent.name.ToLower ().Equals (StringTable.GetText1368())) {
+		if (PlayerPrefs.GetInt (StringTable.GetString1367()) == 1) {
+			if (transform.parent.name.ToLower ().Equals (StringTable.GetString1368())) {
 				transform.parent.gameObject.SetActive (false);
 			} else {
 				this.gameObject.SetActive (false);

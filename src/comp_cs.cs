@@ -38,18 +38,18 @@ public class comp_cs : MonoBehaviour {
     void Awake(){
         // transform.Find takes a path relative to this transform and returns null when nothing
         // matches.
-        leanBone1 = transform.Find(StringTable.GetText452()); leanBone2 = transform.Find(StringTable.GetText453());
-        leanBone3 = transform.Find(StringTable.GetText454()); leanBone4 = transform.Find(StringTable.GetText455());
-        leanBone5 = transform.Find(StringTable.GetText456()); leanBone6 = transform.Find(StringTable.GetText457());
-        leanBone7 = transform.Find(StringTable.GetText458()); leanBone8 = transform.Find(StringTable.GetText459());
-        leanBone9 = transform.Find(StringTable.GetText460()); lookBone1 = transform.Find(StringTable.GetText461());
-        lookBone2 = transform.Find(StringTable.GetText462()); lookBone3 = transform.Find(StringTable.GetText463());
-        lookBone4 = transform.Find(StringTable.GetText464()); lookBone5 = transform.Find(StringTable.GetText465());
-        lookBone6 = transform.Find(StringTable.GetText466()); counterBone1 = transform.Find(StringTable.GetText467());
-        counterBone2 = transform.Find(StringTable.GetText468()); lookBone7 = transform.Find(StringTable.GetText469());
-        lookBone8 = transform.Find(StringTable.GetText470()); lookBone9 = transform.Find(StringTable.GetText471());
-        lookBone10 = transform.Find(StringTable.GetText472()); lookBone11 = transform.Find(StringTable.GetText473());
-        actionBone = transform.Find(StringTable.GetText474()); audioSource = GetComponent<AudioSource>();
+        leanBone1 = transform.Find(StringTable.LoadString452()); leanBone2 = transform.Find(StringTable.LoadString453());
+        leanBone3 = transform.Find(StringTable.LoadString454()); leanBone4 = transform.Find(StringTable.LoadString455());
+        leanBone5 = transform.Find(StringTable.LoadString456()); leanBone6 = transform.Find(StringTable.LoadString457());
+        leanBone7 = transform.Find(StringTable.LoadString458()); leanBone8 = transform.Find(StringTable.LoadString459());
+        leanBone9 = transform.Find(StringTable.LoadString460()); lookBone1 = transform.Find(StringTable.LoadString461());
+        lookBone2 = transform.Find(StringTable.LoadString462()); lookBone3 = transform.Find(StringTable.LoadString463());
+        lookBone4 = transform.Find(StringTable.LoadString464()); lookBone5 = transform.Find(StringTable.LoadString465());
+        lookBone6 = transform.Find(StringTable.LoadString466()); counterBone1 = transform.Find(StringTable.LoadString467());
+        counterBone2 = transform.Find(StringTable.LoadString468()); lookBone7 = transform.Find(StringTable.LoadString469());
+        lookBone8 = transform.Find(StringTable.LoadString470()); lookBone9 = transform.Find(StringTable.LoadString471());
+        lookBone10 = transform.Find(StringTable.LoadString472()); lookBone11 = transform.Find(StringTable.LoadString473());
+        actionBone = transform.Find(StringTable.LoadString474()); audioSource = GetComponent<AudioSource>();
         animator = GetComponent<Animator>(); lodGroup = GetComponent<LODGroup>();
         // Index 0 to 2 of this array is used in OnGUI, so at least three skinned renderers must
         // sit under this object, each with at least two materials.
@@ -93,20 +93,20 @@ public class comp_cs : MonoBehaviour {
             case 3: if (GUI.Button(new Rect(5, 100, 190, 30), StringTable.GetText321() + triangleInfo)) { lodGroup.ForceLOD(-1); lodStep = 0; } break;
         }
         GUI.Box(new Rect(0, 170, 200, 380), StringTable.GetText322());
-        GUI.Label(new Rect(5, 200, Screen.width, Screen.height), StringTable.GetText323());
-        GUI.Label(new Rect(5, 220, Screen.width, Screen.height), StringTable.GetText324());
-        GUI.Label(new Rect(5, 240, Screen.width, Screen.height), StringTable.GetText325());
-        GUI.Label(new Rect(5, 260, Screen.width, Screen.height), StringTable.GetText326());
-        GUI.Label(new Rect(5, 280, Screen.width, Screen.height), StringTable.GetText327());
-        GUI.Label(new Rect(5, 300, Screen.width, Screen.height), StringTable.GetText475());
-        GUI.Label(new Rect(5, 320, Screen.width, Screen.height), StringTable.GetText330());
-        GUI.Label(new Rect(5, 340, Screen.width, Screen.height), StringTable.GetText331());
-        GUI.Label(new Rect(5, 360, Screen.width, Screen.height), StringTable.GetText332());
-        GUI.Label(new Rect(5, 380, Screen.width, Screen.height), StringTable.GetText476());
-        GUI.Label(new Rect(5, 400, Screen.width, Screen.height), StringTable.GetText477());
-        GUI.Label(new Rect(5, 420, Screen.width, Screen.height), StringTable.GetText478());
-        GUI.Label(new Rect(5, 440, Screen.width, Screen.height), StringTable.GetText479());
-        GUI.Label(new Rect(5, 460, Screen.width, Screen.height), StringTable.GetText480());
+        GUI.Label(new Rect(5, 200, Screen.width, Screen.height), StringTable.LoadString323());
+        GUI.Label(new Rect(5, 220, Screen.width, Screen.height), StringTable.LoadString324());
+        GUI.Label(new Rect(5, 240, Screen.width, Screen.height), StringTable.LoadString325());
+        GUI.Label(new Rect(5, 260, Screen.width, Screen.height), StringTable.LoadString326());
+        GUI.Label(new Rect(5, 280, Screen.width, Screen.height), StringTable.LoadString327());
+        GUI.Label(new Rect(5, 300, Screen.width, Screen.height), StringTable.LoadString475());
+        GUI.Label(new Rect(5, 320, Screen.width, Screen.height), StringTable.LoadString330());
+        GUI.Label(new Rect(5, 340, Screen.width, Screen.height), StringTable.LoadString331());
+        GUI.Label(new Rect(5, 360, Screen.width, Screen.height), StringTable.LoadString332());
+        GUI.Label(new Rect(5, 380, Screen.width, Screen.height), StringTable.LoadString476());
+        GUI.Label(new Rect(5, 400, Screen.width, Screen.height), StringTable.LoadString477());
+        GUI.Label(new Rect(5, 420, Screen.width, Screen.height), StringTable.LoadString478());
+        GUI.Label(new Rect(5, 440, Screen.width, Screen.height), StringTable.LoadString479());
+        GUI.Label(new Rect(5, 460, Screen.width, Screen.height), StringTable.LoadString480());
     }
 
     /// <summary>
@@ -114,7 +114,7 @@ public class comp_cs : MonoBehaviour {
     /// flag.
     /// </summary>
     void OnCollisionEnter(Collision collision) {
-        if (collision.gameObject.name == StringTable.GetText245()) { animator.SetBool(StringTable.GetText481(), true); }
+        if (collision.gameObject.name == StringTable.GetText245()) { animator.SetBool(StringTable.LoadString481(), true); }
     }
 
     void Update() {
@@ -130,58 +130,58 @@ public class comp_cs : MonoBehaviour {
         // Space clears the flag only when neither the current nor the next state on layer 0 is one
         // of the four listed. Checking the next state too blocks it during a transition into them.
         if (Input.GetKey(KeyCode.Space)
-            && !animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText482())
-            && !animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText482())
-            && !animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText483())
-            && !animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText483())
-            && !animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText484())
-            && !animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText484())
-            && !animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText485())
-            && !animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText485())) {
-            animator.SetBool(StringTable.GetText481(), false);
+            && !animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString482())
+            && !animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString482())
+            && !animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString483())
+            && !animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString483())
+            && !animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString484())
+            && !animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString484())
+            && !animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString485())
+            && !animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString485())) {
+            animator.SetBool(StringTable.LoadString481(), false);
         } else if (Input.GetKey(KeyCode.LeftShift) && Input.GetKey(KeyCode.W)) {
-            animator.SetInteger(StringTable.GetText337(), 4);
+            animator.SetInteger(StringTable.LoadString337(), 4);
         } else if (Input.GetKey(KeyCode.LeftControl) && Input.GetKey(KeyCode.W)) {
-            animator.SetInteger(StringTable.GetText337(), 3);
+            animator.SetInteger(StringTable.LoadString337(), 3);
         } else if (Input.GetKey(KeyCode.W)) {
-            animator.SetInteger(StringTable.GetText337(), 1);
+            animator.SetInteger(StringTable.LoadString337(), 1);
         } else if (Input.GetKey(KeyCode.S)) {
-            animator.SetInteger(StringTable.GetText337(), -1);
+            animator.SetInteger(StringTable.LoadString337(), -1);
         } else if (Input.GetKey(KeyCode.A)) {
-            animator.SetInteger(StringTable.GetText337(), 2);
+            animator.SetInteger(StringTable.LoadString337(), 2);
         } else if (Input.GetKey(KeyCode.D)) {
-            animator.SetInteger(StringTable.GetText337(), -2);
+            animator.SetInteger(StringTable.LoadString337(), -2);
         } else if (Input.GetKey(KeyCode.LeftControl)) {
-            animator.SetInteger(StringTable.GetText337(), -4);
+            animator.SetInteger(StringTable.LoadString337(), -4);
         } else {
-            animator.SetInteger(StringTable.GetText337(), 0);
+            animator.SetInteger(StringTable.LoadString337(), 0);
         }
         // The lower digit wins when several are held. Alpha7 maps to -1, and no key gives 0.
         if (Input.GetKey(KeyCode.Alpha1)) {
-            animator.SetInteger(StringTable.GetText339(), 1);
+            animator.SetInteger(StringTable.LoadString339(), 1);
         } else if (Input.GetKey(KeyCode.Alpha2)) {
-            animator.SetInteger(StringTable.GetText339(), 2);
+            animator.SetInteger(StringTable.LoadString339(), 2);
         } else if (Input.GetKey(KeyCode.Alpha3)) {
-            animator.SetInteger(StringTable.GetText339(), 3);
+            animator.SetInteger(StringTable.LoadString339(), 3);
         } else if (Input.GetKey(KeyCode.Alpha4)) {
-            animator.SetInteger(StringTable.GetText339(), 4);
+            animator.SetInteger(StringTable.LoadString339(), 4);
         } else if (Input.GetKey(KeyCode.Alpha5)) {
-            animator.SetInteger(StringTable.GetText339(), 5);
+            animator.SetInteger(StringTable.LoadString339(), 5);
         } else if (Input.GetKey(KeyCode.Alpha6)) {
-            animator.SetInteger(StringTable.GetText339(), 6);
+            animator.SetInteger(StringTable.LoadString339(), 6);
         } else if (Input.GetKey(KeyCode.Alpha7)) {
-            animator.SetInteger(StringTable.GetText339(), -1);
+            animator.SetInteger(StringTable.LoadString339(), -1);
         } else {
-            animator.SetInteger(StringTable.GetText339(), 0);
+            animator.SetInteger(StringTable.LoadString339(), 0);
         }
         if (Input.GetKey(KeyCode.E)) {
-            animator.SetBool(StringTable.GetText338(), true);
+            animator.SetBool(StringTable.LoadString338(), true);
         } else {
-            animator.SetBool(StringTable.GetText338(), false);
+            animator.SetBool(StringTable.LoadString338(), false);
         }
         // Recomputed every frame from the current state only. Head look stays off while any of the
         // listed states plays.
-        if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText486()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText487()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText488()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText489()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText490()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText491()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText492()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText493())) { lookBlocked = true; } else { lookBlocked = false; }
+        if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString486()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString487()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString488()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString489()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString490()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString491()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString492()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString493())) { lookBlocked = true; } else { lookBlocked = false; }
         if (Input.GetKey(KeyCode.Mouse1) && lookBlocked == false) {
             // The mouse input is scaled down to half a degree per axis unit. The ranges are
             // enforced later in LateUpdate.
@@ -228,7 +228,7 @@ public class comp_cs : MonoBehaviour {
         // climbs back by 1 per frame. LateUpdate limits it to -40 to 0, so full recovery takes at
         // most 40 frames.
         if (Input.GetKey(KeyCode.E)) {
-            if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText494()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText495())) {
+            if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString494()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString495())) {
                 actionAngle -= 5;
             } else if (actionAngle < 0) {
                 actionAngle++;
@@ -264,7 +264,7 @@ public class comp_cs : MonoBehaviour {
         // Each branch plays once when its target frame is reached and re-arms once the frame moves
         // off it. At low frame rates a target frame can be skipped, and then that cycle stays
         // silent.
-        if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText496()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText497())) {
+        if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString496()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString497())) {
             if (!soundPlayed && animFrame == 11) {
                 // The int/float overload of Random.Range resolves to the float version, so this
                 // picks a pitch from 1 to 1.25. Pitch is set on the shared AudioSource, so it also
@@ -276,7 +276,7 @@ public class comp_cs : MonoBehaviour {
             if (animFrame != 11) {
                 soundPlayed = false;
             }
-        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText495()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText494())) {
+        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString495()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString494())) {
             if (!soundPlayed && animFrame == 11) {
                 audioSource.pitch = UnityEngine.Random.Range(1.1f, 1.25f);
                 audioSource.PlayOneShot(ClipSoftStep, 0.5f);
@@ -285,7 +285,7 @@ public class comp_cs : MonoBehaviour {
             if (animFrame != 11) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText488()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText488())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString488()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString488())) {
             if (!soundPlayed && animFrame == 2) {
                 audioSource.pitch = UnityEngine.Random.Range(0.9f, 1.1f);
                 audioSource.PlayOneShot(ClipGrowl, UnityEngine.Random.Range(0.5f, 0.75f));
@@ -293,7 +293,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 2) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText489()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText489())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString489()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString489())) {
             if (!soundPlayed && animFrame == 2) {
                 audioSource.pitch = UnityEngine.Random.Range(0.9f, 1.1f);
                 audioSource.PlayOneShot(ClipSnort, UnityEngine.Random.Range(0.5f, 0.75f));
@@ -301,7 +301,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 2) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText498()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText498())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString498()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString498())) {
             if (!soundPlayed && animFrame == 2) {
                 audioSource.pitch = UnityEngine.Random.Range(0.9f, 1.1f);
                 audioSource.PlayOneShot(ClipHeavyStep, UnityEngine.Random.Range(0.5f, 0.75f));
@@ -309,7 +309,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 2) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText499()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText499())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString499()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString499())) {
             // Several trigger frames share one latch. That works because the latch re-arms on
             // every frame between them.
             if (!soundPlayed && (animFrame == 1 || animFrame == 8 || animFrame == 16)) {
@@ -319,7 +319,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 1 && animFrame != 8 && animFrame != 16) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText490()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText490())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString490()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString490())) {
             if (!soundPlayed && animFrame == 6) {
                 // Both one-shots use this one pitch, since pitch belongs to the AudioSource.
                 audioSource.pitch = UnityEngine.Random.Range(1.5f, 2);
@@ -329,7 +329,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 6) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText500()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText500()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText501()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText501()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText483()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText483())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString500()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString500()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString501()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString501()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString483()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString483())) {
             // The latch re-arms only on frames other than 2 and 12, so each of the two sounds
             // plays once per cycle.
             if (!soundPlayed && animFrame == 2) {
@@ -343,7 +343,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 2 && animFrame != 12) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText502()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText502())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString502()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString502())) {
             if (!soundPlayed && animFrame == 2) {
                 audioSource.pitch = UnityEngine.Random.Range(1, 1.25f);
                 audioSource.PlayOneShot(ClipHeavyStep, UnityEngine.Random.Range(0.5f, 0.75f));
@@ -355,7 +355,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 2 && animFrame != 15) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText503()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText503())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString503()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString503())) {
             if (!soundPlayed && animFrame == 3) {
                 audioSource.pitch = UnityEngine.Random.Range(1, 1.25f);
                 audioSource.PlayOneShot(ClipLightStep, UnityEngine.Random.Range(0.5f, 0.75f));
@@ -367,7 +367,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 3 && animFrame != 15) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText504()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText504())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString504()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString504())) {
             if (!soundPlayed && animFrame == 3) {
                 audioSource.pitch = UnityEngine.Random.Range(1, 1.25f);
                 audioSource.PlayOneShot(ClipHeavyStep, UnityEngine.Random.Range(0.5f, 0.75f));
@@ -379,7 +379,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 3 && animFrame != 20) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText493()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText493())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString493()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString493())) {
             if (!soundPlayed && animFrame == 3) {
                 audioSource.pitch = UnityEngine.Random.Range(1, 1.25f);
                 audioSource.PlayOneShot(ClipLightStep, UnityEngine.Random.Range(0.5f, 0.75f));
@@ -391,11 +391,11 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 3 && animFrame != 5) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText505()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText505()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText506())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString505()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString505()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString506())) {
             // Frame 4 sounds only for the second of the two states. For the other state nothing
             // plays, and frame 4 also blocks the re-arm line below.
             if (!soundPlayed && animFrame == 4) {
-                if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText506())) {
+                if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString506())) {
                     audioSource.pitch = UnityEngine.Random.Range(1, 1.25f);
                     audioSource.PlayOneShot(ClipGrowl, UnityEngine.Random.Range(0.75f, 1f));
                     soundPlayed = true;
@@ -407,7 +407,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 4 && animFrame != 10 && animFrame != 25) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText507()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText507()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText508()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText508())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString507()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString507()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString508()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString508())) {
             if (!soundPlayed && animFrame == 4) {
                 audioSource.pitch = UnityEngine.Random.Range(0.9f, 1.1f);
                 audioSource.PlayOneShot(ClipBreath, UnityEngine.Random.Range(0.5f, 0.75f));
@@ -415,7 +415,7 @@ public class comp_cs : MonoBehaviour {
             } else if (animFrame != 4) {
                 soundPlayed = false;
             }
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText484()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText484()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText485()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText485())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString484()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString484()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString485()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString485())) {
             if (!soundPlayed && animFrame == 4) {
                 audioSource.pitch = UnityEngine.Random.Range(0.75f, 1);
                 audioSource.PlayOneShot(ClipSoftStep, UnityEngine.Random.Range(0.4f, 0.6f));
@@ -426,7 +426,7 @@ public class comp_cs : MonoBehaviour {
         } else {
             // sequenceDone stops this sequence from sounding again after frame 20 until the state
             // checked below resets it.
-            if (sequenceDone == false && (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText487()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText487()))) {
+            if (sequenceDone == false && (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString487()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString487()))) {
                 if (!soundPlayed && animFrame == 4) {
                     audioSource.pitch = UnityEngine.Random.Range(0.75f, 1);
                     audioSource.PlayOneShot(ClipLightStep, UnityEngine.Random.Range(0.5f, 1));
@@ -443,7 +443,7 @@ public class comp_cs : MonoBehaviour {
                 // Past frame 20 the sequence is marked finished, so later loops of the same state
                 // stay silent.
                 if (animFrame > 20) { sequenceDone = true; }
-            } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText509()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText509())) {
+            } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString509()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString509())) {
                 sequenceDone = false;
                 if (!soundPlayed && animFrame == 1) {
                     audioSource.pitch = UnityEngine.Random.Range(1, 1.25f);
@@ -466,7 +466,7 @@ public class comp_cs : MonoBehaviour {
         // whatever Update or FixedUpdate added.
         leanAngle = Mathf.Clamp(leanAngle, -7.5f, 7.5f);
         // In the two listed states, head yaw and dip get half the usual range.
-        if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText505()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText505()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText506())) {
+        if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString505()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString505()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString506())) {
             lookYaw = Mathf.Clamp(lookYaw, -7.5f, 7.5f);
             lookPitch = Mathf.Clamp(lookPitch, 0, 9);
             lookDip = Mathf.Clamp(lookDip, -20, 0);
@@ -534,7 +534,7 @@ public class comp_cs : MonoBehaviour {
         // Physics.gravity is global, so this changes gravity for every rigidbody in the scene.
         // With scale 1 it is -40 on y.
         Physics.gravity = new Vector3(0, -scale * 40, 0);
-        if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText496()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText496())) {
+        if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString496()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString496())) {
             // Turning adds 2 degrees per step and half a degree of lean. In the next branch the
             // reverse state swaps the A and D directions.
             if (Input.GetKey(KeyCode.A)) {
@@ -552,7 +552,7 @@ public class comp_cs : MonoBehaviour {
                 moveSpeed = moveSpeed - Time.deltaTime * 0.5f;
             }
             transform.Translate(0, 0, moveSpeed * scale);
-        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText497()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText497())) {
+        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString497()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString497())) {
             if (Input.GetKey(KeyCode.D)) {
                 transform.localRotation *= Quaternion.AngleAxis(2, new Vector3(0, -1, 0));
                 leanAngle += 0.5f;
@@ -566,7 +566,7 @@ public class comp_cs : MonoBehaviour {
                 moveSpeed = moveSpeed - Time.deltaTime * 0.5f;
             }
             transform.Translate(0, 0, -moveSpeed * scale);
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText505()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText505()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText502()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText502()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText503()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText503()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText485()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText485())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString505()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString505()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString506()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString502()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString502()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString503()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString503()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString485()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString485())) {
             if (Input.GetKey(KeyCode.A)) {
                 transform.localRotation *= Quaternion.AngleAxis(2, new Vector3(0, -1, 0));
                 leanAngle += 0.5f;
@@ -579,18 +579,18 @@ public class comp_cs : MonoBehaviour {
             if (moveSpeed < 0.4f) {
                 moveSpeed = moveSpeed + Time.deltaTime * 2.5f;
             }
-            if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText502())) {
+            if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString502())) {
                 // The speed is cut to zero for the last fifth of this state's clip.
                 if (animator.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.8) {
                     moveSpeed = 0;
                 }
             }
             // In this state the speed eases back down to about 0.2.
-            if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText503()) && moveSpeed > 0.2f) {
+            if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString503()) && moveSpeed > 0.2f) {
                 moveSpeed = moveSpeed - Time.deltaTime * 2.5f;
             }
             transform.Translate(0, 0, moveSpeed * scale);
-        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText495()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText495())) {
+        } else if (animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString495()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString495())) {
             // While the right button is held, the body turns by the full current yaw every physics
             // step.
             if (Input.GetKey(KeyCode.Mouse1)) {
@@ -603,7 +603,7 @@ public class comp_cs : MonoBehaviour {
             }
             // These two states move along local x, one in each direction.
             transform.Translate(moveSpeed * scale, 0, 0);
-        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText494()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText494())) {
+        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString494()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString494())) {
             if (Input.GetKey(KeyCode.Mouse1)) {
                 transform.localRotation *= Quaternion.AngleAxis(lookYaw, new Vector3(0, 1, 0));
             }
@@ -613,9 +613,9 @@ public class comp_cs : MonoBehaviour {
                 moveSpeed = moveSpeed - Time.deltaTime * 0.5f;
             }
             transform.Translate(-moveSpeed * scale, 0, 0);
-        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText507()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText507())) {
+        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString507()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString507())) {
             // Entering this state clears the flag that collision set.
-            animator.SetBool(StringTable.GetText481(), false);
+            animator.SetBool(StringTable.LoadString481(), false);
             // Lift ramps by 10 × deltaTime, about 0.2 per 0.02 s step, from halfway through the
             // clip until it reaches 0.5. It is not reset here.
             if (animator.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.5) {
@@ -624,8 +624,8 @@ public class comp_cs : MonoBehaviour {
                 }
             }
             transform.Translate(0, liftSpeed * scale, 0);
-        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText508()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText508())) {
-            animator.SetBool(StringTable.GetText481(), false);
+        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString508()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString508())) {
+            animator.SetBool(StringTable.LoadString481(), false);
             if (Input.GetKey(KeyCode.A)) {
                 transform.localRotation *= Quaternion.AngleAxis(2, new Vector3(0, -1, 0));
                 leanAngle += 0.5f;
@@ -642,7 +642,7 @@ public class comp_cs : MonoBehaviour {
                 moveSpeed = moveSpeed + (Time.deltaTime * 10);
             }
             transform.Translate(0, liftSpeed * scale, moveSpeed * scale);
-        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText482()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText482()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText483()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText483())) {
+        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString482()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString482()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString483()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString483())) {
             if (Input.GetKey(KeyCode.A)) {
                 transform.localRotation *= Quaternion.AngleAxis(2, new Vector3(0, -1, 0));
                 leanAngle += 0.5f;
@@ -660,7 +660,7 @@ public class comp_cs : MonoBehaviour {
                 moveSpeed = moveSpeed - Time.deltaTime * 0.01f;
             }
             transform.Translate(0, liftSpeed * scale, moveSpeed * scale);
-        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText484()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText484()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText485()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText485())) {
+        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString484()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString484()) || animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString485()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString485())) {
             // In these states lift is zeroed before it is used.
             liftSpeed = 0;
             if (Input.GetKey(KeyCode.A)) {
@@ -672,13 +672,13 @@ public class comp_cs : MonoBehaviour {
             }
             // && binds tighter than ||. Speed grows if it is below 0.2 in the current second
             // state, or whenever the next state is that one. In all other cases it is zeroed.
-            if (moveSpeed < 0.2f && animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText485()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText485())) {
+            if (moveSpeed < 0.2f && animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString485()) || animator.GetNextAnimatorStateInfo(0).IsName(StringTable.LoadString485())) {
                 moveSpeed = moveSpeed + (Time.deltaTime * 2.5f);
             } else {
                 moveSpeed = 0;
             }
             transform.Translate(0, liftSpeed * scale, moveSpeed * scale);
-        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText504())) {
+        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString504())) {
             // The animal moves and steers only between 40% and 90% of this clip, and speed is zero
             // outside that window.
             if (animator.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.4) {
@@ -700,7 +700,7 @@ public class comp_cs : MonoBehaviour {
                 moveSpeed = 0;
             }
             transform.Translate(0, 0, moveSpeed * scale);
-        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText510())) {
+        } else if (animator.GetCurrentAnimatorStateInfo(0).IsName(StringTable.LoadString510())) {
             moveSpeed = 0;
             transform.Translate(0, 0, moveSpeed * scale);
         }

@@ -181,30 +181,30 @@ public class ptera_cs : MonoBehaviour {
 				break;
 		}
 		GUI.Box(new Rect(0,170,200,380), StringTable.GetText322());
-		GUI.Label( new Rect( 5, 200, Screen.width, Screen.height ), StringTable.GetText323());
-		GUI.Label( new Rect( 5, 220, Screen.width, Screen.height ), StringTable.GetText324());
-		GUI.Label( new Rect( 5, 240, Screen.width, Screen.height ), StringTable.GetText325());
-		GUI.Label( new Rect( 5, 260, Screen.width, Screen.height ), StringTable.GetText326());
+		GUI.Label( new Rect( 5, 200, Screen.width, Screen.height ), StringTable.LoadString323());
+		GUI.Label( new Rect( 5, 220, Screen.width, Screen.height ), StringTable.LoadString324());
+		GUI.Label( new Rect( 5, 240, Screen.width, Screen.height ), StringTable.LoadString325());
+		GUI.Label( new Rect( 5, 260, Screen.width, Screen.height ), StringTable.LoadString326());
 		GUI.Label( new Rect( 5, 280, Screen.width, Screen.height ), StringTable.GetText771());
 		GUI.Label( new Rect( 5, 300, Screen.width, Screen.height ), StringTable.GetText772());
-		GUI.Label( new Rect( 5, 320, Screen.width, Screen.height ), StringTable.GetText330());
-		GUI.Label( new Rect( 5, 340, Screen.width, Screen.height ), StringTable.GetText331());
-		GUI.Label( new Rect( 5, 360, Screen.width, Screen.height ), StringTable.GetText332());
-		GUI.Label( new Rect( 5, 380, Screen.width, Screen.height ), StringTable.GetText333());
-		GUI.Label( new Rect( 5, 400, Screen.width, Screen.height ), StringTable.GetText334());
-		GUI.Label( new Rect( 5, 420, Screen.width, Screen.height ), StringTable.GetText604());
-		GUI.Label( new Rect( 5, 440, Screen.width, Screen.height ), StringTable.GetText336());
+		GUI.Label( new Rect( 5, 320, Screen.width, Screen.height ), StringTable.LoadString330());
+		GUI.Label( new Rect( 5, 340, Screen.width, Screen.height ), StringTable.LoadString331());
+		GUI.Label( new Rect( 5, 360, Screen.width, Screen.height ), StringTable.LoadString332());
+		GUI.Label( new Rect( 5, 380, Screen.width, Screen.height ), StringTable.LoadString333());
+		GUI.Label( new Rect( 5, 400, Screen.width, Screen.height ), StringTable.LoadString334());
+		GUI.Label( new Rect( 5, 420, Screen.width, Screen.height ), StringTable.LoadString604());
+		GUI.Label( new Rect( 5, 440, Screen.width, Screen.height ), StringTable.LoadString336());
 	}
 	void OnCollisionEnter ( Collision collision  ){
 		// Sets the Animator bool while touching the named object and clears it on exit. The flight
 		// code reads this bool as "in contact".
 		if (collision.gameObject.name == StringTable.GetText245()){
-			anim.SetBool (StringTable.GetText481(), true);
+			anim.SetBool (StringTable.LoadString481(), true);
 		}
 	}
 	void OnCollisionExit ( Collision collision  ){
 		if (collision.gameObject.name == StringTable.GetText245()){
-			anim.SetBool (StringTable.GetText481(), false);
+			anim.SetBool (StringTable.LoadString481(), false);
 		}
 	}
 	void Update () {
@@ -223,39 +223,39 @@ public class ptera_cs : MonoBehaviour {
 			// Only the first matching branch applies. Shift with W gives 3, Shift alone gives -3,
 			// and A or D count only when no W, S or Shift key is held.
 			if (Input.GetKey(KeyCode.LeftShift) && Input.GetKey (KeyCode.W)){
-				anim.SetInteger(StringTable.GetText337(), 3);
+				anim.SetInteger(StringTable.LoadString337(), 3);
 			}else if(Input.GetKey(KeyCode.LeftShift)){
-				anim.SetInteger(StringTable.GetText337(), -3);
+				anim.SetInteger(StringTable.LoadString337(), -3);
 			}else if(Input.GetKey(KeyCode.W)){
-				anim.SetInteger(StringTable.GetText337(), 1);
+				anim.SetInteger(StringTable.LoadString337(), 1);
 			}else if(Input.GetKey(KeyCode.S)){
-				anim.SetInteger(StringTable.GetText337(), -1);
+				anim.SetInteger(StringTable.LoadString337(), -1);
 			}else if(Input.GetKey(KeyCode.A)){
-				anim.SetInteger(StringTable.GetText337(), 10);
+				anim.SetInteger(StringTable.LoadString337(), 10);
 			}else if(Input.GetKey(KeyCode.D)){
-				anim.SetInteger(StringTable.GetText337(), -10);
+				anim.SetInteger(StringTable.LoadString337(), -10);
 			}else{
-				anim.SetInteger(StringTable.GetText337(), 0);
+				anim.SetInteger(StringTable.LoadString337(), 0);
 			}
 			if (Input.GetKey(KeyCode.E)){
-				anim.SetBool (StringTable.GetText338(), true);
+				anim.SetBool (StringTable.LoadString338(), true);
 			}else{
-				anim.SetBool (StringTable.GetText338(), false);
+				anim.SetBool (StringTable.LoadString338(), false);
 			}
 			if (Input.GetKey(KeyCode.Alpha1)){
-				anim.SetInteger(StringTable.GetText339(), 1);
+				anim.SetInteger(StringTable.LoadString339(), 1);
 			}else if(Input.GetKey(KeyCode.Alpha2)){
-				anim.SetInteger(StringTable.GetText339(), 2);
+				anim.SetInteger(StringTable.LoadString339(), 2);
 			}else if(Input.GetKey(KeyCode.Alpha3)){
-				anim.SetInteger(StringTable.GetText339(), 3);
+				anim.SetInteger(StringTable.LoadString339(), 3);
 			}else if(Input.GetKey(KeyCode.Alpha4)){
-				anim.SetInteger(StringTable.GetText339(), 4);
+				anim.SetInteger(StringTable.LoadString339(), 4);
 			}else if(Input.GetKey(KeyCode.Alpha5)){
-				anim.SetInteger(StringTable.GetText339(), 5);
+				anim.SetInteger(StringTable.LoadString339(), 5);
 			}else if(Input.GetKey(KeyCode.Alpha6)){
-				anim.SetInteger(StringTable.GetText339(), 6);
+				anim.SetInteger(StringTable.LoadString339(), 6);
 			}else{
-				anim.SetInteger(StringTable.GetText339(), 0);
+				anim.SetInteger(StringTable.LoadString339(), 0);
 			}
 
 			// While the right mouse button is held, mouse movement accumulates the neck/tail aim.
@@ -300,7 +300,7 @@ public class ptera_cs : MonoBehaviour {
 			// Offsets build up only while the contact bool is false. When touching, or with no
 			// keys held, they decay instead. attackPower moves 2 per frame up and 0.5 per frame
 			// back down.
-			if(!anim.GetBool(StringTable.GetText481()) && (Input.GetKey(KeyCode.A) || Input.GetKey(KeyCode.D) || Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.Space))){
+			if(!anim.GetBool(StringTable.LoadString481()) && (Input.GetKey(KeyCode.A) || Input.GetKey(KeyCode.D) || Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.Space))){
 				if(Input.GetKey (KeyCode.A)){
 					flyingPower -= 0.5f;
 					attackPower += 2;
@@ -681,13 +681,13 @@ public class ptera_cs : MonoBehaviour {
 				if(vertical <1){
 					vertical += Time.deltaTime * 0.5f;
 				}
-			}else if(Input.GetKey(KeyCode.LeftShift) && !anim.GetBool(StringTable.GetText481())){
+			}else if(Input.GetKey(KeyCode.LeftShift) && !anim.GetBool(StringTable.LoadString481())){
 				if(vertical >-1){
 					vertical -= Time.deltaTime * 0.5f;
 				}
-			}else if(vertical >-0.25f && !anim.GetBool(StringTable.GetText481())){
+			}else if(vertical >-0.25f && !anim.GetBool(StringTable.LoadString481())){
 				vertical -= Time.deltaTime * 0.25f;
-			}else if(anim.GetBool(StringTable.GetText481())){
+			}else if(anim.GetBool(StringTable.LoadString481())){
 				vertical = 0;
 			}
 			if(Input.GetKey (KeyCode.W)){
@@ -727,7 +727,7 @@ public class ptera_cs : MonoBehaviour {
 			transform.Translate(horizontal * grav, vertical * grav, s * grav);
 		}else if(anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText789()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText789()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText785()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText785()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText788()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText788()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText786()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText786()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText787()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText787())){
 			rigid.useGravity = false;
-			if(Input.GetKey(KeyCode.LeftShift) && !anim.GetBool(StringTable.GetText481())){
+			if(Input.GetKey(KeyCode.LeftShift) && !anim.GetBool(StringTable.LoadString481())){
 				if(vertical >-1){
 					vertical -= Time.deltaTime * 1f;
 				}
@@ -738,8 +738,8 @@ public class ptera_cs : MonoBehaviour {
 				if(vertical <1){
 					// Space while both bools are set clears the contact bool, so the model can
 					// lift off a surface it is touching.
-					if(anim.GetBool(StringTable.GetText481()) && anim.GetBool(StringTable.GetText246())){
-						anim.SetBool(StringTable.GetText481(), false);
+					if(anim.GetBool(StringTable.LoadString481()) && anim.GetBool(StringTable.GetText246())){
+						anim.SetBool(StringTable.LoadString481(), false);
 					}
 					vertical += Time.deltaTime * 0.5f;
 				}
@@ -747,9 +747,9 @@ public class ptera_cs : MonoBehaviour {
 					s += Time.deltaTime * 0.5f;
 				}
 			}else{
-				if(vertical >0 && !anim.GetBool(StringTable.GetText481())){
+				if(vertical >0 && !anim.GetBool(StringTable.LoadString481())){
 					vertical -= Time.deltaTime * 0.5f;
-				}else if(vertical <0.1f && !anim.GetBool(StringTable.GetText481())){
+				}else if(vertical <0.1f && !anim.GetBool(StringTable.LoadString481())){
 					vertical += Time.deltaTime * 0.5f;
 				}
 				if(s >0.5f){
@@ -762,7 +762,7 @@ public class ptera_cs : MonoBehaviour {
 				s += Time.deltaTime * 2f;
 			}
 			transform.localRotation *= Quaternion.AngleAxis(0.5f, new Vector3(0, flyingPower, 0));
-			if(anim.GetBool(StringTable.GetText481())){
+			if(anim.GetBool(StringTable.LoadString481())){
 				vertical = 0;
 			}
 			transform.Translate(0, vertical * grav, s * grav);

@@ -134,20 +134,20 @@ public class spino_cs : MonoBehaviour {
 		
 		//GUI
 		GUI.Box (new Rect (0,170,200,380), StringTable.GetText322());
-		GUI.Label(new Rect(5, 200, Screen.width, Screen.height), StringTable.GetText323());
-		GUI.Label(new Rect(5, 220, Screen.width, Screen.height), StringTable.GetText324());
-		GUI.Label(new Rect(5, 240, Screen.width, Screen.height), StringTable.GetText325());
-		GUI.Label(new Rect(5, 260, Screen.width, Screen.height), StringTable.GetText326());
-		GUI.Label(new Rect(5, 280, Screen.width, Screen.height), StringTable.GetText327());
-		GUI.Label(new Rect(5, 300, Screen.width, Screen.height), StringTable.GetText329());
-		GUI.Label(new Rect(5, 320, Screen.width, Screen.height), StringTable.GetText330());
-		GUI.Label(new Rect(5, 340, Screen.width, Screen.height), StringTable.GetText331());
-		GUI.Label(new Rect(5, 360, Screen.width, Screen.height), StringTable.GetText332());
-		GUI.Label(new Rect(5, 380, Screen.width, Screen.height), StringTable.GetText476());
-		GUI.Label(new Rect(5, 400, Screen.width, Screen.height), StringTable.GetText477());
-		GUI.Label(new Rect(5, 420, Screen.width, Screen.height), StringTable.GetText478());
-		GUI.Label(new Rect(5, 440, Screen.width, Screen.height), StringTable.GetText479());
-		GUI.Label(new Rect(5, 460, Screen.width, Screen.height), StringTable.GetText480());
+		GUI.Label(new Rect(5, 200, Screen.width, Screen.height), StringTable.LoadString323());
+		GUI.Label(new Rect(5, 220, Screen.width, Screen.height), StringTable.LoadString324());
+		GUI.Label(new Rect(5, 240, Screen.width, Screen.height), StringTable.LoadString325());
+		GUI.Label(new Rect(5, 260, Screen.width, Screen.height), StringTable.LoadString326());
+		GUI.Label(new Rect(5, 280, Screen.width, Screen.height), StringTable.LoadString327());
+		GUI.Label(new Rect(5, 300, Screen.width, Screen.height), StringTable.LoadString329());
+		GUI.Label(new Rect(5, 320, Screen.width, Screen.height), StringTable.LoadString330());
+		GUI.Label(new Rect(5, 340, Screen.width, Screen.height), StringTable.LoadString331());
+		GUI.Label(new Rect(5, 360, Screen.width, Screen.height), StringTable.LoadString332());
+		GUI.Label(new Rect(5, 380, Screen.width, Screen.height), StringTable.LoadString476());
+		GUI.Label(new Rect(5, 400, Screen.width, Screen.height), StringTable.LoadString477());
+		GUI.Label(new Rect(5, 420, Screen.width, Screen.height), StringTable.LoadString478());
+		GUI.Label(new Rect(5, 440, Screen.width, Screen.height), StringTable.LoadString479());
+		GUI.Label(new Rect(5, 460, Screen.width, Screen.height), StringTable.LoadString480());
 	}
 	
 	void Update () {
@@ -155,21 +155,21 @@ public class spino_cs : MonoBehaviour {
 	// The order of these checks sets priority. Space or Shift with W wins over W alone, and W wins
 	// over S, A, D and Space alone. With no matching keys the value is 0.
 	if (Input.GetKey(KeyCode.Space) && Input.GetKey(KeyCode.W))
-		anim.SetInteger(StringTable.GetText337(), 2);
+		anim.SetInteger(StringTable.LoadString337(), 2);
 	else if (Input.GetKey(KeyCode.LeftShift) && Input.GetKey(KeyCode.W))
-		anim.SetInteger(StringTable.GetText337(), 3);
+		anim.SetInteger(StringTable.LoadString337(), 3);
 	else if (Input.GetKey(KeyCode.W))
-		anim.SetInteger(StringTable.GetText337(), 1);
+		anim.SetInteger(StringTable.LoadString337(), 1);
 	else if (Input.GetKey(KeyCode.S))
-		anim.SetInteger(StringTable.GetText337(), -2);
+		anim.SetInteger(StringTable.LoadString337(), -2);
     else if (Input.GetKey(KeyCode.A))
-		anim.SetInteger(StringTable.GetText337(), 10);
+		anim.SetInteger(StringTable.LoadString337(), 10);
 	else if (Input.GetKey(KeyCode.D))
-		anim.SetInteger(StringTable.GetText337(), -10);
+		anim.SetInteger(StringTable.LoadString337(), -10);
 	else if (Input.GetKey(KeyCode.Space))
-		anim.SetInteger(StringTable.GetText337(), 100);
+		anim.SetInteger(StringTable.LoadString337(), 100);
 	else
-		anim.SetInteger(StringTable.GetText337(), 0);
+		anim.SetInteger(StringTable.LoadString337(), 0);
 	
 	if (Input.GetKey(KeyCode.Mouse0))
 		anim.SetInteger(StringTable.GetText269(), 1);
@@ -177,26 +177,26 @@ public class spino_cs : MonoBehaviour {
 		anim.SetInteger(StringTable.GetText269(), 0);
 	
 	if (Input.GetKey(KeyCode.E))
-		anim.SetBool(StringTable.GetText338(), true);
+		anim.SetBool(StringTable.LoadString338(), true);
 	else
-		anim.SetBool(StringTable.GetText338(), false);
+		anim.SetBool(StringTable.LoadString338(), false);
 	
 	if (Input.GetKey(KeyCode.Alpha1))
-		anim.SetInteger(StringTable.GetText339(), 1);
+		anim.SetInteger(StringTable.LoadString339(), 1);
 	else if (Input.GetKey(KeyCode.Alpha2))
-		anim.SetInteger(StringTable.GetText339(), 2);
+		anim.SetInteger(StringTable.LoadString339(), 2);
 	else if (Input.GetKey(KeyCode.Alpha3))
-		anim.SetInteger(StringTable.GetText339(), 3);
+		anim.SetInteger(StringTable.LoadString339(), 3);
 	else if (Input.GetKey(KeyCode.Alpha4))
-		anim.SetInteger(StringTable.GetText339(), 4);
+		anim.SetInteger(StringTable.LoadString339(), 4);
 	else if (Input.GetKey(KeyCode.Alpha5))
-		anim.SetInteger(StringTable.GetText339(), 5);
+		anim.SetInteger(StringTable.LoadString339(), 5);
 	else if (Input.GetKey(KeyCode.Alpha6))
-		anim.SetInteger(StringTable.GetText339(), 6);
+		anim.SetInteger(StringTable.LoadString339(), 6);
 	else if (Input.GetKey(KeyCode.Alpha7))
-		anim.SetInteger(StringTable.GetText339(), 7);
+		anim.SetInteger(StringTable.LoadString339(), 7);
 	else
-		anim.SetInteger(StringTable.GetText339(), 0);
+		anim.SetInteger(StringTable.LoadString339(), 0);
 
 	// Yaw and pitch only build up from the mouse while button 1 is held and the creature is not in
 	// one of the idle states. Otherwise they ease back to 0, yaw by 0.25 and pitch by 0.5 per
@@ -253,7 +253,7 @@ public class spino_cs : MonoBehaviour {
 	{idle = true;}
 	else {idle = false;}
 	
-	if (anim.GetInteger(StringTable.GetText337()) != 1 || anim.GetInteger(StringTable.GetText337()) != 3 && pitchStore != 0) {
+	if (anim.GetInteger(StringTable.LoadString337()) != 1 || anim.GetInteger(StringTable.LoadString337()) != 3 && pitchStore != 0) {
 		if (pitchStore < 0) {
 			if (pitchStore < -0.25f)
 				pitchStore += 0.25f;
@@ -467,7 +467,7 @@ public class spino_cs : MonoBehaviour {
 		{once = false;}
 		
 		
-		} else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText972())) {
+		} else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString972())) {
 		
 		if (animFrame == 13 && !once) {
 		spinoSound.pitch = Random.Range(1f, 1.25f);
@@ -482,33 +482,33 @@ public class spino_cs : MonoBehaviour {
 		
 		
 		
-		} else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText973())
-				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText973())
-				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText974())
-				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText974())
+		} else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString973())
+				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString973())
+				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString974())
+				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString974())
 				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText948())
 				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText948())
-				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText975())
-				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText975())
-				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText976())
-				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText976())
-				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText977())
-				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText977())
-				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText978())
-				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText978())
-				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText979())
-				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText979())
-				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText980())
-				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText980())
+				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString975())
+				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString975())
+				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString976())
+				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString976())
+				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString977())
+				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString977())
+				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString978())
+				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString978())
+				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString979())
+				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString979())
+				|| anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString980())
+				|| anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString980())
 				) {
 		if (animFrame == 0 && !once) {
 		// Pitch is not set here, so these clips play at whatever pitch the last sound left behind.
 		spinoSound.PlayOneShot(growlClip, Random.Range(.4f, .6f));
-		if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText976())) {
+		if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString976())) {
 		spinoSound.PlayOneShot(stepClipA, Random.Range(.75f, 1f));
-		} else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText975())) {
+		} else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString975())) {
 		spinoSound.PlayOneShot(stepClipB, Random.Range(.75f, 1f));
-		} else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText977()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText978()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText979()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText980())) {
+		} else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString977()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString978()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString979()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString980())) {
 		spinoSound.PlayOneShot(breathClip, Random.Range(0.4f,0.6f));
 		}
 		once = true;
@@ -519,7 +519,7 @@ public class spino_cs : MonoBehaviour {
 		} else if (animFrame == 20 && !once) {
 		// At frame 20, once is set only for these four states. In the other states of this group
 		// the flag stays false at frame 20.
-		if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText977()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText978()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText979()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText980())) {
+		if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString977()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString978()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString979()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString980())) {
 		spinoSound.pitch = Random.Range(1f, 1.25f);
 		spinoSound.PlayOneShot(snarlClip, Random.Range(1f, 1.5f));
 		once = true;
@@ -560,7 +560,7 @@ public class spino_cs : MonoBehaviour {
 			if (animFrame > 25)
 			{loopOnce = true;}
 			
-			} else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText981()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText982()))
+			} else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString981()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString982()))
 			{loopOnce = false;
 		
 			if (animFrame == 2 && !once) {
@@ -622,10 +622,10 @@ public class spino_cs : MonoBehaviour {
 	currScale = transform.localScale.x;
 	Physics.gravity = new Vector3 (0, -currScale*40, 0);
 	
-	if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText973())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText973())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText976())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText976())
+	if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString973())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString973())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString976())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString976())
 	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText971())
 	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText971())
 	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText969())
@@ -668,7 +668,7 @@ public class spino_cs : MonoBehaviour {
 		}
 		}
 		
-		if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText983())) {
+		if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString983())) {
 		if (anim.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.7) {
 		headHor = 0;
 		} else if (headHor > 0) {
@@ -686,12 +686,12 @@ public class spino_cs : MonoBehaviour {
 	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText968())
 	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText968())
 	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText967())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText984())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText984())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText985())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText985())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText986())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText986()))
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString984())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString984())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString985())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString985())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString986())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString986()))
 	{
 
 		if (Input.GetKey(KeyCode.A)) {
@@ -811,22 +811,22 @@ public class spino_cs : MonoBehaviour {
 		
 		transform.Translate(headHor*currScale,0,0);
 	
-	} else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText974())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText974())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText979())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText979())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText980())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText980())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText977())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText977())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText978())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText978())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText975())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText975())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText972())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText972())
-	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText987())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText987()))
+	} else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString974())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString974())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString979())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString979())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString980())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString980())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString977())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString977())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString978())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString978())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString975())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString975())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString972())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString972())
+	 || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString987())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString987()))
 	{ 
 		
 	if (Input.GetKey(KeyCode.A)) {
@@ -837,8 +837,8 @@ public class spino_cs : MonoBehaviour {
 		pitchStore -= 0.5f;
 	}
 	
-	if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText975())
-	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText975()))
+	if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString975())
+	 || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString975()))
 	 {
 		// For this state speed over 0.6 is pulled down by 0.5 per second while the lines below
 		// push it up by 1.5 per second. The difference is a net rise toward the 0.75 cap.

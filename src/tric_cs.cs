@@ -20,24 +20,24 @@ public class tric_cs : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        FArm = transform.Find(StringTable.GetText1057());
-        HairFront = transform.Find(StringTable.GetText1058());
-        neck = transform.Find(StringTable.GetText1059());
-        lowheadTwn = transform.Find(StringTable.GetText1060());
-        head = transform.Find(StringTable.GetText1061());
-        highheadTwn = transform.Find(StringTable.GetText1062());
-        hairTwn = transform.Find(StringTable.GetText1063());
-        hairMidTwn = transform.Find(StringTable.GetText1064());
-        hairEndTwn = transform.Find(StringTable.GetText1065());
-        hips = transform.Find(StringTable.GetText1066());
-        spine = transform.Find(StringTable.GetText1067());
-        chest = transform.Find(StringTable.GetText1068());
-        MArm = transform.Find(StringTable.GetText1069());
-        Hand = transform.Find(StringTable.GetText1070());
-        Thigh = transform.Find(StringTable.GetText1071());
-        Shin = transform.Find(StringTable.GetText1072());
-        Foot = transform.Find(StringTable.GetText1073());
-        toesTwn = transform.Find(StringTable.GetText1074());
+        FArm = transform.Find(StringTable.GetString1057());
+        HairFront = transform.Find(StringTable.GetString1058());
+        neck = transform.Find(StringTable.GetString1059());
+        lowheadTwn = transform.Find(StringTable.GetString1060());
+        head = transform.Find(StringTable.GetString1061());
+        highheadTwn = transform.Find(StringTable.GetString1062());
+        hairTwn = transform.Find(StringTable.GetString1063());
+        hairMidTwn = transform.Find(StringTable.GetString1064());
+        hairEndTwn = transform.Find(StringTable.GetString1065());
+        hips = transform.Find(StringTable.GetString1066());
+        spine = transform.Find(StringTable.GetString1067());
+        chest = transform.Find(StringTable.GetString1068());
+        MArm = transform.Find(StringTable.GetString1069());
+        Hand = transform.Find(StringTable.GetString1070());
+        Thigh = transform.Find(StringTable.GetString1071());
+        Shin = transform.Find(StringTable.GetString1072());
+        Foot = transform.Find(StringTable.GetString1073());
+        toesTwn = transform.Find(StringTable.GetString1074());
         audiosource = GetComponent<AudioSource>();
         anim = GetComponent<Animator>();
         lodgroup = GetComponent<LODGroup>();
@@ -126,20 +126,20 @@ public class tric_cs : MonoBehaviour
                 break;
         }
         GUI.Box(new Rect(0, 170, 200, 380), StringTable.GetText322());
-        GUI.Label(new Rect(5, 200, Screen.width, Screen.height), StringTable.GetText323());
-        GUI.Label(new Rect(5, 220, Screen.width, Screen.height), StringTable.GetText324());
-        GUI.Label(new Rect(5, 240, Screen.width, Screen.height), StringTable.GetText325());
-        GUI.Label(new Rect(5, 260, Screen.width, Screen.height), StringTable.GetText326());
-        GUI.Label(new Rect(5, 280, Screen.width, Screen.height), StringTable.GetText327());
-        GUI.Label(new Rect(5, 300, Screen.width, Screen.height), StringTable.GetText329());
-        GUI.Label(new Rect(5, 320, Screen.width, Screen.height), StringTable.GetText330());
-        GUI.Label(new Rect(5, 340, Screen.width, Screen.height), StringTable.GetText331());
-        GUI.Label(new Rect(5, 360, Screen.width, Screen.height), StringTable.GetText332());
-        GUI.Label(new Rect(5, 360, Screen.width, Screen.height), StringTable.GetText1075());
-        GUI.Label(new Rect(5, 380, Screen.width, Screen.height), StringTable.GetText477());
-        GUI.Label(new Rect(5, 400, Screen.width, Screen.height), StringTable.GetText478());
-        GUI.Label(new Rect(5, 420, Screen.width, Screen.height), StringTable.GetText1076());
-        GUI.Label(new Rect(5, 440, Screen.width, Screen.height), StringTable.GetText480());
+        GUI.Label(new Rect(5, 200, Screen.width, Screen.height), StringTable.LoadString323());
+        GUI.Label(new Rect(5, 220, Screen.width, Screen.height), StringTable.LoadString324());
+        GUI.Label(new Rect(5, 240, Screen.width, Screen.height), StringTable.LoadString325());
+        GUI.Label(new Rect(5, 260, Screen.width, Screen.height), StringTable.LoadString326());
+        GUI.Label(new Rect(5, 280, Screen.width, Screen.height), StringTable.LoadString327());
+        GUI.Label(new Rect(5, 300, Screen.width, Screen.height), StringTable.LoadString329());
+        GUI.Label(new Rect(5, 320, Screen.width, Screen.height), StringTable.LoadString330());
+        GUI.Label(new Rect(5, 340, Screen.width, Screen.height), StringTable.LoadString331());
+        GUI.Label(new Rect(5, 360, Screen.width, Screen.height), StringTable.LoadString332());
+        GUI.Label(new Rect(5, 360, Screen.width, Screen.height), StringTable.GetString1075());
+        GUI.Label(new Rect(5, 380, Screen.width, Screen.height), StringTable.LoadString477());
+        GUI.Label(new Rect(5, 400, Screen.width, Screen.height), StringTable.LoadString478());
+        GUI.Label(new Rect(5, 420, Screen.width, Screen.height), StringTable.GetString1076());
+        GUI.Label(new Rect(5, 440, Screen.width, Screen.height), StringTable.LoadString480());
     }
     void Update()
     {
@@ -148,39 +148,39 @@ public class tric_cs : MonoBehaviour
         // movement key.
         if (Input.GetKey(KeyCode.Space) && Input.GetKey(KeyCode.W))
         {
-            anim.SetInteger(StringTable.GetText337(), 2);
+            anim.SetInteger(StringTable.LoadString337(), 2);
         }
         else if (Input.GetKey(KeyCode.LeftShift) && Input.GetKey(KeyCode.W))
         {
-            anim.SetInteger(StringTable.GetText337(), 3);
+            anim.SetInteger(StringTable.LoadString337(), 3);
         }
         else if (Input.GetKey(KeyCode.W))
         {
-            anim.SetInteger(StringTable.GetText337(), 1);
+            anim.SetInteger(StringTable.LoadString337(), 1);
         }
         else if (Input.GetKey(KeyCode.Space) && Input.GetKey(KeyCode.S))
         {
-            anim.SetInteger(StringTable.GetText337(), -2);
+            anim.SetInteger(StringTable.LoadString337(), -2);
         }
         else if (Input.GetKey(KeyCode.S))
         {
-            anim.SetInteger(StringTable.GetText337(), -1);
+            anim.SetInteger(StringTable.LoadString337(), -1);
         }
         else if (Input.GetKey(KeyCode.A))
         {
-            anim.SetInteger(StringTable.GetText337(), 10);
+            anim.SetInteger(StringTable.LoadString337(), 10);
         }
         else if (Input.GetKey(KeyCode.D))
         {
-            anim.SetInteger(StringTable.GetText337(), -10);
+            anim.SetInteger(StringTable.LoadString337(), -10);
         }
         else if (Input.GetKey(KeyCode.Space))
         {
-            anim.SetInteger(StringTable.GetText337(), 100);
+            anim.SetInteger(StringTable.LoadString337(), 100);
         }
         else
         {
-            anim.SetInteger(StringTable.GetText337(), 0);
+            anim.SetInteger(StringTable.LoadString337(), 0);
         }
         // Space with the left mouse button gives 1, the button alone gives 2 and no button gives
         // 0.
@@ -198,45 +198,45 @@ public class tric_cs : MonoBehaviour
         }
         if (Input.GetKey(KeyCode.E))
         {
-            anim.SetBool(StringTable.GetText338(), true);
+            anim.SetBool(StringTable.LoadString338(), true);
         }
         else
         {
-            anim.SetBool(StringTable.GetText338(), false);
+            anim.SetBool(StringTable.LoadString338(), false);
         }
 
         // When several number keys are held, the lowest one wins. Releasing all of them writes 0.
         if (Input.GetKey(KeyCode.Alpha1))
         {
-            anim.SetInteger(StringTable.GetText339(), 1);
+            anim.SetInteger(StringTable.LoadString339(), 1);
         }
         else if (Input.GetKey(KeyCode.Alpha2))
         {
-            anim.SetInteger(StringTable.GetText339(), 2);
+            anim.SetInteger(StringTable.LoadString339(), 2);
         }
         else if (Input.GetKey(KeyCode.Alpha3))
         {
-            anim.SetInteger(StringTable.GetText339(), 3);
+            anim.SetInteger(StringTable.LoadString339(), 3);
         }
         else if (Input.GetKey(KeyCode.Alpha4))
         {
-            anim.SetInteger(StringTable.GetText339(), 4);
+            anim.SetInteger(StringTable.LoadString339(), 4);
         }
         else if (Input.GetKey(KeyCode.Alpha5))
         {
-            anim.SetInteger(StringTable.GetText339(), 5);
+            anim.SetInteger(StringTable.LoadString339(), 5);
         }
         else if (Input.GetKey(KeyCode.Alpha6))
         {
-            anim.SetInteger(StringTable.GetText339(), 6);
+            anim.SetInteger(StringTable.LoadString339(), 6);
         }
         else if (Input.GetKey(KeyCode.Alpha7))
         {
-            anim.SetInteger(StringTable.GetText339(), 7);
+            anim.SetInteger(StringTable.LoadString339(), 7);
         }
         else
         {
-            anim.SetInteger(StringTable.GetText339(), 0);
+            anim.SetInteger(StringTable.LoadString339(), 0);
         }
         // Holding the right mouse button adds mouse movement to the limb offsets, but only while
         // run is false. Otherwise the offsets ease back to zero.
@@ -274,7 +274,7 @@ public class tric_cs : MonoBehaviour
 
         // run mirrors whether layer 0 is in one named state. It is recomputed every frame, so the
         // resets to false further up only last until this point.
-        if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1077()))
+        if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1077()))
         {
             run = true;
         }
@@ -283,7 +283,7 @@ public class tric_cs : MonoBehaviour
             run = false;
         }
 
-        if (anim.GetInteger(StringTable.GetText337()) != 1 || anim.GetInteger(StringTable.GetText337()) != 3)
+        if (anim.GetInteger(StringTable.LoadString337()) != 1 || anim.GetInteger(StringTable.LoadString337()) != 3)
         {
             // Lean eases toward zero by 0.25 per frame and snaps to 0 once within one step.
             // FixedUpdate adds 0.5 per turning step, so lean still builds up while turning.
@@ -316,22 +316,22 @@ public class tric_cs : MonoBehaviour
         animationTime = Mathf.Round(animationTime * 30);
         // Matching on either the current or the next state lets footsteps start while blending
         // into a walk or run.
-        if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1078())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1078())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1079())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1079())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1080())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1080())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1081())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1081())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1082())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1082())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1083())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1083())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1084())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1084())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1085())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1085()))
+        if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1078())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1078())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1079())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1079())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1080())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1080())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1081())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1081())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1082())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1082())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1083())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1083())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1084())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1084())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1085())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1085()))
         {
             // stepPlayed latches after one sound so a cue frame that lasts several Update calls
             // plays once. It clears only when the frame leaves every cue of the branch.
@@ -343,7 +343,7 @@ public class tric_cs : MonoBehaviour
             }
             else if (animationTime != 8 && animationTime != 22) stepPlayed = false;
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1086()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1086()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1086()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1086()))
         {
             if (animationTime == 4 && !stepPlayed)
             {
@@ -356,11 +356,11 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 4) stepPlayed = false;
             }
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1087()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1087())
-          || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1088()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1088())
-          || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1089()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1089())
-          || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1090()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1090())
-          || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1091()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1091()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1087()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1087())
+          || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1088()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1088())
+          || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1089()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1089())
+          || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1090()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1090())
+          || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1091()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1091()))
         {
             if (animationTime == 10 && !stepPlayed)
             {
@@ -373,7 +373,7 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 10) stepPlayed = false;
             }
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1092()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1092()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1092()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1092()))
         {
             if (animationTime == 3 && !stepPlayed)
             {
@@ -389,7 +389,7 @@ public class tric_cs : MonoBehaviour
             }
             else if (animationTime != 3 && animationTime != 20 && animationTime != 25) stepPlayed = false;
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1093()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1093()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1093()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1093()))
         {
             if (animationTime == 4 && !stepPlayed)
             {
@@ -399,7 +399,7 @@ public class tric_cs : MonoBehaviour
             }
             else if (animationTime != 4) stepPlayed = false;
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1094()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1094()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1094()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1094()))
         {
             if (animationTime == 3 && !stepPlayed)
             {
@@ -409,7 +409,7 @@ public class tric_cs : MonoBehaviour
             }
             else if (animationTime != 3) stepPlayed = false;
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1095()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1095()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1095()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1095()))
         {
             if (animationTime == 3 && !stepPlayed)
             {
@@ -430,8 +430,8 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 3 && animationTime != 15) stepPlayed = false;
             }
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1096()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1096())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1097()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1097()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1096()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1096())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1097()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1097()))
         {
             if (animationTime == 5 && !stepPlayed)
             {
@@ -458,8 +458,8 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 5 && animationTime != 11 && animationTime != 20) stepPlayed = false;
             }
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1098()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1098())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1099()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1099()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1098()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1098())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1099()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1099()))
         {
             if (animationTime == 11 && !stepPlayed)
             {
@@ -478,12 +478,12 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 11 && animationTime != 20) stepPlayed = false;
             }
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1100()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1101()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1102()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1103()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1104()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1100()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1101()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1102()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1103()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1104()))
         {
             // Only the last named state of this group adds a cue on frame 20. Frame 20 is still
             // excluded from the reset below for the other states, which keeps stepPlayed set
             // there.
-            if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1104()))
+            if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1104()))
             {
                 if (animationTime == 20 && !stepPlayed)
                 {
@@ -500,7 +500,7 @@ public class tric_cs : MonoBehaviour
             }
             else if (animationTime != 15 && animationTime != 20) stepPlayed = false;
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1105()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1105()))
         {
             if (!stepPlayed && (animationTime == 0 || animationTime == 10 || animationTime == 20))
             {
@@ -510,7 +510,7 @@ public class tric_cs : MonoBehaviour
             }
             else if (animationTime != 0 && animationTime != 10 && animationTime != 20) stepPlayed = false;
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1106()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1106()))
         {
             if (animationTime == 3 && !stepPlayed)
             {
@@ -522,7 +522,7 @@ public class tric_cs : MonoBehaviour
             }
             else if (animationTime != 3) stepPlayed = false;
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1107()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1107()))
         {
             if (animationTime == 2 && !stepPlayed)
             {
@@ -547,7 +547,7 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 2 && animationTime != 10 && animationTime != 14) stepPlayed = false;
             }
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1108()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1108()))
         {
             if (animationTime == 5 && !stepPlayed)
             {
@@ -561,7 +561,7 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 5) stepPlayed = false;
             }
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1109()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1109()))
         {
             if (animationTime == 4 && !stepPlayed)
             {
@@ -574,8 +574,8 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 4) stepPlayed = false;
             }
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1110()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1111())
-        || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1112()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1110()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1111())
+        || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1112()))
         {
             if (animationTime == 5 && !stepPlayed)
             {
@@ -588,7 +588,7 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 5) stepPlayed = false;
             }
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1113()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1113()))
         {
             if (animationTime == 5 && !stepPlayed)
             {
@@ -601,7 +601,7 @@ public class tric_cs : MonoBehaviour
                 if (animationTime != 5) stepPlayed = false;
             }
         }
-        else if (!backStepDone && (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1114()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1115())))
+        else if (!backStepDone && (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1114()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1115())))
         {
             if (animationTime == 5 && !stepPlayed)
             {
@@ -623,7 +623,7 @@ public class tric_cs : MonoBehaviour
             // per entry and not on every loop. Another branch below clears the flag again.
             if (animationTime > 25) backStepDone = true;
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1116()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1117()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1116()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1117()))
         {
             if (animationTime == 5 && !stepPlayed)
             {
@@ -693,16 +693,16 @@ public class tric_cs : MonoBehaviour
         Physics.gravity = new Vector3(0, -speedb * 40, 0);
         // A transition into any of these four states stops the character at once. This test comes
         // first, so it wins over the movement branches below.
-        if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1100()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1101())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1104()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1077()))
+        if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1100()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1101())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1104()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1077()))
         {
             speed = 0;
             transform.Translate(0, 0, speed * speedb);
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1078()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1080())
-           || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1086()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1087())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1089()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1118())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1119()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1120()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1078()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1080())
+           || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1086()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1087())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1089()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1118())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1119()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1120()))
         {
             if (Input.GetKey(KeyCode.A))
             {
@@ -722,10 +722,10 @@ public class tric_cs : MonoBehaviour
             else if (speed > 0.15f) speed -= Time.deltaTime * 2;
             transform.Translate(0, 0, speed * speedb);
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1088()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1090())
-           || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1081()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1079())
-           || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1091()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1121())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1122()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1088()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1090())
+           || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1081()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1079())
+           || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1091()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1121())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1122()))
         {
             if (Input.GetKey(KeyCode.A))
             {
@@ -740,14 +740,14 @@ public class tric_cs : MonoBehaviour
             // Backward speed drifts down to about -0.05. A blend into either of the two named
             // states adds 0.6 per second, which brings it back toward a stop.
             if (speed > -0.05f) speed -= Time.deltaTime * 0.5f;
-            if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1100()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1101()))
+            if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1100()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1101()))
             {
                 speed += Time.deltaTime * 0.6f;
             }
             transform.Translate(0, 0, speed * speedb);
         }
-        else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1096()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1096())
-           || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1097()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1097()))
+        else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1096()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1096())
+           || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1097()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1097()))
         {
             if (speed < 0.15f)
             {
@@ -761,8 +761,8 @@ public class tric_cs : MonoBehaviour
             }
             transform.Translate(0, 0, speed * speedb);
         }
-        else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1082()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1082())
-            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1085()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1085()))
+        else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1082()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1082())
+            || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1085()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1085()))
         {
             if (Input.GetKey(KeyCode.Mouse1))
             {
@@ -777,8 +777,8 @@ public class tric_cs : MonoBehaviour
             // right. Speed tops out near 0.075.
             transform.Translate(-speed * speedb, 0, 0);
         }
-        else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1083()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1083())
-           || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1084()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1084()))
+        else if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1083()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1083())
+           || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1084()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1084()))
         {
             if (Input.GetKey(KeyCode.Mouse1))
             {
@@ -789,8 +789,8 @@ public class tric_cs : MonoBehaviour
             if (speed < 0.075f) speed += Time.deltaTime * 0.5f;
             transform.Translate(speed * speedb, 0, 0);
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1092()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1123())
-            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1094()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1093()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1092()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1123())
+            || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1094()) || anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1093()))
         {
             if (Input.GetKey(KeyCode.A))
             {
@@ -806,7 +806,7 @@ public class tric_cs : MonoBehaviour
             if (speed < 0.5f) speed += Time.deltaTime * 1.5f;
             transform.Translate(0, 0, speed * speedb);
         }
-        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetText1095()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1095()))
+        else if (anim.GetCurrentAnimatorStateInfo(0).IsName(StringTable.GetString1095()) || anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1095()))
         {
             if (Input.GetKey(KeyCode.A))
             {
@@ -821,7 +821,7 @@ public class tric_cs : MonoBehaviour
             // Speed drops by 0.2 per second with no floor, so a long stay in this state ends up
             // moving backwards. A blend into the named state zeroes it.
             speed -= Time.deltaTime * 0.2f;
-            if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetText1101()))
+            if (anim.GetNextAnimatorStateInfo(0).IsName(StringTable.GetString1101()))
             {
                 speed = 0;
             }

@@ -1,0 +1,90 @@
+// Stand-in for Unity's legacy Animation: its clip's state (speed, time, wrap mode) and whether it plays; time does not advance.
+using System;
+
+namespace UnityEngine
+{
+	public class AnimationClip : Object
+	{
+	}
+
+	public sealed class AnimationState
+	{
+		internal bool m_Playing;
+
+		internal AnimationState(string name)
+		{
+			this.name = name;
+		}
+
+		public string name { get; }
+
+		public float speed { get; set; } = 1f;
+
+		public float normalizedTime { get; set; }
+
+		public WrapMode wrapMode { get; set; } = WrapMode.Default;
+	}
+
+	public sealed class Animation : Behaviour
+	{
+		AnimationClip m_Clip;
+		[NonSerialized]
+		AnimationState m_State;
+
+		// The default clip; the host sets it as a scene file would.
+		public AnimationClip clip
+		{
+			get { return m_Clip; }
+			set
+			{
+				m_Clip = value;
+				m_State = null;
+			}
+		}
+
+		// The state of the clip of that name, or null when the component has no such clip.
+		public AnimationState this[string name]
+		{
+			get { return State(name); }
+		}
+
+		public AnimationClip GetClip(string name)
+		{
+			return State(name) != null ? m_Clip : null;
+		}
+
+		public bool Play()
+		{
+			return m_Clip != null && Play(m_Clip.name);
+		}
+
+		public bool Play(string animation)
+		{
+			AnimationState state = State(animation);
+			if (state == null)
+				return false;
+			state.m_Playing = true;
+			return true;
+		}
+
+		public void Stop(string name)
+		{
+			AnimationState state = State(name);
+			if (state != null)
+				state.m_Playing = false;
+		}
+
+		public bool IsPlaying(string name)
+		{
+			AnimationState state = State(name);
+			return state != null && state.m_Playing && isActiveAndEnabled;
+		}
+
+		AnimationState State(string name)
+		{
+			if (m_Clip == null || m_Clip.name != name)
+				return null;
+			return m_State ?? (m_State = new AnimationState(name));
+		}
+	}
+}

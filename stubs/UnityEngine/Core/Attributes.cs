@@ -1,0 +1,92 @@
+// Stand-in for Unity's script attributes: markers for the editor, only RequireComponent acts.
+using System;
+
+namespace UnityEngine
+{
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class SerializeField : Attribute
+	{
+	}
+
+	public sealed class HideInInspector : Attribute
+	{
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class AddComponentMenu : Attribute
+	{
+		public AddComponentMenu(string menuName)
+		{
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class ExecuteInEditMode : Attribute
+	{
+	}
+
+	[AttributeUsage(AttributeTargets.Method)]
+	public sealed class ContextMenu : Attribute
+	{
+		public ContextMenu(string itemName)
+		{
+		}
+	}
+
+	// AddComponent adds the required components first.
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class RequireComponent : Attribute
+	{
+		internal readonly Type m_Type0, m_Type1, m_Type2;
+
+		public RequireComponent(Type requiredComponent)
+		{
+			m_Type0 = requiredComponent;
+		}
+
+		public RequireComponent(Type requiredComponent, Type requiredComponent2)
+		{
+			m_Type0 = requiredComponent;
+			m_Type1 = requiredComponent2;
+		}
+
+		public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3)
+		{
+			m_Type0 = requiredComponent;
+			m_Type1 = requiredComponent2;
+			m_Type2 = requiredComponent3;
+		}
+	}
+
+	public class PropertyAttribute : Attribute
+	{
+	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class RangeAttribute : PropertyAttribute
+	{
+		public RangeAttribute(float min, float max)
+		{
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+	public class SpaceAttribute : PropertyAttribute
+	{
+		public SpaceAttribute()
+		{
+		}
+
+		public SpaceAttribute(float height)
+		{
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+	public class HeaderAttribute : PropertyAttribute
+	{
+		public HeaderAttribute(string header)
+		{
+		}
+	}
+}
