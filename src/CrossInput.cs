@@ -10,6 +10,8 @@ public class CrossInput : MonoBehaviour {
 	public static CrossInput Instance=null;
 	public static Dictionary<string, float> Axes = new Dictionary<string, float> ();
 	public static Dictionary<string,Button> Buttons=new Dictionary<string,Button>();
+	// The horizontal axis that GetHorizontalAxis reads; SliderAxis writes it unless given another.
+	public static string mapSliderHori = StringTable.GetText272();
 
 	public class Button{
 		public bool Pressed;

@@ -4,7 +4,7 @@ using UnityEngine;
 public abstract class LevelTask : MonoBehaviour
 {
     /// <summary>
-    /// Taken from LevelManager.levelManager in Start, so it is unset until this task's Start has
+    /// Taken from LevelManager.instance in Start, so it is unset until this task's Start has
     /// run.
     /// </summary>
     protected LevelManager Manager;
@@ -19,7 +19,7 @@ public abstract class LevelTask : MonoBehaviour
 
     public virtual void Start()
     {
-        Manager = LevelManager.levelManager;
+        Manager = LevelManager.instance;
     }
 
     /// <summary>

@@ -12,7 +12,7 @@ public class TimerTask : LevelTask
     public override void Start()
     {
         base.Start();
-        LevelManager.levelManager.ShowProgressMax(Remaining);
+        LevelManager.instance.ShowProgressMax(Remaining);
         Register();
     }
 
@@ -20,7 +20,7 @@ public class TimerTask : LevelTask
     void Update()
     {
         Remaining -= Time.deltaTime;
-        LevelManager.levelManager.UpdateProgress(Remaining);
+        LevelManager.instance.UpdateProgress(Remaining);
         // Destroying only this component stops Update, so Finish is called once.
         if (Remaining < 0) {
             Finish();

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Put on a vehicle: the fixed camera mounts that MultiCam steps through after its follow and
+/// velocity modes.
+/// </summary>
+public class CameraSettings : MonoBehaviour
+{
+	public Transform[] f20 = new Transform[0];
+}
