@@ -3,6 +3,6 @@ using UnityEngine;
 /// <summary>
 /// Built on Standard Assets PostEffectsBase, so it belongs on a camera.
 /// </summary>
-public class uSnShafts : PostEffectsBase
+public class SunShafts : PostEffectsBase
 {
 }
