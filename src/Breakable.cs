@@ -25,13 +25,6 @@ public class Breakable : MonoBehaviour
 		foreach (Breakable child in array_object) {
 			child.Break ();
 		}
-
-		Break ();
-
-		BreakListener[] listeners = gameObject.GetComponents<BreakListener> ();
-	
-		foreach (BreakListener listener in listeners)
-			listener.OnBreakScore ();
 	}
 
 	public void Break ()

@@ -1,11 +1,13 @@
 using UnityEngine;
 using System.Collections;
+using System.Collections.Generic;
 
 public class citydestroy : MonoBehaviour {
 
 	public GameObject[] spawnItems;
 	public int spawnLimit=5;
 	public static int numOfEnemies=0;
+	static List<GameObject> enemies = new List<GameObject>();
 
 	float interval;
 	// Use this for initialization
@@ -27,12 +29,16 @@ public class citydestroy : MonoBehaviour {
 		Vector3 spawnPlace = transform.position + Random.onUnitSphere * 1000;
 		spawnPlace.y = Mathf.Clamp (spawnPlace.y,transform.position.y,transform.position.y+100);
 		g.transform.position = spawnPlace;
+		enemies.Add(g);
 		++numOfEnemies;
 	}
 	
 	IEnumerator loop()
 	{
 		yield return new WaitForSeconds(interval);
+		// Enemies that are gone no longer count, so spawning resumes below the limit.
+		enemies.RemoveAll(e => !e);
+		numOfEnemies = enemies.Count;
 		if(numOfEnemies < spawnLimit)
 		{
 			spawnItem();

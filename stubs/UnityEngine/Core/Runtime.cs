@@ -168,7 +168,7 @@ namespace UnityEngine
 		}
 
 		// One frame: Start for the new, FixedUpdate and the physics step, Update, coroutines and Invokes,
-		// LateUpdate, OnGUI, the end of the frame, destroys and a pending scene load.
+		// OnAnimatorMove, LateUpdate, OnGUI, the end of the frame, destroys and a pending scene load.
 		internal static void Frame()
 		{
 			InFrame = true;
@@ -194,6 +194,7 @@ namespace UnityEngine
 				Send("Update");
 				Coroutines(Coroutine.Phase.Update);
 				Invokes();
+				AnimatorMove();
 				Send("LateUpdate");
 				Send("OnGUI");
 				GUI.EndFrame();
@@ -210,6 +211,17 @@ namespace UnityEngine
 				int index = PendingScene;
 				PendingScene = -1;
 				SceneManager.LoadNow(index);
+			}
+		}
+
+		// The animation step: OnAnimatorMove to the scripts beside an enabled Animator.
+		static void AnimatorMove()
+		{
+			foreach (MonoBehaviour b in Live())
+			{
+				Animator animator = b.GetComponent<Animator>();
+				if (Runs(b) && b.m_Started && animator != null && animator.enabled)
+					b.InvokeMessage("OnAnimatorMove", null, false);
 			}
 		}
 
