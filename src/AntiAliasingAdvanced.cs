@@ -149,8 +149,7 @@ public class AntiAliasingAdvanced : PostEffectsBase
     }
 
     /// <summary>
-    /// Returns a cached override material for the chosen mode, or null when the two override modes
-    /// are equal at the switch.
+    /// Returns a cached override material for the chosen mode.
     /// </summary>
     public Material GetAdvancedMaterial()
     {
@@ -261,8 +260,6 @@ public class AntiAliasingAdvanced : PostEffectsBase
 	            else
                 SharedUseJitterOverride = false;
         }
-        if (PrimaryModeOverride != SecondaryModeOverride)
-        {
 	            // The mode is copied over before the switch, so the switch reads
 	            // SecondaryModeOverride.
 	            PrimaryModeOverride = SecondaryModeOverride;
@@ -323,7 +320,5 @@ public class AntiAliasingAdvanced : PostEffectsBase
                     }
                     return OutputMaterialOverride;
             }
-        }
-        return null;
     }
 }

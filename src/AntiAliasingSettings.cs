@@ -61,8 +61,7 @@ public class AntiAliasingSettings : PostEffectsBase
     }
 
     /// <summary>
-    /// Returns a cached material for the mode chosen, or null when the two modes are equal at the
-    /// switch.
+    /// Returns a cached material for the mode chosen.
     /// </summary>
     public Material GetAntiAliasMaterial()
     {
@@ -122,8 +121,6 @@ public class AntiAliasingSettings : PostEffectsBase
                 UseJitter = false;
         }
 
-        if (PrimaryMode != SecondaryMode)
-        {
 	            // The mode is copied over before the switch, so the switch reads SecondaryMode.
 	            PrimaryMode = SecondaryMode;
 	            switch (PrimaryMode)
@@ -181,7 +178,5 @@ public class AntiAliasingSettings : PostEffectsBase
                     }
                     return outputMaterial;
             }
-        }
-        return null;
     }
 }

@@ -41,12 +41,12 @@ public class DebugOverlay : MonoBehaviour
 		{
 			ShadowLight.shadows = LightShadows.None;
 		}
-		ImposterManager.current.Simulating = true;
+		ImposterManager.Instance.UseShadows = true;
 	}
 
 	public void ToggleImposters()
 	{
-		ImposterManager.current.CilindrControl = !ImposterManager.current.CilindrControl;
+		ImposterManager.Instance.UpdateEnabled = !ImposterManager.Instance.UpdateEnabled;
 	}
 
 

@@ -47,7 +47,7 @@ public class Imposter : MonoBehaviour {
 	float randomDelay = 0;
 	
 	void Start () {
-		if (ImposterManager.f28 == null) {
+		if (ImposterManager.Instance == null) {
 			Debug.LogError(StringTable.GetText296());
 			return;
 		}
@@ -67,7 +67,7 @@ public class Imposter : MonoBehaviour {
 		// re-render in the same frame.
 		randomDelay = UnityEngine.Random.Range(0.0f, RefreshInterval);
 		
-		if (!ImposterManager.f28.f19.Contains(this)) { ImposterManager.f28.f19.Add(this); }
+		if (!ImposterManager.Instance.Imposters.Contains(this)) { ImposterManager.Instance.Imposters.Add(this); }
 
 		// A re-initialize drops the old proxy before building a new one.
 		if (proxy != null) { GameObject.DestroyImmediate(proxy.gameObject); }
@@ -101,7 +101,7 @@ public class Imposter : MonoBehaviour {
 
 	private void CreateProxy()
 	{
-		GameObject imposterObject = (GameObject)GameObject.Instantiate(ImposterManager.f28.f97.gameObject, this.transform.position, this.transform.rotation);
+		GameObject imposterObject = (GameObject)GameObject.Instantiate(ImposterManager.Instance.ProxyPrototype.gameObject, this.transform.position, this.transform.rotation);
 		imposterObject.transform.SetParent(this.transform);
 		// Inverse scale cancels the parent's scale, so the proxy stays at world scale 1.
 		imposterObject.transform.localScale = new Vector3(1.0f / this.transform.lossyScale.x, 1.0f / this.transform.lossyScale.y, 1.0f / this.transform.lossyScale.z);
@@ -112,7 +112,7 @@ public class Imposter : MonoBehaviour {
 		proxy.f24 = FadeDistance;
 		proxy.f14 = 1 << ProxyLayerIndex;
 		proxy.f69 = TextureScale;
-		proxy.Init(renderers, (AllowBatching && ImposterManager.f28.bbug));
+		proxy.Init(renderers, (AllowBatching && ImposterManager.Instance.UseShadows));
 	}
 	
 	private void EnableProxy()
@@ -120,7 +120,7 @@ public class Imposter : MonoBehaviour {
 		foreach (var renderer in renderers)
 		{
 			renderer.enabled = false;
-			renderer.gameObject.layer = ImposterManager.f28.f17;
+			renderer.gameObject.layer = ImposterManager.Instance.DefaultTextureSize;
 		}
 		
 		proxy.gameObject.SetActive(true);
@@ -141,8 +141,8 @@ public class Imposter : MonoBehaviour {
 	
 	public void UpdateImposter()
 	{
-		// With f72 off, the real meshes are restored and the cached texture is dropped.
-		if (!ImposterManager.f28.f72)
+		// With UpdateEnabled off, the real meshes are restored and the cached texture is dropped.
+		if (!ImposterManager.Instance.UpdateEnabled)
 		{
 			if (proxy.isActiveAndEnabled)
 			{
@@ -153,14 +153,14 @@ public class Imposter : MonoBehaviour {
 			return;
 		}
 		
-		Vector3 vectorVisualToCamera = proxy.f90.center - ImposterManager.f28.f7.transform.position;
+		Vector3 vectorVisualToCamera = proxy.f90.center - ImposterManager.Instance.ViewCamera.transform.position;
 		bool shouldBeEnabled = ShouldUseImposter();
 		bool isVisible = proxy.isVisible();
 		bool vectorChanged = HasViewChanged() || forceRenderPending;
 		
 		if (shouldBeEnabled || forceRenderPending)
 		{
-			if (!proxy.isActiveAndEnabled && ImposterManager.f28.f72) { EnableProxy(); }
+			if (!proxy.isActiveAndEnabled && ImposterManager.Instance.UpdateEnabled) { EnableProxy(); }
 		
 			if (isVisible)
 			{
@@ -182,13 +182,13 @@ public class Imposter : MonoBehaviour {
 				bool isVisibleInCache = proxy.isVisibleInCache();
 				proxy.setVisibility(false);
 				
-				bool allowRender = isVisibleInCache && ImposterManager.f28.f85 == ImposterManager.CachingBehaviour.f88;
+				bool allowRender = isVisibleInCache && ImposterManager.Instance.CachingMode == ImposterManager.CachingBehaviour.Dynamic;
 				if (allowRender)
 				{
 					if (vectorChanged || proxy.IsTextureInvalid())
 					{
 						// Off-screen renders go through the manager, which may refuse this frame.
-						if (ImposterManager.f28.f96(this))
+						if (ImposterManager.Instance.TryConsumeUpdateBudget(this))
 						{
 							forceRenderPending = false;
 							UpdateTextureSize();
@@ -199,13 +199,13 @@ public class Imposter : MonoBehaviour {
 						}
 					}
 				}
-				else if (ImposterManager.f28.f85 == ImposterManager.CachingBehaviour.f44 || vectorChanged || !isVisibleInCache)
+				else if (ImposterManager.Instance.CachingMode == ImposterManager.CachingBehaviour.None || vectorChanged || !isVisibleInCache)
 				{
 					proxy.InvalidateTexture();
 				}
 			}
 		}
-		else if (proxy.isActiveAndEnabled || (!ImposterManager.f28.f72 && proxy.isActiveAndEnabled))
+		else if (proxy.isActiveAndEnabled || (!ImposterManager.Instance.UpdateEnabled && proxy.isActiveAndEnabled))
 		{
 			proxy.InvalidateTexture();
 			DisableProxy();
@@ -216,7 +216,7 @@ public class Imposter : MonoBehaviour {
 	
 	private bool HasViewChanged()
 	{
-		Vector3 vectorVisualToCamera = proxy.f90.center - ImposterManager.f28.f7.transform.position;
+		Vector3 vectorVisualToCamera = proxy.f90.center - ImposterManager.Instance.ViewCamera.transform.position;
 		
 		float degrees = Vector3.Angle(vectorVisualToCamera, lastCameraVector);
 		float meters = Mathf.Abs(vectorVisualToCamera.magnitude - lastCameraVector.magnitude);
@@ -233,13 +233,13 @@ public class Imposter : MonoBehaviour {
 	private bool ShouldUseImposter()
 	{
 		bool b1 = false;
-		float dist = Vector3.Distance(ImposterManager.f28.f7.transform.position, proxy.f90.center);
+		float dist = Vector3.Distance(ImposterManager.Instance.ViewCamera.transform.position, proxy.f90.center);
 		// Angular size in degrees from the f46 extent over distance, e.g. f46 = 1 at 10 m gives
 		// about 5.7 degrees.
 		float degrees = proxy.f46 / dist * Mathf.Rad2Deg;
 		// Converts degrees to pixels through the vertical field of view, e.g. 5.7 degrees at 1080
 		// px and 60 fov is about 103 px.
-		screenSize = degrees * Screen.height / ImposterManager.f28.f7.fieldOfView;
+		screenSize = degrees * Screen.height / ImposterManager.Instance.ViewCamera.fieldOfView;
 		if (this.LodMethod == ImposterLodMethod.Distance)
 		{
 			 b1 = dist > MaxDistance;

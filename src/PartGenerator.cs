@@ -283,11 +283,11 @@ public class PartGenerator : MonoBehaviour
     // If right side
     if (decZ > .7f)
     {
-      return chunkZ + 2;
+      return chunkZ + 1;
     }
 
     // Center
-    if (decZ < .3f)
+    if (decZ > .3f)
     {
       return chunkZ;
     }

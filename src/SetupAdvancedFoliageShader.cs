@@ -529,8 +529,7 @@ public class SetupAdvancedFoliageShader : MonoBehaviour {
 	/// 0.896.
 	/// </summary>
 	Vector4 foliageFract (Vector4 x) {
-		x = Vector4.Scale (x, x);
-		x = Vector4.Scale (x, new Vector4(3.0f, 3.0f, 3.0f, 3.0f) - (2.0f * x));
+		x = Vector4.Scale (Vector4.Scale (x, x), new Vector4(3.0f, 3.0f, 3.0f, 3.0f) - (2.0f * x));
 		return x;
 	}
 

@@ -40,6 +40,10 @@ namespace UnityEngine
 
 		public DepthTextureMode depthTextureMode { get; set; }
 
+		public RenderTexture targetTexture { get; set; }
+
+		public int cullingMask { get; set; } = -1;
+
 		float[] m_LayerCullDistances = new float[32];
 
 		// Handed out and taken in as copies, as Unity does.
@@ -75,6 +79,11 @@ namespace UnityEngine
 		float HalfHeight(float depth)
 		{
 			return orthographic ? orthographicSize : (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * depth;
+		}
+
+		// Unity draws the view into targetTexture on this call; nothing is drawn here.
+		public void Render()
+		{
 		}
 
 		// Pixels from the bottom left of the screen; z is the distance in front of the camera in world units.

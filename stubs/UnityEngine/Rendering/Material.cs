@@ -47,6 +47,17 @@ namespace UnityEngine
 			s_Globals[name] = value;
 		}
 
+		// Unity's getters of the global values; only the host reads them back.
+		public static Vector4 GetGlobalVector(string name)
+		{
+			return s_Globals.TryGetValue(name, out object v) && v is Vector4 vec ? vec : new Vector4(0f, 0f, 0f, 0f);
+		}
+
+		public static float GetGlobalFloat(string name)
+		{
+			return s_Globals.TryGetValue(name, out object v) && v is float f ? f : 0f;
+		}
+
 		internal static void Reset()
 		{
 			s_Globals.Clear();
@@ -154,6 +165,12 @@ namespace UnityEngine
 		public void SetMatrix(string name, Matrix4x4 value)
 		{
 			m_Properties[name] = value;
+		}
+
+		// Unity's getter; only the host reads a matrix back.
+		public Matrix4x4 GetMatrix(string name)
+		{
+			return Get(name, Matrix4x4.identity);
 		}
 
 		// Shader tags are not known here: the default value is returned.

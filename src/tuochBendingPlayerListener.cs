@@ -1,8 +1,0 @@
-using UnityEngine;
-
-/// <summary>
-/// Unity component; it can only be added to a GameObject, never made with new.
-/// </summary>
-public class tuochBendingPlayerListener : MonoBehaviour
-{
-}
