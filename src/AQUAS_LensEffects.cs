@@ -40,7 +40,7 @@ public class AQUAS_LensEffects : MonoBehaviour
 	private int spawnEnd;
 	private int currentPlane;
 	/// <summary>
-	/// 100 differs from the initial currentPlane of 0, so the first plane match always runs the
+	/// 100 differs from every plane index, so the first plane match always runs the
 	/// projector lookup. Later lookups run only when the plane index changes, not every frame.
 	/// </summary>
 	private int lastPlane    = 100;
@@ -373,6 +373,7 @@ public class AQUAS_LensEffects : MonoBehaviour
 				    Mathf.Pow((transform.position.z - gameObjects.Waterplanes[i].transform.position.z), 2) <
 				    Mathf.Pow(gameObjects.Waterplanes[i].GetComponent<Renderer>().bounds.extents.x, 2))
 				{
+					currentPlane = i;
 					if (currentPlane != lastPlane)
 					{
 						if (gameObjects.Waterplanes[currentPlane].transform.FindChild(StringTable.GetText18()) != null)
@@ -388,7 +389,6 @@ public class AQUAS_LensEffects : MonoBehaviour
 						lastPlane = currentPlane;
 					}
 					
-					currentPlane = i;
 					if (transform.position.y < gameObjects.Waterplanes[i].transform.position.y)
 					{
 						currentWaterMat = gameObjects.Waterplanes[i].GetComponent<Renderer>().material;
@@ -411,6 +411,7 @@ public class AQUAS_LensEffects : MonoBehaviour
 					if (Mathf.Abs(transform.position.z - gameObjects.Waterplanes[i].transform.position.z) <
 					    gameObjects.Waterplanes[i].GetComponent<Renderer>().bounds.extents.z)
 					{
+						currentPlane = i;
 						if (currentPlane != lastPlane)
 						{
 							if (gameObjects.Waterplanes[currentPlane].transform.FindChild(StringTable.GetText18()) != null)
@@ -430,10 +431,9 @@ public class AQUAS_LensEffects : MonoBehaviour
 							lastPlane = currentPlane;
 						}
 						
-						currentPlane = i;
 						if (transform.position.y < gameObjects.Waterplanes[i].transform.position.y)
 						{
-							currentWaterMat = gameObjects.Waterplanes[0].GetComponent<Renderer>().material;
+							currentWaterMat = gameObjects.Waterplanes[i].GetComponent<Renderer>().material;
 							currentPlane    = i;
 							
 							return true;    //Returns true if condition is met

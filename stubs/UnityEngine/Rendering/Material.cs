@@ -62,6 +62,11 @@ namespace UnityEngine
 		{
 			s_Keywords.Remove(keyword);
 		}
+
+		public static bool IsKeywordEnabled(string keyword)
+		{
+			return s_Keywords.Contains(keyword);
+		}
 	}
 
 	public class Material : Object, ICloneableAsset

@@ -155,6 +155,11 @@ namespace UnityEngine
 			m_BlendShapeWeights[index] = value;
 		}
 
+		public float GetBlendShapeWeight(int index)
+		{
+			return m_BlendShapeWeights.TryGetValue(index, out float value) ? value : 0f;
+		}
+
 		internal override Mesh RenderedMesh()
 		{
 			return sharedMesh;
