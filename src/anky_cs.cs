@@ -349,9 +349,9 @@ public class anky_cs : MonoBehaviour
 			Air = false;
 		}
 		
-		// Speed can never be both 1 and 3, so this test is always true and speed eases back toward
-		// zero on every frame.
-		if (AnkyAnimator.GetInteger ("Speed")!=1 || AnkyAnimator.GetInteger ("Speed")!=3)
+		// Unless Speed is 1 or 3 (walking or sprinting forward), speed eases back toward zero on
+		// every frame.
+		if (AnkyAnimator.GetInteger ("Speed")!=1 && AnkyAnimator.GetInteger ("Speed")!=3)
 		{
 			if (speed != 0)
 			{

@@ -343,7 +343,7 @@ public class brach_cs : MonoBehaviour
 			isLocked = false;
 		}
 
-		if(anim.GetInteger(StringTable.lhga()) != 1 || anim.GetInteger(StringTable.lhga()) != 3){
+		if(anim.GetInteger(StringTable.lhga()) != 1 && anim.GetInteger(StringTable.lhga()) != 3){
 		if(pedal1 < 0f) 
 		{
 			// pedal1 relaxes toward 0 by 0.1 per frame, the same way the look angles do.

@@ -364,7 +364,7 @@ public class dime_cs : MonoBehaviour
             Mtremble8 = false;
         }
 
-        if (Mov_Anim8.GetInteger("Mov_int") != 1 || Mov_Anim8.GetInteger("Mov_int") != 3)
+        if (Mov_Anim8.GetInteger("Mov_int") != 1 && Mov_Anim8.GetInteger("Mov_int") != 3)
         {
             // Eases the turn lean toward zero by 0.1 per frame. Turning in FixedUpdate adds 0.2
             // per physics step, so the lean grows only while A or D is held.

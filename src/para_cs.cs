@@ -266,7 +266,7 @@ if( characterAnim.GetCurrentAnimatorStateInfo(0).IsName("Emote.Shakehand") ||
 
  // charSpeed decays toward zero by 0.1 per Update and snaps to 0 once within 0.1. For example,
  // 0.25 becomes 0.15, then 0.05, then 0.
- if (characterAnim.GetInteger("moveNum") != 1 || characterAnim.GetInteger("moveNum") != 3) {
+ if (characterAnim.GetInteger("moveNum") != 1 && characterAnim.GetInteger("moveNum") != 3) {
  if (charSpeed !=0) {
 	if (charSpeed < 0) {
 		if(charSpeed < -0.1f) {

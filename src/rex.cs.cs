@@ -358,7 +358,7 @@ public class CharacterAnimationController2 : MonoBehaviour
 			animationPlay = false;
 		}
 		
-		if (anim.GetInteger("forwardB")!=1 || anim.GetInteger("forwardB")!=3 && rightArm != 0)
+		if (anim.GetInteger("forwardB")!=1 && anim.GetInteger("forwardB")!=3 && rightArm != 0)
 		{
 			// The arm offset returns to zero by 0.25 per frame, for example 11 takes 44 frames.
 			if (rightArm < 0)

@@ -253,7 +253,7 @@ public class spino_cs : MonoBehaviour {
 	{idle = true;}
 	else {idle = false;}
 	
-	if (anim.GetInteger(StringTable.LoadString337()) != 1 || anim.GetInteger(StringTable.LoadString337()) != 3 && pitchStore != 0) {
+	if (anim.GetInteger(StringTable.LoadString337()) != 1 && anim.GetInteger(StringTable.LoadString337()) != 3 && pitchStore != 0) {
 		if (pitchStore < 0) {
 			if (pitchStore < -0.25f)
 				pitchStore += 0.25f;

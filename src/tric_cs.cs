@@ -283,7 +283,7 @@ public class tric_cs : MonoBehaviour
             run = false;
         }
 
-        if (anim.GetInteger(StringTable.LoadString337()) != 1 || anim.GetInteger(StringTable.LoadString337()) != 3)
+        if (anim.GetInteger(StringTable.LoadString337()) != 1 && anim.GetInteger(StringTable.LoadString337()) != 3)
         {
             // Lean eases toward zero by 0.25 per frame and snaps to 0 once within one step.
             // FixedUpdate adds 0.5 per turning step, so lean still builds up while turning.
