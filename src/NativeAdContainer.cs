@@ -91,5 +91,6 @@ public class NativeAdContainer : MonoBehaviour {
     if (LinkedContainer)
       LinkedContainer.gameObject.SetActive(false);
     Debug.Log("Ad failed to load. Error: ");
+    RetryLoad();
   }
 };

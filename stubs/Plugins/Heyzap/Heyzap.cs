@@ -27,26 +27,39 @@ namespace Heyzap
 	{
 		public delegate void AdDisplayListener(string state, string tag);
 
-		static int s_FetchedFrame = -1;
-
 		// A fetched ad is ready from the frame after the fetch until it is shown.
 		public static bool IsAvailable()
 		{
-			return s_FetchedFrame >= 0 && Time.frameCount > s_FetchedFrame;
+			Receiver receiver = Object.FindObjectOfType<Receiver>();
+			return receiver && receiver.FetchedFrame >= 0 && Time.frameCount > receiver.FetchedFrame;
 		}
 
 		public static void Fetch()
 		{
 			HeyzapAds.Record("HZVideoAd.Fetch");
-			if (s_FetchedFrame < 0)
-				s_FetchedFrame = Time.frameCount;
+			Receiver receiver = Object.FindObjectOfType<Receiver>();
+			if (!receiver)
+			{
+				GameObject go = new GameObject("HZVideoAd");
+				Object.DontDestroyOnLoad(go);
+				receiver = go.AddComponent<Receiver>();
+			}
+			if (receiver.FetchedFrame < 0)
+				receiver.FetchedFrame = Time.frameCount;
 		}
 
 		public static void Show()
 		{
 			HeyzapAds.Record("HZVideoAd.Show" + (IsAvailable() ? "" : " (none available)"));
 			if (IsAvailable())
-				s_FetchedFrame = -1;
+				Object.FindObjectOfType<Receiver>().FetchedFrame = -1;
+		}
+
+		// The SDK's object in the game, kept across loads: it holds the fetched ad, which goes with it when
+		// the host resets the world.
+		class Receiver : MonoBehaviour
+		{
+			public int FetchedFrame = -1;
 		}
 	}
 

@@ -1,5 +1,5 @@
 // Stand-in for the MopubAirpush native ad plugin: no network; requests are recorded and logged, and the
-// native side answers by method name on the named object a frame later: a blank interstitial is
+// native side answers by method name on the named object at a later frame: a blank interstitial is
 // dismissed at once, unless the host made the next load fail.
 using System.Collections.Generic;
 using UnityEngine;
@@ -8,7 +8,6 @@ public static class MopubAirpush
 {
 	// Every call made to the plugin, in order.
 	public static readonly List<string> Requests = new List<string>();
-	static readonly Queue<(string method, string arg)> s_Answers = new Queue<(string, string)>();
 	static string s_ObjectName;
 	static string s_NextError;
 
@@ -47,23 +46,27 @@ public static class MopubAirpush
 
 	static void Answer(string method, string arg)
 	{
-		s_Answers.Enqueue((method, arg));
-		if (!Object.FindObjectOfType<Dispatcher>())
+		Dispatcher dispatcher = Object.FindObjectOfType<Dispatcher>();
+		if (!dispatcher)
 		{
 			GameObject go = new GameObject("MopubAirpushDispatcher");
 			Object.DontDestroyOnLoad(go);
-			go.AddComponent<Dispatcher>();
+			dispatcher = go.AddComponent<Dispatcher>();
 		}
+		dispatcher.Answers.Enqueue((Time.frameCount, method, arg));
 	}
 
-	// The native side's messages arrive on the main thread at the next frame.
+	// The native side's messages arrive on the main thread from the frame after the call; they go with
+	// this object when the host resets the world.
 	class Dispatcher : MonoBehaviour
 	{
+		public readonly Queue<(int frame, string method, string arg)> Answers = new Queue<(int, string, string)>();
+
 		void Update()
 		{
-			while (s_Answers.Count > 0)
+			while (Answers.Count > 0 && Answers.Peek().frame < Time.frameCount)
 			{
-				var answer = s_Answers.Dequeue();
+				var answer = Answers.Dequeue();
 				GameObject target = GameObject.Find(s_ObjectName ?? "");
 				if (target)
 					target.SendMessage(answer.method, answer.arg, SendMessageOptions.DontRequireReceiver);

@@ -1,10 +1,14 @@
-// Stand-in for Unity's Android Java bridge: a device without such Java classes, where every call gives null or the default.
+// Stand-in for Unity's Android Java bridge: a device without such Java classes, where every call gives null or the default unless the host said otherwise.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
 	public class AndroidJavaObject
 	{
+		// The static fields and methods, each with its arguments, that the host said give a Java object.
+		static readonly HashSet<string> s_Answered = new HashSet<string>();
+
 		public AndroidJavaObject(string className, params object[] args)
 		{
 		}
@@ -15,12 +19,31 @@ namespace UnityEngine
 
 		public ReturnType Call<ReturnType>(string methodName, params object[] args)
 		{
-			return default(ReturnType);
+			return Result<ReturnType>(methodName, args);
 		}
 
 		public FieldType GetStatic<FieldType>(string fieldName)
 		{
-			return default(FieldType);
+			return Result<FieldType>(fieldName, new object[0]);
+		}
+
+		// Host only: from now on the device gives a Java object for this static field, or this method
+		// called with these arguments (an app installed, an activity there), on any class or object.
+		public static void Answer(string member, params object[] args)
+		{
+			s_Answered.Add(member + "(" + string.Join(",", args) + ")");
+		}
+
+		internal static void Reset()
+		{
+			s_Answered.Clear();
+		}
+
+		static T Result<T>(string member, object[] args)
+		{
+			if (typeof(T) == typeof(AndroidJavaObject) && s_Answered.Contains(member + "(" + string.Join(",", args) + ")"))
+				return (T)(object)new AndroidJavaObject();
+			return default(T);
 		}
 	}
 

@@ -1,4 +1,4 @@
-// Stand-in bookkeeping: sets the device's screen, rendering, audio and Resources values back to a fresh start for EngineHost.Reset.
+// Stand-in bookkeeping: sets the device's screen, rendering, audio, Resources and Java values back to a fresh start for EngineHost.Reset.
 using System;
 
 namespace UnityEngine
@@ -16,6 +16,7 @@ namespace UnityEngine
 			Resources.Reset();
 			AudioSource.Reset();
 			AudioListener.Reset();
+			AndroidJavaObject.Reset();
 		}
 	}
 }
