@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using App.Strings;
 using AudienceNetwork;
@@ -11,7 +12,7 @@ using Xunit;
 
 public class AdsTests : EngineTest
 {
-	static int Count(System.Collections.Generic.List<string> requests, string prefix)
+	static int Count(List<string> requests, string prefix)
 	{
 		return requests.Count(r => r.StartsWith(prefix));
 	}
@@ -66,8 +67,8 @@ public class AdsTests : EngineTest
 		Assert.InRange(RunUntil(() => Count(MopubAirpush.Requests, "create360ad") == 5), 98, 101);
 	}
 
-	// Job 2: NativeAdService asks every container, hidden ones too; a failed load hides the panels and
-	// retries; the loaded ad fills both panels' texts and icons and registers an object for impressions.
+	// Job 2: NativeAdService asks every container, hidden ones too; a failed load retries; the loaded ad
+	// shows both panels, fills their texts and icons and registers an object for impressions.
 	[Fact]
 	public void NativeAdsLoadIntoTheirContainersAndRetryAfterAFailure()
 	{
@@ -95,6 +96,7 @@ public class AdsTests : EngineTest
 			}
 			container.LinkedContainer = linked;
 			linked.IsSuppressed = true;
+			container.gameObject.SetActive(false);
 			linked.gameObject.SetActive(false);
 		});
 		NativeAd.FailNextLoad("no fill");
