@@ -206,4 +206,34 @@ public class Aircraft : MonoBehaviour
 		SetAttachmentsActive(true);
 	}
 
+	// KanatController starts folding the wings: the aircraft leaves flight, its attachments and
+	// cameras switched off until the wings extend again.
+	public void OnFold()
+	{
+		DeactivateAircraft();
+	}
+
+	public void OnExtend()
+	{
+		ActivateAircraft();
+	}
+
+	// AnimWing's animation events: the wings stop lifting once they leave their flying pose, and
+	// lift again once they are back in it.
+	public void AbortWings()
+	{
+		foreach (Wing wing in GetComponentsInChildren<Wing>(true))
+		{
+			wing.enabled = false;
+		}
+	}
+
+	public void ReloadWings()
+	{
+		foreach (Wing wing in GetComponentsInChildren<Wing>(true))
+		{
+			wing.enabled = true;
+		}
+	}
+
 }

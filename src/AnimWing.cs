@@ -10,9 +10,11 @@ public class AnimWing : MonoBehaviour {
 	public Transform wingTransform;
 
 	[System.Serializable]
-	public struct WingSoundClip{
+	public class WingSoundClip{
 		public string ClipName;
 		public AudioClip Sound;
+		// Set by the WingFlappers: whether the clip's wing is opening.
+		public bool f582;
 	}
 	public WingSoundClip[] clips;
 

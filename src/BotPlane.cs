@@ -90,7 +90,7 @@ public class BotPlane : LevelTask
     {
         Register();
         // Each destroyed bot decrements the shared enemy count.
-        EnemyGenerator.EnemyCount--;
+        EnemyGenerator.numOfEnemies--;
     }
 
     IEnumerator SpawnRoutine()

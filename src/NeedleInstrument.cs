@@ -60,12 +60,13 @@ public class NeedleInstrument : MonoBehaviour
 			input = aircraft.GetVerticalSpeedFpm();
 			break;
 		case InstrumentSource.Pitch:
-			input = aircraft.GetThrust();
-			break;
-		case InstrumentSource.RollAngle:
-			input = aircraft.GetHeading();
+			// Nose up reads positive; Unity's x angle is positive nose down, from 0 to 360.
+			input = -Mathf.DeltaAngle(0f, aircraft.transform.eulerAngles.x);
 			break;
 		case InstrumentSource.Heading:
+			input = aircraft.GetHeading();
+			break;
+		case InstrumentSource.RollAngle:
 			input = aircraft.GetBankAngle();
 			// Bank above 180 becomes negative, e.g. 350 becomes -10.
 			if(input > 180.0f)

@@ -34,7 +34,7 @@ public class TowerCam : AircraftCamera
 
 			if (TowerZoomAxisName != string.Empty)
 			{
-				gameObject.GetComponent<Camera>().fieldOfView += -Input.GetAxis(App.Strings.StringTable.GetString1447()) * TowerZoomSpeed * Time.deltaTime;
+				gameObject.GetComponent<Camera>().fieldOfView += -Input.GetAxis(TowerZoomAxisName) * TowerZoomSpeed * Time.deltaTime;
 			}
 			// Clamped every frame, even with no zoom axis named.
 			gameObject.GetComponent<Camera>().fieldOfView = Mathf.Clamp(gameObject.GetComponent<Camera>().fieldOfView, TowerMinFieldOfView, TowerMaxFieldOfView);

@@ -20,7 +20,7 @@ public class WheelBrake : MonoBehaviour {
 		if ( null != wheel ) {
 			// Torque is all or nothing: full MaxBrakeTorque while held, released to zero
 			// otherwise.
-			if ( BrakeInput.f74() ) {
+			if ( BrakeInput.GetButton() ) {
 				wheel.brakeTorque = MaxBrakeTorque;
 			} else {
 				wheel.brakeTorque = 0;

@@ -154,9 +154,9 @@ public class WingFlapperFull : MonoBehaviour
         SharedUseRightFootSway = false;
         SharedUseLeftHandSway = false;
         SharedUseRightHandSway = false;
-        // Reapplies LeftWingEuler and rightWingEuler to the wing transforms.
-        LeftWing.localEulerAngles = LeftWingEuler;
-        RightWing.localEulerAngles = rightWingEuler;
+        // Reapplies BodyOffset and TailOffset, the wing poses here, to the wing transforms.
+        LeftWing.localEulerAngles = BodyOffset;
+        RightWing.localEulerAngles = TailOffset;
         foreach (AnimWing.WingSoundClip clip in LeftWingClips)
             clip.f582 = closing;
         foreach (AnimWing.WingSoundClip clip in RightWingClips)

@@ -60,7 +60,7 @@ public class YokePad : MonoBehaviour, IDragHandler, IEndDragHandler
 				r = 0;
 			else {
 				// Rescales past the dead zone, e.g. zone 0.5 and r 0.75 gives (0.75-0.5)*2 = 0.5.
-				r = (Mathf.Abs (r) - DeadZone) * (1 / DeadZone) * Mathf.Sign (r);
+				r = (Mathf.Abs (r) - DeadZone) * (1 / (1 - DeadZone)) * Mathf.Sign (r);
 			}
 		}
 		CrossInput.SetAxis (StringTable.GetText271(), r);

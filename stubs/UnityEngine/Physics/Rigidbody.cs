@@ -143,6 +143,12 @@ namespace UnityEngine
 			AddTorque(Vector3.Cross(position - WorldCenterOfMass, force), mode);
 		}
 
+		// The velocity of the body at a world point: its own plus the turn about the centre of mass.
+		public Vector3 GetPointVelocity(Vector3 worldPoint)
+		{
+			return m_Velocity + Vector3.Cross(m_AngularVelocity, worldPoint - WorldCenterOfMass);
+		}
+
 		// Takes effect at the next physics step.
 		public void MovePosition(Vector3 position)
 		{
