@@ -153,7 +153,6 @@ public class CarController : MonoBehaviour {
 	}
 	//================
 	void ApplyBrakes () {
-		IsBraking = false;
         if (IsBraking)
         {
             RearRightWheel.brakeTorque = BrakeForce;

@@ -26,6 +26,7 @@ public class CarDamage : MonoBehaviour
     {
         // Squared once so the per-vertex test can compare sqrMagnitude without a square root.
         radiusSqrt = damageRadius * damageRadius;
+        health = maxHealth;
 
         // With no meshes assigned, falls back to this object's own MeshFilter, so one must exist.
         if (meshes.Length == 0)
@@ -53,7 +54,7 @@ public class CarDamage : MonoBehaviour
 
 						for (int i = 0; i < coll.contacts.Length; i++) {
 								
-								Vector3 contactPoint = coll.contacts [0].point;
+								Vector3 contactPoint = coll.contacts [i].point;
 								
 								Vector3 Vel = coll.relativeVelocity;
 								
@@ -67,11 +68,11 @@ public class CarDamage : MonoBehaviour
 								Vector3 direction = (transform.position - contactPoint);
 								// Scaled by how squarely the contact normal faces the object's
 								// centre, so glancing hits dent less or not at all.
-								float damage = Vel.magnitude * Vector3.Dot (coll.contacts [0].normal, direction.normalized);
+								float damage = Vel.magnitude * Vector3.Dot (coll.contacts [i].normal, direction.normalized);
                 
 								// Normalised so an impact of maxImpact or more gives the full
 								// dent.
-								Deform (contactPoint, Mathf.Clamp01 (damage / maxImpact), coll.contacts [0].normal);
+								Deform (contactPoint, Mathf.Clamp01 (damage / maxImpact), coll.contacts [i].normal);
 						}
 				}
 	}

@@ -68,16 +68,17 @@ public class CarSteeringControl : MonoBehaviour
         // value.
         wheel = this.gameObject.GetComponent <WheelCollider>();
         wheel2  = this.gameObject.GetComponent <WheelCollider>();
+        // Each static partner is the same collider as the public wheel declared beside it.
+        wheel22 = wheel4; wheel33 = wheel3; wheel23 = wheel43; wheel24 = wheel44;
+        wheel25 = wheel5; wheel26 = wheel6; wheel27 = wheel7; wheel28 = wheel8;
     }
     void Update()
     {
         // Each block sets a fixed 90 torque when its controller's vertical input is positive, and
         // otherwise releases the brake only while wheel turns forward.
-        if(inputController.vertical > 0)
+        if(inputController.GetAxis() > 0)
         {
             wheel.brakeTorque = 90;
-            // The static partner wheels are never assigned here and must be set elsewhere before
-            // Update runs.
             wheel22.brakeTorque = 90;
         }
         else
@@ -96,7 +97,7 @@ public class CarSteeringControl : MonoBehaviour
             }
         }
         // The blocks run in order and a later block overwrites an earlier one on a shared wheel.
-        if(inputController2.vertical > 0)
+        if(inputController2.GetAxis() > 0)
         {
             wheel2.brakeTorque = 90;
             wheel24.brakeTorque = 90;
@@ -114,7 +115,7 @@ public class CarSteeringControl : MonoBehaviour
                 wheel24.brakeTorque = 90;
             }
         }
-        if(inputController3.vertical > 0)
+        if(inputController3.GetAxis() > 0)
         {
             wheel3.brakeTorque = 90;
             wheel26.brakeTorque = 90;
@@ -132,7 +133,7 @@ public class CarSteeringControl : MonoBehaviour
                 wheel26.brakeTorque = 90;
             }
         }
-        if(inputController4.vertical > 0)
+        if(inputController4.GetAxis() > 0)
         {
             wheel4.brakeTorque = 90;
             wheel28.brakeTorque = 90;
@@ -152,7 +153,7 @@ public class CarSteeringControl : MonoBehaviour
         }
         // The input numbering does not follow the static wheel numbering: controller 5 drives
         // wheel23 and controller 6 drives wheel25.
-        if(inputController5.vertical > 0)
+        if(inputController5.GetAxis() > 0)
         {
             wheel5.brakeTorque = 90;
             wheel23.brakeTorque = 90;
@@ -170,7 +171,7 @@ public class CarSteeringControl : MonoBehaviour
                 wheel23.brakeTorque = 90;
             }
         }
-        if(inputController6.vertical > 0)
+        if(inputController6.GetAxis() > 0)
         {
             wheel6.brakeTorque = 90;
             wheel25.brakeTorque = 90;
@@ -188,7 +189,7 @@ public class CarSteeringControl : MonoBehaviour
                 wheel25.brakeTorque = 90;
             }
         }
-        if(inputController7.vertical > 0)
+        if(inputController7.GetAxis() > 0)
         {
             wheel7.brakeTorque = 90;
             wheel27.brakeTorque = 90;
@@ -208,7 +209,7 @@ public class CarSteeringControl : MonoBehaviour
         }
         // wheel25 is written here as well as in the controller 6 block; this block runs last, so
         // controller 8 decides its torque.
-        if(inputController8.vertical > 0)
+        if(inputController8.GetAxis() > 0)
         {
             wheel8.brakeTorque = 90;
             // Every referenced controller and wheel must be assigned; a missing one stops Update

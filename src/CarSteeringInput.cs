@@ -21,7 +21,7 @@ public class CarSteeringInput : MonoBehaviour
     }
     void  Update()
     {
-        if(inputController.vertical > 0)
+        if(inputController.GetAxis() > 0)
         {
             // Positive vertical input applies a fixed 90 brake torque.
             wheel.brakeTorque = 90;
@@ -39,7 +39,7 @@ public class CarSteeringInput : MonoBehaviour
                 wheel.brakeTorque = 90;
             }           
         }
-        if(inputController2.vertical > 0)
+        if(inputController2.GetAxis() > 0)
         {
             wheel2.brakeTorque = 90;
         }

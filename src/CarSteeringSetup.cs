@@ -35,7 +35,7 @@ public class CarSteeringSetup : MonoBehaviour
     void Update()
     {
         // Any positive vertical value brakes with 90; the torque does not scale with input size.
-        if(inputController.vertical > 0)
+        if(inputController.GetAxis() > 0)
         {
             wheel.brakeTorque = 90;
         }
@@ -55,7 +55,7 @@ public class CarSteeringSetup : MonoBehaviour
         }
         // A second controller drives wheel2, which is the same collider as wheel, so this block
         // decides the final torque.
-        if(inputController2.vertical > 0)
+        if(inputController2.GetAxis() > 0)
         {
             wheel2.brakeTorque = 90;
         }

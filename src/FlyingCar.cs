@@ -28,13 +28,13 @@ public class FlyingCar : SimpleLand {
 
                 if (!GameData.GetCarSpec("FlyingCar,Color", "default").Equals("default"))
                 {
-                    cp.CarPaintColor(new object[] { Utility.ParseColor(new Color(), GameData.GetCarSpec("FlyingCar,Color")) });
+                    cp.ApplyPaintColor(new object[] { Utility.ParseColor(new Color(), GameData.GetCarSpec("FlyingCar,Color")) });
                 }
-                if (cp.isCar2)
+                if (cp.propagatePaint)
                 {
                     if (!GameData.GetCarSpec("FlyingCar,Color2", "default").Equals("default"))
                     {
-                        cp.CarPaintColor2(new object[] { Utility.ParseColor(new Color(), GameData.GetCarSpec("FlyingCar,Color2")) });
+                        cp.ApplyAccentColor(new object[] { Utility.ParseColor(new Color(), GameData.GetCarSpec("FlyingCar,Color2")) });
                     }
                 }
 

@@ -48,11 +48,8 @@ public class GearBox : MonoBehaviour {
         {
             if (!IsShifting)
             {
-                for (int i = 0; i < GearSpeeds.Length; i++)
+                for (int i = 0; i < GearSpeeds.Length - 1; i++)
                 {
-                    // GearSpeeds[i + 1] is read before the length check below, so the last index
-                    // is out of range when the loop reaches it; GearSpeeds needs at least two
-                    // entries.
                     gearRange = GearSpeeds[i + 1] - GearSpeeds[i];
                     gearOffset = SpeedKmh - GearSpeeds[i];
                     if (GearSpeeds.Length <= currentGear + 1)
@@ -84,7 +81,7 @@ public class GearBox : MonoBehaviour {
         else
         {
             CurrentRatio = Mathf.Lerp(CurrentRatio, 1f, 0.05f);
-            for (int i = 0; i < GearSpeeds.Length; i++)
+            for (int i = 0; i < GearSpeeds.Length - 1; i++)
             {
                 // Off the throttle, the gear is re-derived from speed as the band that holds
                 // SpeedKmh.

@@ -89,7 +89,7 @@ public class HeliCar : SimpleLand
             CarPaint[] cps = GetComponentsInChildren<CarPaint>();
             foreach (CarPaint cp in cps)
             {
-                cp.f23(Utility.ParseColor(default(Color), GameData.GetCarSpec(StringTable.lism(), StringTable.liso())));
+                cp.ApplyPaintColor(Utility.ParseColor(default(Color), GameData.GetCarSpec(StringTable.lism(), StringTable.liso())));
             }
         }
     }

@@ -358,7 +358,7 @@ public class SimpleLand : MonoBehaviour
         if (impulse > 2)
         {
             // Shake grows with impulse and is capped at 0.5, reached at an impulse of 1000.
-            CameraShake.Shake(Mathf.Min(impulse * 0.0005f, 0.5f));
+            CameraShake.SetShake(Mathf.Min(impulse * 0.0005f, 0.5f));
         }
 
 

@@ -24,9 +24,9 @@ public class SkidmarkEmitter : MonoBehaviour
     // Use this for initialization
     void Start ()
     {
-        // Both fields get the same collider, so the left and right checks sample one wheel.
+        // The left wheel is the first collider on this object and the right wheel the second.
         wheel  = this.gameObject.GetComponent <WheelCollider>();
-        wheel2 = this.gameObject.GetComponent <WheelCollider>();
+        wheel2 = this.gameObject.GetComponents <WheelCollider>()[1];
     }
 
     void FixedUpdate()

@@ -111,10 +111,9 @@ public class SkidmarkEmitterFull : MonoBehaviour
     // Use this for initialization
     private void  Start()
     {           
-        // Both wheels resolve to the one collider on this object, so the right pass repeats the
-        // left on the same hit.
+        // The left wheel is the first collider on this object and the right wheel the second.
         wheel  = this.gameObject.GetComponent <WheelCollider>();
-        wheel2 = this.gameObject.GetComponent <WheelCollider>();
+        wheel2 = this.gameObject.GetComponents <WheelCollider>()[1];
     }
 
     void  FixedUpdate()

@@ -47,9 +47,9 @@ public class SkidmarkEmitterRear : MonoBehaviour
     // Use this for initialization
     private void  Start()
     {           
-        // Any wheel set in the Inspector is replaced, and wheel2 is the same collider.
+        // Any wheel set in the Inspector is replaced; wheel2 is the second collider here.
         wheel  = this.gameObject.GetComponent <WheelCollider>();
-        wheel2 = this.gameObject.GetComponent <WheelCollider>();
+        wheel2 = this.gameObject.GetComponents <WheelCollider>()[1];
     }
 
     void FixedUpdate()

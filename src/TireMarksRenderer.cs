@@ -128,7 +128,7 @@ public class TireMarksRenderer :MonoBehaviour {
 		if (!this.isActiveAndEnabled || length == 0) return -1;
 		
 		// Bias midpoint runs 0.5 to 1 as BiasStrength goes 0 to 1.
-		scale = CommonTools.GetBias (scale, 0.5f + BiasStrength * 0.5f, bc);
+		scale = CommonTools.ApplyBiasWithContext (scale, 0.5f + BiasStrength * 0.5f, bc);
 		float intensity = 0;
 		switch (MarkMode) {
 		case Mode.BySpeed:

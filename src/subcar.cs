@@ -51,10 +51,10 @@ public class SubCar : SimpleLand
 		if(applyCarSpec && GameData.GetCarSpec(StringTable.forkliftClr1(),string.Empty) != string.Empty){
 			foreach(CarPaint part in GetComponentsInChildren<CarPaint>()){
 				if(!GameData.GetCarSpec(StringTable.forkliftClr1(),StringTable.empty()).Equals(StringTable.empty()))
-				part.SetEc(new object[] { Utility.ParseColor(default(Color), GameData.GetCarSpec(StringTable.forkliftClr1(),StringTable.defaultclr())) });
+				part.ApplyPaintColor(new object[] { Utility.ParseColor(default(Color), GameData.GetCarSpec(StringTable.forkliftClr1(),StringTable.defaultclr())) });
 				
-				if(part.useSecond && (!GameData.GetCarSpec(StringTable.forkliftClr2(),StringTable.empty()).Equals(StringTable.empty())))
-					part.SetSec(new object[] { Utility.ParseColor(default(Color), GameData.GetCarSpec(StringTable.forkliftClr2(),StringTable.defaultclr())) });
+				if(part.propagatePaint && (!GameData.GetCarSpec(StringTable.forkliftClr2(),StringTable.empty()).Equals(StringTable.empty())))
+					part.ApplyAccentColor(new object[] { Utility.ParseColor(default(Color), GameData.GetCarSpec(StringTable.forkliftClr2(),StringTable.defaultclr())) });
 			}
 		}
 		if (FindObjectOfType<WaterLevel>()) {
@@ -238,7 +238,7 @@ public class SubCar : SimpleLand
 		}
 
 		if (_isMoving){
-			CameraShake.instance.shake = 0.3f;
+			CameraShake.Instance.ShakeAmount = 0.3f;
 		}
 	}
 
