@@ -55,13 +55,35 @@ EngineHost.RegisterScene(1, "Level", () =>
 	manager.LevelIndex = 1;
 	manager.PauseObjects = new[] { hud };
 	new GameObject("Terrain").AddComponent<Terrain>();
-	new GameObject("PlayerStart").transform.position = new Vector3(0, 0, -10);
-	// A plain player until the cars issue's vehicle takes its place.
-	var player = new GameObject("Player", typeof(BoxCollider), typeof(Rigidbody)) { tag = Tags.PLAYER };
-	player.GetComponent<Rigidbody>().useGravity = false;
+	new GameObject("PlayerStart").transform.position = new Vector3(0, 0.5f, -10);
+	var ground = new GameObject("Ground");
+	ground.transform.position = new Vector3(0, -0.5f, 0);
+	ground.AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
+	// The player's car on four wheel colliders, with its nitro; no contact solver holds it up, so no gravity.
+	var car = new GameObject("PlayerCar", typeof(Rigidbody)) { tag = Tags.PLAYER };
+	car.AddComponent<BoxCollider>().size = new Vector3(1.8f, 1, 4);
+	var body = car.GetComponent<Rigidbody>();
+	body.mass = 1000;
+	body.useGravity = false;
+	var wheels = new SimpleLand.Wheel[4];
+	for (int i = 0; i < 4; i++)
+	{
+		Vector3 at = new Vector3(i % 2 == 0 ? -0.8f : 0.8f, 0, i < 2 ? 1.2f : -1.2f);
+		wheels[i].Collider = Child(car, "Wheel" + i).AddComponent<WheelCollider>();
+		wheels[i].Collider.transform.localPosition = at;
+		wheels[i].Visual = Child(car, "Visual" + i).transform;
+		wheels[i].Visual.localPosition = at;
+		wheels[i].Steers = i < 2;
+	}
+	car.AddComponent<CarWheelController>().Wheels = wheels;
+	Child(car, "Nitro").AddComponent<Nitro>();
 
 	var ui = new GameObject("UI");
 	Child(ui, "PauseButton").AddComponent<GGUI_Button>().WidgetName = "Pause";
+	var throttle = Child(ui, "ThrottlePedal").AddComponent<CrossAxis>();
+	throttle.AxisName = StringTable.GetText272();
+	throttle.PressedValue = 1;
+	Child(ui, "NitroButton").AddComponent<GGUI_Switch>().WidgetName = "nitro";
 	var quests = Child(ui, "Quests").AddComponent<QuestUI>();
 	GameObject line = Child(quests.gameObject, "GoalLine");
 	line.AddComponent<QU_Text>().Items = new QuestUI.uiitem[0];
@@ -105,8 +127,9 @@ EngineHost.Frame();
 EventSystem.Click(GameObject.Find("PauseButton"), Vector2.zero);
 EngineHost.Frame();
 
-Debug.Log("[play] the player drives to the goal");
-GameObject.FindWithTag(Tags.PLAYER).GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 10);
+Debug.Log("[play] hold the throttle pedal, tap nitro: the car drives to the goal");
+EventSystem.PointerDown(GameObject.Find("ThrottlePedal"), Vector2.zero);
+EventSystem.Click(GameObject.Find("NitroButton"), Vector2.zero, 1);
 for (int i = 0; i < 500 && !GameObject.Find("CompletePanel"); i++)
 	EngineHost.Frame();
 if (!GameObject.Find("CompletePanel"))

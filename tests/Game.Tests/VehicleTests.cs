@@ -400,11 +400,13 @@ public class VehicleTests : EngineTest
 			heli.TiltPivot = Child(heli.gameObject, "Tilt", Vector3.up);
 			heli.YawPivot = Child(heli.gameObject, "Yaw", Vector3.up);
 			heli.RotorPivot = Child(heli.gameObject, "Rotor", Vector3.up);
+			Child(heli.gameObject, "Wing", Vector3.up).gameObject.AddComponent<AnimWing>();
 		});
 		CrossInput.SetAxis(StringTable.liss(), 1f);
 		EngineHost.Frame(10);
 		Assert.Equal(0f, body.velocity.y);
-		heli.SetRotorRunning(true);
+		// The rotor animation's event, as the Animator sends it.
+		heli.GetComponentInChildren<AnimWing>().SendMessage("resetkanat", 1);
 		EngineHost.Frame(60);
 		Assert.True(heli.IsRunning);
 		Assert.True(body.velocity.y > 1f);
