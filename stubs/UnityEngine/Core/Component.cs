@@ -34,11 +34,6 @@ namespace UnityEngine
 			set { m_GameObject.tag = value; }
 		}
 
-		public bool CompareTag(string tag)
-		{
-			return m_GameObject.CompareTag(tag);
-		}
-
 		// Awake and OnEnable once the object is active; overridden by the behaviours.
 		internal virtual void OnActivated()
 		{
@@ -237,7 +232,7 @@ namespace UnityEngine
 					{
 						if (m.Name == name && !m.IsGenericMethodDefinition && m.GetParameters().Length <= 1
 							&& !list.Any(o => o.GetParameters().Select(p => p.ParameterType).SequenceEqual(m.GetParameters().Select(p => p.ParameterType))))
-							list.Add(m.GetBaseDefinition() == m ? m : m);
+							list.Add(m);
 					}
 				}
 				s_Methods[(type, name)] = found = list.ToArray();
@@ -309,34 +304,7 @@ namespace UnityEngine
 				return null;
 			}
 			object[] args = m.GetParameters().Length == 1 ? new[] { value } : null;
-			Coroutine c = StartCoroutine((IEnumerator)m.Invoke(this, args));
-			if (c != null)
-				c.m_MethodName = methodName;
-			return c;
-		}
-
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null)
-				routine.Stop();
-		}
-
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (Coroutine c in m_Coroutines.ToList())
-			{
-				if (c.m_Root == routine)
-					c.Stop();
-			}
-		}
-
-		public void StopCoroutine(string methodName)
-		{
-			foreach (Coroutine c in m_Coroutines.ToList())
-			{
-				if (c.m_MethodName == methodName)
-					c.Stop();
-			}
+			return StartCoroutine((IEnumerator)m.Invoke(this, args));
 		}
 
 		public void StopAllCoroutines()

@@ -38,8 +38,6 @@ namespace UnityEngine
 
 		readonly MonoBehaviour m_Owner;
 		readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
-		internal readonly IEnumerator m_Root;
-		internal string m_MethodName;
 		object m_Waiting;
 		int m_Frame;
 		float m_Until;
@@ -48,7 +46,6 @@ namespace UnityEngine
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			m_Owner = owner;
-			m_Root = routine;
 			m_Stack.Push(routine);
 		}
 

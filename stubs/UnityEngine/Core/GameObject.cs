@@ -84,11 +84,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool CompareTag(string tag)
-		{
-			return m_Tag == tag;
-		}
-
 		public void SetActive(bool value)
 		{
 			if (value == m_ActiveSelf)

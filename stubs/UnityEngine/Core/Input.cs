@@ -139,19 +139,9 @@ namespace UnityEngine
 			return GetKeyDown(KeyCode.Mouse0 + button);
 		}
 
-		public static bool GetMouseButtonUp(int button)
-		{
-			return GetKeyUp(KeyCode.Mouse0 + button);
-		}
-
 		public static float GetAxis(string axisName)
 		{
 			return s_Axes.TryGetValue(axisName, out float v) ? v : 0f;
-		}
-
-		public static float GetAxisRaw(string axisName)
-		{
-			return GetAxis(axisName);
 		}
 
 		internal static void BeginFrame()

@@ -219,8 +219,10 @@ namespace UnityEngine
 		{
 			foreach (MonoBehaviour b in Live())
 			{
+				if (!Runs(b) || !b.m_Started || !b.HasMessage("OnAnimatorMove"))
+					continue;
 				Animator animator = b.GetComponent<Animator>();
-				if (Runs(b) && b.m_Started && animator != null && animator.enabled)
+				if (animator != null && animator.enabled)
 					b.InvokeMessage("OnAnimatorMove", null, false);
 			}
 		}

@@ -38,11 +38,6 @@ namespace UnityEngine.SceneManagement
 		public int buildIndex { get; }
 
 		public string name { get; }
-
-		public bool IsValid()
-		{
-			return buildIndex >= 0;
-		}
 	}
 
 	public static class SceneManager

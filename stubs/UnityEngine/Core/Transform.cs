@@ -213,32 +213,6 @@ namespace UnityEngine
 			m_Parent.m_Children.Insert(Mathf.Clamp(index, 0, m_Parent.m_Children.Count), this);
 		}
 
-		public void SetAsFirstSibling()
-		{
-			SetSiblingIndex(0);
-		}
-
-		public void SetAsLastSibling()
-		{
-			SetSiblingIndex(int.MaxValue);
-		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform child in m_Children.ToList())
-				child.SetParent(null, true);
-		}
-
-		public bool IsChildOf(Transform p)
-		{
-			for (Transform t = this; t != null; t = t.m_Parent)
-			{
-				if (t == p)
-					return true;
-			}
-			return false;
-		}
-
 		public Transform Find(string n)
 		{
 			Transform t = this;
@@ -348,13 +322,6 @@ namespace UnityEngine
 		public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self)
 		{
 			Quaternion r = Quaternion.AngleAxis(angle, relativeTo == Space.Self ? TransformDirection(axis) : axis);
-			rotation = r * rotation;
-		}
-
-		public void RotateAround(Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion r = Quaternion.AngleAxis(angle, axis);
-			position = point + r * (position - point);
 			rotation = r * rotation;
 		}
 

@@ -58,7 +58,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				return (Camera)Runtime.AllObjects(typeof(Camera), false).FirstOrDefault(c => ((Camera)c).enabled && ((Camera)c).CompareTag("MainCamera"));
+				return (Camera)Runtime.AllObjects(typeof(Camera), false).FirstOrDefault(c => ((Camera)c).enabled && ((Camera)c).tag == "MainCamera");
 			}
 		}
 
