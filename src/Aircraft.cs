@@ -222,17 +222,19 @@ public class Aircraft : MonoBehaviour
 	// lift again once they are back in it.
 	public void AbortWings()
 	{
-		foreach (Wing wing in GetComponentsInChildren<Wing>(true))
-		{
-			wing.enabled = false;
-		}
+		SetWingsEnabled(false);
 	}
 
 	public void ReloadWings()
 	{
+		SetWingsEnabled(true);
+	}
+
+	void SetWingsEnabled(bool value)
+	{
 		foreach (Wing wing in GetComponentsInChildren<Wing>(true))
 		{
-			wing.enabled = true;
+			wing.enabled = value;
 		}
 	}
 
