@@ -31,7 +31,7 @@ namespace UnityEngine
 		// called with these arguments (an app installed, an activity there), on any class or object.
 		public static void Answer(string member, params object[] args)
 		{
-			s_Answered.Add(member + "(" + string.Join(",", args) + ")");
+			s_Answered.Add(Key(member, args));
 		}
 
 		internal static void Reset()
@@ -41,9 +41,14 @@ namespace UnityEngine
 
 		static T Result<T>(string member, object[] args)
 		{
-			if (typeof(T) == typeof(AndroidJavaObject) && s_Answered.Contains(member + "(" + string.Join(",", args) + ")"))
+			if (typeof(T) == typeof(AndroidJavaObject) && s_Answered.Contains(Key(member, args)))
 				return (T)(object)new AndroidJavaObject();
 			return default(T);
+		}
+
+		static string Key(string member, object[] args)
+		{
+			return member + "(" + string.Join(",", args) + ")";
 		}
 	}
 
