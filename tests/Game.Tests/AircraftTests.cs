@@ -55,7 +55,8 @@ public class AircraftTests : EngineTest
 
 	// Job 1: full throttle gives the engine's thrust; its wash over the wing (set at 5 degrees) lifts the
 	// aircraft at rest, doubled by the ground effect 2 m over the ground; the gear, brake and nosewheel
-	// act; it speeds up and climbs, and the readouts follow.
+	// act, its 1 s clip and 10 s sound stopping once the clip has run; it speeds up and climbs, and the
+	// readouts follow.
 	[Fact]
 	public void ThrottleWashAndGroundEffectLiftTheAircraftAndTheGearBrakeAndNosewheelAct()
 	{
@@ -66,7 +67,12 @@ public class AircraftTests : EngineTest
 		{
 			new GameObject("Ground").AddComponent<BoxCollider>().size = new Vector3(1000f, 1f, 1000f);
 			plane = MakeAircraft(new Vector3(0f, 2.5f, 0f), out wing);
-			plane.gameObject.AddComponent<LandingGear>().PilotInput.SetSource(InputController.InputSource.Script);
+			var gear = plane.gameObject.AddComponent<LandingGear>();
+			gear.PilotInput.SetSource(InputController.InputSource.Script);
+			gear.GearSound = AudioClip.Create("gear", 441000, 1, 44100, false);
+			gear.GearAnimationObject = plane.gameObject;
+			gear.AnimationClipName = "gear";
+			plane.gameObject.AddComponent<Animation>().clip = new AnimationClip { name = "gear", length = 1f };
 			wing.transform.localRotation = Quaternion.Euler(-5f, 0f, 0f);
 			var ground = wing.gameObject.AddComponent<GroundEffect>();
 			ground.GroundLiftCurve = Flat(2f);
@@ -83,9 +89,9 @@ public class AircraftTests : EngineTest
 		wheel.GetComponent<WheelBrake>().BrakeInput.SetButton(true);
 		EngineHost.Frame();
 
-		// The thrust has moved the body 0.2 m/s when the wing runs: 20.2 m/s of air over 20 m², 5 degrees.
+		// The thrust and the wing's forces act together at the step: 20 m/s of wash over 20 m², 5 degrees.
 		var body = plane.GetComponent<Rigidbody>();
-		float q = 0.5f * 1.225f * 20.2f * 20.2f * 20f;
+		float q = 0.5f * 1.225f * 20f * 20f * 20f;
 		Assert.Equal(10000f, plane.GetThrust());
 		Assert.Equal(5f, wing.aoADeg, 3);
 		Assert.Equal(0.5f * q * 2f / 1000f * 0.02f, body.velocity.y, 4);
@@ -99,8 +105,11 @@ public class AircraftTests : EngineTest
 		Assert.Equal(0f, wheel.brakeTorque);
 		Assert.False(wheel.enabled);
 		Assert.Equal(0.04f, body.drag);
+		Assert.True(plane.GetComponent<AudioSource>().isPlaying);
 
 		EngineHost.Frame(100);
+		Assert.False(plane.GetComponent<Animation>().IsPlaying("gear"));
+		Assert.False(plane.GetComponent<AudioSource>().isPlaying);
 		Assert.InRange(plane.GetAirspeedKnots(), 30f, 40f);
 		Assert.InRange(plane.GetAltitudeFeet(), 6f * 3.28f, 8f * 3.28f);
 	}

@@ -1,10 +1,12 @@
-// Stand-in for Unity's legacy Animation: its clip's state (speed, time, wrap mode) and whether it plays; time does not advance.
+// Stand-in for Unity's legacy Animation: its clip's state (speed, time, wrap mode) and whether it plays; the loop runs a playing clip's time, nothing is posed.
 using System;
 
 namespace UnityEngine
 {
 	public class AnimationClip : Object
 	{
+		// In seconds; the host sets it as a scene's clip holds it.
+		public float length { get; set; }
 	}
 
 	public sealed class AnimationState
@@ -78,6 +80,21 @@ namespace UnityEngine
 		{
 			AnimationState state = State(name);
 			return state != null && state.m_Playing && isActiveAndEnabled;
+		}
+
+		// Each frame: a playing clip's time runs by speed over its length; with ClampForever it runs on past
+		// the ends, with any other wrap mode the clip stops at the end it runs to.
+		internal void Advance(float dt)
+		{
+			if (m_State == null || !m_State.m_Playing)
+				return;
+			float time = m_State.normalizedTime + m_State.speed * dt / Mathf.Max(m_Clip.length, 1E-06f);
+			if (m_State.wrapMode != WrapMode.ClampForever && (time < 0f || time > 1f))
+			{
+				time = Mathf.Clamp01(time);
+				m_State.m_Playing = false;
+			}
+			m_State.normalizedTime = time;
 		}
 
 		AnimationState State(string name)

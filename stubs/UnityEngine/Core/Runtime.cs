@@ -168,7 +168,7 @@ namespace UnityEngine
 		}
 
 		// One frame: Start for the new, FixedUpdate and the physics step, Update, coroutines and Invokes,
-		// OnAnimatorMove, LateUpdate, OnGUI, the end of the frame, destroys and a pending scene load.
+		// the legacy Animations' time, OnAnimatorMove, LateUpdate, OnGUI, the end of the frame, destroys and a pending scene load.
 		internal static void Frame()
 		{
 			InFrame = true;
@@ -194,6 +194,7 @@ namespace UnityEngine
 				Send("Update");
 				Coroutines(Coroutine.Phase.Update);
 				Invokes();
+				Animations();
 				AnimatorMove();
 				Send("LateUpdate");
 				Send("OnGUI");
@@ -211,6 +212,15 @@ namespace UnityEngine
 				int index = PendingScene;
 				PendingScene = -1;
 				SceneManager.LoadNow(index);
+			}
+		}
+
+		static void Animations()
+		{
+			foreach (Animation a in AllObjects(typeof(Animation), false))
+			{
+				if (a.enabled)
+					a.Advance(Time.deltaTime);
 			}
 		}
 

@@ -21,6 +21,11 @@ namespace UnityEngine
 		Vector3 m_Velocity;
 		[NonSerialized]
 		Vector3 m_AngularVelocity;
+		// The change that the step's forces pile up, applied together at the next physics step.
+		[NonSerialized]
+		Vector3 m_PendingVelocity;
+		[NonSerialized]
+		Vector3 m_PendingAngularVelocity;
 		float m_Mass = 1f;
 		float m_Drag;
 		float m_AngularDrag = 0.05f;
@@ -104,12 +109,13 @@ namespace UnityEngine
 			get { return transform.TransformPoint(m_CenterOfMass); }
 		}
 
-		// Force: F/m*dt, Acceleration: F*dt, Impulse: F/m, VelocityChange: F (dt is the fixed step).
+		// Force: F/m*dt, Acceleration: F*dt, Impulse: F/m, VelocityChange: F (dt is the fixed step);
+		// the change acts at the next physics step.
 		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
 		{
 			if (m_IsKinematic)
 				return;
-			m_Velocity += VelocityChange(force, mode);
+			m_PendingVelocity += VelocityChange(force, mode);
 		}
 
 		// The same modes as AddForce, with the inertia tensor in place of the mass.
@@ -133,7 +139,7 @@ namespace UnityEngine
 					change = transform.TransformDirection(local) * (mode == ForceMode.Force ? Time.fixedDeltaTime : 1f);
 					break;
 			}
-			m_AngularVelocity += change;
+			m_PendingAngularVelocity += change;
 		}
 
 		// The force and the torque it makes about the world centre of mass.
@@ -180,7 +186,8 @@ namespace UnityEngine
 			return by > 1E-07f ? value / by : 0f;
 		}
 
-		// One step: a pending MovePosition/MoveRotation, then for a dynamic body gravity, drag
+		// One step: a pending MovePosition/MoveRotation, then for a dynamic body the forces added since
+		// the last step, gravity, drag
 		// (v *= 1 - drag*dt, as PhysX damps), the angular speed limit and the motion by its velocities.
 		internal void Step(float dt)
 		{
@@ -197,6 +204,9 @@ namespace UnityEngine
 			}
 			if (m_IsKinematic)
 				return;
+			m_Velocity += m_PendingVelocity;
+			m_AngularVelocity += m_PendingAngularVelocity;
+			m_PendingVelocity = m_PendingAngularVelocity = Vector3.zero;
 			if (m_UseGravity)
 				m_Velocity += Physics.gravity * dt;
 			m_Velocity *= Mathf.Clamp01(1f - m_Drag * dt);
