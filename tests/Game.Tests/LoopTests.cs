@@ -37,7 +37,8 @@ public class LoopTests : EngineTest
 		Assert.InRange(Time.time, 4.9f, 5.1f);
 	}
 
-	// The hidden-string table: an entry decodes its own range once and is then read from its slot.
+	// The hidden-string table: an entry decodes its own range once and is then read from its slot, and
+	// neighbouring entries of one length read differently.
 	[Fact]
 	public void StringTableEntriesDecodeTheirOwnRangeOnceAndThenComeFromTheirSlot()
 	{
@@ -50,6 +51,7 @@ public class LoopTests : EngineTest
 		Assert.Equal(17, named.Length);
 		Assert.NotEqual(numbered, named);
 		Assert.Equal(Encoding.UTF8.GetString(StringTable.EncodedData, 5701, 4), StringTable.GetText322());
+		Assert.NotEqual(StringTable.LoadString500(), StringTable.LoadString501());
 
 		StringTable.CachedTexts[323] = "slot";
 		Assert.Equal("slot", StringTable.LoadString323());

@@ -5,14 +5,19 @@ namespace App.Strings
 		/// <summary>
 		/// The packed block is hidden and is not part of these sources, so EncodedData is a placeholder of
 		/// the same length (35950 bytes, where the last range ends), filled by position from the 62 letters
-		/// and digits only; no entry reads as its real text. CachedTexts has a slot for every accessor (1706).
+		/// and digits only, by a pseudo-random sequence (a linear congruential step per byte), so entries
+		/// don't read alike; no entry reads as its real text. CachedTexts has a slot for every accessor (1706).
 		/// </summary>
 		static StringTable()
 		{
 			const string symbols = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789";
 			EncodedData = new byte[35950];
+			uint x = 12345;
 			for (int i = 0; i < EncodedData.Length; i++)
-				EncodedData[i] = (byte)symbols[(i * 31 + i / 62) % 62];
+			{
+				x = x * 1103515245 + 12345;
+				EncodedData[i] = (byte)symbols[(int)((x >> 16) & 0x7FFF) % 62];
+			}
 			CachedTexts = new string[1706];
 		}
 
