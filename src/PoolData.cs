@@ -59,12 +59,12 @@ public class PoolData
 			if (this.CanGrow)
 			{
 			    this.MakeInstantiate(this._source);
-				newObj = Spawn();
+				return Spawn();
 			}
 			else if (this.CanRecycle)
 			{
 				this.Despawn(this.ActiveObjects[0]);
-				newObj = Spawn();
+				return Spawn();
 			}
 		}
 		else

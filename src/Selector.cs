@@ -74,7 +74,7 @@ public class Selector : MonoBehaviour
 				MoveDuration = -MoveDuration;
 				SpawnCurrent();
 			}
-			else if( _t <= 0 ){
+			else if( _t <= 0 && MoveDuration < 0 ){
 				_t = 0;
 				MoveDuration = -MoveDuration;
 				_isMove = false;

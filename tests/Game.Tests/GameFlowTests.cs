@@ -597,11 +597,14 @@ public class GameFlowTests : EngineTest
 		Assert.Null(first.transform.parent);
 
 		// Full, the pool takes back its oldest object and lends it again; it grows when allowed.
+		// Each object is listed as lent once.
 		Assert.Same(first, PoolManager.GetObject("Bullet"));
+		Assert.Equal(new[] { second, first }, pool.ActiveObjects);
 		pool.CanGrow = true;
 		GameObject third = PoolManager.GetObject("Bullet");
 		Assert.NotSame(first, third);
 		Assert.NotSame(second, third);
+		Assert.Equal(new[] { second, first, third }, pool.ActiveObjects);
 
 		PoolManager.ReturnObject("Bullet", second);
 		Assert.False(second.activeInHierarchy);

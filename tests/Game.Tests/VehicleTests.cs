@@ -525,6 +525,23 @@ public class VehicleTests : EngineTest
 		Assert.Equal("CarA(Clone)", GameManager.GetPlayer().name);
 		Assert.False(player);
 		Assert.Same(GameManager.GetPlayer().transform, follow.GetTarget());
+
+		// In Move mode the platform runs out 10 m over 2 s, the next car is spawned at the far end,
+		// and the platform comes back.
+		var mover = Object.FindObjectOfType<Selector>();
+		var platform = new GameObject("Platform");
+		mover.Mode = Selector.SelectorType.Move;
+		mover.AnimatedObject = platform;
+		mover.MoveOffset = new Vector3(10f, 0f, 0f);
+		mover.MoveCurve = new AnimationCurve(new Keyframe(0f, 0f, 1f, 1f), new Keyframe(1f, 1f, 1f, 1f));
+		GameGUI.Call(StringTable.livu());
+		EngineHost.Frame(50);
+		Assert.InRange(platform.transform.position.x, 4f, 6f);
+		Assert.Equal("CarA(Clone)", GameManager.GetPlayer().name);
+		EngineHost.Frame(55);
+		Assert.Equal("CarB(Clone)", GameManager.GetPlayer().name);
+		EngineHost.Frame(100);
+		Assert.InRange(platform.transform.position.x, 0f, 0.2f);
 	}
 
 	// Job 8: BikeSwitch picks a bike and points the BikeCamera at its camera points; the camera
