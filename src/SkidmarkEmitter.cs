@@ -56,15 +56,14 @@ public class SkidmarkEmitter : MonoBehaviour
                 {
                     skidMarksl.AddSkidMark(wheel_hit.point+ wheel.attachedRigidbody.velocity * Time.deltaTime*3,wheel_hit.normal,wheel_hit.sidewaysSlip,skidgl);
                     skidgl++;
-                    // Clearing the reference makes the next slipping step instantiate a fresh
-                    // prefab, so instances alternate between creating and adding.
-                    skidMarksl = null;
                 }
             }
         }
         else
         {
+            // The streak ends: the next one starts a trail of its own.
             skidgl =0;
+            skidMarksl = null;
         }
         wheel2.GetGroundHit(out wheel_hit2);
         if (wheel_hit2.sidewaysSlip > 0.3 || wheel_hit2.sidewaysSlip < -0.3)
@@ -78,19 +77,18 @@ public class SkidmarkEmitter : MonoBehaviour
             }
             else
             {
-                // The index reads lines[skidgr - 1], so the new Skidmarks instance must already
-                // hold that entry.
+                // The index reads lines[skidgr - 1], the streak's last mark in its trail.
                 if (skidgr == 0 || (skidMarksr.lines[skidgr - 1].stdv[0] - wheel_hit2.point).sqrMagnitude > skidStatOffsetr*skidStatOffsetr)
                 {
                     skidMarksr.AddSkidMark(wheel_hit2.point, wheel_hit2.normal, wheel_hit2.sidewaysSlip, skidgr);
                     skidgr++;
-                    skidMarksr = null;
                 }
             }
         }
         else
         {
             skidgr = 0;
+            skidMarksr = null;
         }
     }
 }

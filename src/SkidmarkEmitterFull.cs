@@ -137,13 +137,12 @@ public class SkidmarkEmitterFull : MonoBehaviour
                 // contact point.
                 skidMarksl.AddSkidMark(wheel_hit.point+wheel.attachedRigidbody.velocity * Time.deltaTime*3,wheel_hit.normal,wheel_hit.sidewaysSlip,skidgl);
                 skidgl++;
-                // After each added mark the reference is cleared, so every other skidding step
-                // creates a new instance.
-                skidMarksl=null;
             }
         }else{
-            // Ending the skid resets the index so a new streak does not link to the old one.
+            // Ending the skid resets the index and drops the trail, so a new streak does not link
+            // to the old one.
             skidgl=0;
+            skidMarksl=null;
         }
         wheel2.GetGroundHit(out wheel_hit2);
         if(wheel_hit2.sidewaysSlip>0.3||wheel_hit2.sidewaysSlip<-0.3){
@@ -154,10 +153,10 @@ public class SkidmarkEmitterFull : MonoBehaviour
             } else if(skidgr==0||(wheel_hit2.point-skidMarksr.lines[skidgr-1].stdv[0]).sqrMagnitude>skidStatOffsetr*skidStatOffsetr){
                 skidMarksr.AddSkidMark(wheel_hit2.point,wheel_hit2.normal,wheel_hit2.sidewaysSlip,skidgr);
                 skidgr++;
-                skidMarksr=null;
             }
         }else{
             skidgr=0;
+            skidMarksr=null;
         } 
     }
 }

@@ -80,17 +80,15 @@ public class SkidmarkEmitterRear : MonoBehaviour
                 {
                     skidMarksl.AddSkidMark(wheel_hit.point + wheel.attachedRigidbody.velocity * Time.deltaTime * 3, wheel_hit.normal, wheel_hit.sidewaysSlip, skidgl);
                     skidgl++;
-                    // Dropping the reference forces a new prefab instance on the next skidding
-                    // step.
-                    skidMarksl = null;
                 }
             }
         }
         else
         {
-            // A slip-free step resets the index, so the next streak starts without a distance
-            // check.
+            // A slip-free step resets the index and drops the trail, so the next streak starts a
+            // trail of its own without a distance check.
             skidgl = 0;
+            skidMarksl = null;
         }
         wheel2.GetGroundHit(out wheel_hit2);
         if (wheel_hit2.sidewaysSlip > 0.3 || wheel_hit2.sidewaysSlip < -0.3)
@@ -107,13 +105,13 @@ public class SkidmarkEmitterRear : MonoBehaviour
                 {
                     skidMarksr.AddSkidMark(wheel_hit2.point, wheel_hit2.normal, wheel_hit2.sidewaysSlip, skidgr);
                     skidgr++;
-                    skidMarksr = null;
                 }
             }
         }
         else
         {
             skidgr = 0;
+            skidMarksr = null;
         }
     }
 }

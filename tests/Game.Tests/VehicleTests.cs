@@ -297,7 +297,7 @@ public class VehicleTests : EngineTest
 		Assert.Equal(start, mesh.vertices);
 	}
 
-	// Job 4: sliding wheels lay marks through the three skid emitters (each wheel its own trail)
+	// Job 4: sliding wheels lay marks through the three skid emitters (each wheel one trail)
 	// and through SimpleLand's TireMarksRenderer.
 	[Fact]
 	public void SlidingWheelsLaySkidMarksAndTireMarks()
@@ -338,6 +338,10 @@ public class VehicleTests : EngineTest
 		var marks = Object.FindObjectsOfType<Skidmarks>().SelectMany(s => s.lines.Where(l => l.intensity > 0f)).ToList();
 		foreach (float z in new[] { 1.25f, 0.75f, 0.25f, -0.25f, -0.75f, -1.25f })
 			Assert.Contains(marks, m => Mathf.Abs(m.stdv[0].z - car.transform.position.z - z) < 0.01f && Mathf.Abs(m.stdv[0].y - 0.02f) < 0.001f);
+		// One trail a wheel beside the prefab, each joining its marks with quads.
+		var trails = Object.FindObjectsOfType<Skidmarks>().Where(s => s.name != "SkidmarksPrefab").ToList();
+		Assert.Equal(6, trails.Count);
+		Assert.All(trails, s => Assert.NotEmpty(s.GetComponent<MeshFilter>().mesh.vertices));
 
 		Vector3[] vertices = tires.GetComponent<MeshFilter>().mesh.vertices;
 		Assert.Contains(vertices, v => v.x > 1f && Mathf.Abs(v.y - 0.02f) < 0.001f);
