@@ -9,13 +9,7 @@ namespace UnityEngine
 	public enum SystemLanguage
 	{
 		Arabic = 1,
-		English = 10,
-		Unknown = 42
-	}
-
-	public enum RuntimePlatform
-	{
-		Android = 11
+		English = 10
 	}
 
 	public static class Application
@@ -30,11 +24,6 @@ namespace UnityEngine
 		public static bool isMobilePlatform
 		{
 			get { return true; }
-		}
-
-		public static RuntimePlatform platform
-		{
-			get { return RuntimePlatform.Android; }
 		}
 
 		public static string productName { get; internal set; } = "Game";
@@ -59,19 +48,9 @@ namespace UnityEngine
 			get { return SceneManager.GetActiveScene().buildIndex; }
 		}
 
-		public static string loadedLevelName
-		{
-			get { return SceneManager.GetActiveScene().name; }
-		}
-
 		public static void LoadLevel(int index)
 		{
 			SceneManager.LoadScene(index);
-		}
-
-		public static void LoadLevel(string name)
-		{
-			SceneManager.LoadScene(name);
 		}
 
 		public static void Quit()

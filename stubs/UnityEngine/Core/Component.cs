@@ -67,19 +67,9 @@ namespace UnityEngine
 			return m_GameObject.GetComponents<T>();
 		}
 
-		public Component[] GetComponents(Type type)
-		{
-			return m_GameObject.GetComponents(type);
-		}
-
 		public T GetComponentInChildren<T>(bool includeInactive = false)
 		{
 			return m_GameObject.GetComponentInChildren<T>(includeInactive);
-		}
-
-		public Component GetComponentInChildren(Type type, bool includeInactive = false)
-		{
-			return m_GameObject.GetComponentInChildren(type, includeInactive);
 		}
 
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
@@ -97,11 +87,6 @@ namespace UnityEngine
 			return m_GameObject.GetComponentInParent<T>();
 		}
 
-		public Component GetComponentInParent(Type type)
-		{
-			return m_GameObject.GetComponentInParent(type);
-		}
-
 		public T[] GetComponentsInParent<T>(bool includeInactive = false)
 		{
 			return m_GameObject.GetComponentsInParent<T>(includeInactive);
@@ -110,21 +95,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
 			m_GameObject.SendMessage(methodName, value, options);
-		}
-
-		public void SendMessage(string methodName, SendMessageOptions options)
-		{
-			m_GameObject.SendMessage(methodName, options);
-		}
-
-		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			m_GameObject.BroadcastMessage(methodName, parameter, options);
-		}
-
-		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			m_GameObject.SendMessageUpwards(methodName, value, options);
 		}
 	}
 
@@ -162,8 +132,6 @@ namespace UnityEngine
 		internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
 		[NonSerialized]
 		internal readonly List<Runtime.Invocation> m_Invokes = new List<Runtime.Invocation>();
-
-		public bool useGUILayout { get; set; } = true;
 
 		public static void print(object message)
 		{
@@ -295,18 +263,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public Coroutine StartCoroutine(string methodName, object value = null)
-		{
-			MethodInfo m = FindMethods(GetType(), methodName).FirstOrDefault();
-			if (m == null)
-			{
-				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
-				return null;
-			}
-			object[] args = m.GetParameters().Length == 1 ? new[] { value } : null;
-			return StartCoroutine((IEnumerator)m.Invoke(this, args));
-		}
-
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine c in m_Coroutines.ToList())
@@ -323,24 +279,9 @@ namespace UnityEngine
 			m_Invokes.Add(new Runtime.Invocation(methodName, Time.time + time, repeatRate));
 		}
 
-		public void CancelInvoke()
-		{
-			m_Invokes.Clear();
-		}
-
 		public void CancelInvoke(string methodName)
 		{
 			m_Invokes.RemoveAll(i => i.MethodName == methodName);
-		}
-
-		public bool IsInvoking()
-		{
-			return m_Invokes.Count > 0;
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return m_Invokes.Any(i => i.MethodName == methodName);
 		}
 	}
 }

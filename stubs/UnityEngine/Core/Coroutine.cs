@@ -23,16 +23,11 @@ namespace UnityEngine
 	{
 	}
 
-	public sealed class WaitForFixedUpdate : YieldInstruction
-	{
-	}
-
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal enum Phase
 		{
 			Update,
-			FixedUpdate,
 			EndOfFrame
 		}
 
@@ -111,8 +106,6 @@ namespace UnityEngine
 			{
 				case WaitForEndOfFrame _:
 					return phase == Phase.EndOfFrame;
-				case WaitForFixedUpdate _:
-					return phase == Phase.FixedUpdate;
 				case WaitForSeconds _:
 					return phase == Phase.Update && Time.time >= m_Until;
 				case Coroutine other:

@@ -5,19 +5,9 @@ namespace UnityEngine
 {
 	public static class Debug
 	{
-		public static bool isDebugBuild
-		{
-			get { return true; }
-		}
-
 		public static void Log(object message)
 		{
 			Console.Out.WriteLine(message);
-		}
-
-		public static void Log(object message, Object context)
-		{
-			Log(message);
 		}
 
 		public static void LogWarning(object message)
@@ -25,19 +15,9 @@ namespace UnityEngine
 			Console.Out.WriteLine("Warning: " + message);
 		}
 
-		public static void LogWarning(object message, Object context)
-		{
-			LogWarning(message);
-		}
-
 		public static void LogError(object message)
 		{
 			Console.Error.WriteLine("Error: " + message);
-		}
-
-		public static void LogError(object message, Object context)
-		{
-			LogError(message);
 		}
 
 		public static void LogException(Exception exception)
@@ -46,10 +26,6 @@ namespace UnityEngine
 		}
 
 		public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f, bool depthTest = true)
-		{
-		}
-
-		public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f, bool depthTest = true)
 		{
 		}
 	}

@@ -14,12 +14,7 @@ namespace UnityEngine
 
 	public enum PrimitiveType
 	{
-		Sphere = 0,
-		Capsule = 1,
-		Cylinder = 2,
-		Cube = 3,
-		Plane = 4,
-		Quad = 5
+		Cube = 3
 	}
 
 	public sealed class GameObject : Object
@@ -188,11 +183,8 @@ namespace UnityEngine
 			}
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
 			{
-				foreach (Type needed in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-				{
-					if (needed != null && GetComponent(needed) == null)
-						AddComponent(needed);
-				}
+				if (req.m_Type0 != null && GetComponent(req.m_Type0) == null)
+					AddComponent(req.m_Type0);
 			}
 			Component c = (Component)Activator.CreateInstance(componentType, true);
 			c.m_GameObject = this;
@@ -247,11 +239,6 @@ namespace UnityEngine
 			return GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
 		}
 
-		public Component GetComponentInChildren(Type type, bool includeInactive = false)
-		{
-			return GetComponentsInChildren(type, includeInactive).FirstOrDefault();
-		}
-
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{
 			return GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray();
@@ -275,20 +262,15 @@ namespace UnityEngine
 
 		public T GetComponentInParent<T>()
 		{
-			return (T)(object)GetComponentInParent(typeof(T));
-		}
-
-		public Component GetComponentInParent(Type type)
-		{
 			for (Transform t = transform; t != null; t = t.parent)
 			{
 				if (!t.gameObject.activeInHierarchy)
 					continue;
-				Component c = t.gameObject.GetComponent(type);
+				Component c = t.gameObject.GetComponent(typeof(T));
 				if (c != null)
-					return c;
+					return (T)(object)c;
 			}
-			return null;
+			return default(T);
 		}
 
 		public T[] GetComponentsInParent<T>(bool includeInactive = false)
@@ -342,18 +324,7 @@ namespace UnityEngine
 			GameObject go = new GameObject(type.ToString());
 			go.AddComponent<MeshFilter>().sharedMesh = new Mesh { name = type.ToString() };
 			go.AddComponent<MeshRenderer>();
-			switch (type)
-			{
-				case PrimitiveType.Sphere:
-					go.AddComponent<SphereCollider>();
-					break;
-				case PrimitiveType.Capsule:
-					go.AddComponent<CapsuleCollider>();
-					break;
-				default:
-					go.AddComponent<BoxCollider>();
-					break;
-			}
+			go.AddComponent<BoxCollider>();
 			return go;
 		}
 
@@ -367,37 +338,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName, SendMessageOptions options)
 		{
 			SendMessage(methodName, null, options);
-		}
-
-		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			bool any = false;
-			foreach (GameObject go in HierarchyPreOrder().ToList())
-			{
-				if (go.activeInHierarchy)
-					any |= go.Deliver(methodName, parameter);
-			}
-			if (!any && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-		}
-
-		public void BroadcastMessage(string methodName, SendMessageOptions options)
-		{
-			BroadcastMessage(methodName, null, options);
-		}
-
-		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			bool any = false;
-			for (Transform t = transform; t != null; t = t.parent)
-				any |= t.gameObject.Deliver(methodName, value);
-			if (!any && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
-		}
-
-		public void SendMessageUpwards(string methodName, SendMessageOptions options)
-		{
-			SendMessageUpwards(methodName, null, options);
 		}
 
 		internal bool Deliver(string methodName, object value)

@@ -6,7 +6,6 @@ namespace UnityEngine
 {
 	public enum KeyCode
 	{
-		None = 0,
 		Space = 32,
 		Alpha1 = 49,
 		Alpha2 = 50,
@@ -41,7 +40,6 @@ namespace UnityEngine
 
 	public enum TouchPhase
 	{
-		Began = 0,
 		Moved = 1,
 		Stationary = 2,
 		Ended = 3,
@@ -72,16 +70,9 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition { get; private set; }
 
-		public static bool multiTouchEnabled { get; set; } = true;
-
 		public static int touchCount
 		{
 			get { return s_Touches.Length; }
-		}
-
-		public static Touch[] touches
-		{
-			get { return (Touch[])s_Touches.Clone(); }
 		}
 
 		public static Touch GetTouch(int index)
@@ -104,19 +95,9 @@ namespace UnityEngine
 			return !s_Held.Contains(key) && s_Previous.Contains(key);
 		}
 
-		public static bool GetKey(string name)
-		{
-			return GetKey(KeyFromName(name));
-		}
-
 		public static bool GetKeyDown(string name)
 		{
 			return GetKeyDown(KeyFromName(name));
-		}
-
-		public static bool GetKeyUp(string name)
-		{
-			return GetKeyUp(KeyFromName(name));
 		}
 
 		// Unity's key names: one letter or digit is its own key, longer names are the KeyCode's.
@@ -170,11 +151,6 @@ namespace UnityEngine
 		public static void SetMouseButton(int button, bool held)
 		{
 			SetKey(KeyCode.Mouse0 + button, held);
-		}
-
-		public static void SetMousePosition(Vector3 position)
-		{
-			mousePosition = position;
 		}
 
 		public static void SetAxis(string axisName, float value)

@@ -123,40 +123,15 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original) where T : Object
 		{
-			return (T)Instantiate((Object)original);
-		}
-
-		public static T Instantiate<T>(T original, Transform parent) where T : Object
-		{
-			return (T)Clone(original, parent, null, null);
+			return (T)Clone(original, null, null);
 		}
 
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			return (T)Clone(original, null, position, rotation);
+			return (T)Clone(original, position, rotation);
 		}
 
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-		{
-			return (T)Clone(original, parent, position, rotation);
-		}
-
-		public static Object Instantiate(Object original)
-		{
-			return Clone(original, null, null, null);
-		}
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			return Clone(original, null, position, rotation);
-		}
-
-		public static Object Instantiate(Object original, Transform parent)
-		{
-			return Clone(original, parent, null, null);
-		}
-
-		static Object Clone(Object original, Transform parent, Vector3? position, Quaternion? rotation)
+		static Object Clone(Object original, Vector3? position, Quaternion? rotation)
 		{
 			if (IsNull(original))
 				throw new ArgumentException("The Object you want to instantiate is null.");
@@ -176,8 +151,6 @@ namespace UnityEngine
 					CopyFields(src, pair.Value, map);
 			}
 			Transform t = clone.transform;
-			if (parent != null)
-				t.SetParent(parent, false);
 			if (position.HasValue)
 				t.position = position.Value;
 			if (rotation.HasValue)

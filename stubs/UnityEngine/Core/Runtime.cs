@@ -188,7 +188,6 @@ namespace UnityEngine
 				{
 					Send("FixedUpdate");
 					Physics.Simulate(Time.fixedDeltaTime);
-					Coroutines(Coroutine.Phase.FixedUpdate);
 				}
 				EventSystems.EventSystem.Process();
 				Send("Update");

@@ -9,24 +9,11 @@ namespace UnityEngine
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone { get; internal set; }
-
-		public float progress
-		{
-			get { return isDone ? 1f : 0f; }
-		}
-
-		public bool allowSceneActivation { get; set; } = true;
 	}
 }
 
 namespace UnityEngine.SceneManagement
 {
-	public enum LoadSceneMode
-	{
-		Single = 0,
-		Additive = 1
-	}
-
 	public struct Scene
 	{
 		internal Scene(int index, string name)
@@ -45,34 +32,13 @@ namespace UnityEngine.SceneManagement
 		internal static readonly SortedDictionary<int, (string name, Action build)> s_Scenes = new SortedDictionary<int, (string, Action)>();
 		static Scene s_Active = new Scene(-1, "");
 
-		public static int sceneCountInBuildSettings
-		{
-			get { return s_Scenes.Count; }
-		}
-
 		public static Scene GetActiveScene()
 		{
 			return s_Active;
 		}
 
-		static int IndexOf(string sceneName)
-		{
-			foreach (var pair in s_Scenes)
-			{
-				if (pair.Value.name == sceneName)
-					return pair.Key;
-			}
-			Debug.LogError("Scene '" + sceneName + "' couldn't be loaded because it has not been added to the build settings.");
-			return -1;
-		}
-
-		public static void LoadScene(string sceneName, LoadSceneMode mode = LoadSceneMode.Single)
-		{
-			LoadScene(IndexOf(sceneName), mode);
-		}
-
 		// Inside a frame the load happens when the frame ends, as in Unity; from the host it happens at once.
-		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single)
+		public static void LoadScene(int sceneBuildIndex)
 		{
 			if (!s_Scenes.ContainsKey(sceneBuildIndex))
 			{
@@ -85,12 +51,7 @@ namespace UnityEngine.SceneManagement
 				LoadNow(sceneBuildIndex);
 		}
 
-		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode = LoadSceneMode.Single)
-		{
-			return LoadSceneAsync(IndexOf(sceneName), mode);
-		}
-
-		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single)
+		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex)
 		{
 			var op = new AsyncOperation();
 			if (s_Scenes.ContainsKey(sceneBuildIndex))
@@ -105,7 +66,6 @@ namespace UnityEngine.SceneManagement
 		{
 			Runtime.ClearScene();
 			s_Active = new Scene(index, s_Scenes[index].name);
-			Time.LevelLoadTime = Time.time;
 			Runtime.Build(s_Scenes[index].build);
 			if (Runtime.PendingSceneOperation != null)
 			{

@@ -26,13 +26,6 @@ namespace UnityEngine
 
 		public static float realtimeSinceStartup { get; private set; }
 
-		public static float timeSinceLevelLoad
-		{
-			get { return time - LevelLoadTime; }
-		}
-
-		internal static float LevelLoadTime;
-
 		public static int frameCount { get; private set; }
 
 		internal static void BeginFrame()
@@ -63,7 +56,7 @@ namespace UnityEngine
 
 		internal static void Reset()
 		{
-			time = fixedTime = unscaledTime = realtimeSinceStartup = unscaledDeltaTime = LevelLoadTime = 0f;
+			time = fixedTime = unscaledTime = realtimeSinceStartup = unscaledDeltaTime = 0f;
 			s_DeltaTime = s_FixedAccum = 0f;
 			s_InFixed = false;
 			timeScale = 1f;

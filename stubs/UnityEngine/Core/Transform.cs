@@ -240,19 +240,9 @@ namespace UnityEngine
 			return localToWorldMatrix.MultiplyPoint3x4(p);
 		}
 
-		public Vector3 TransformPoint(float x, float y, float z)
-		{
-			return TransformPoint(new Vector3(x, y, z));
-		}
-
 		public Vector3 InverseTransformPoint(Vector3 p)
 		{
 			return worldToLocalMatrix.MultiplyPoint3x4(p);
-		}
-
-		public Vector3 InverseTransformPoint(float x, float y, float z)
-		{
-			return InverseTransformPoint(new Vector3(x, y, z));
 		}
 
 		public Vector3 TransformDirection(Vector3 d)
@@ -260,19 +250,9 @@ namespace UnityEngine
 			return rotation * d;
 		}
 
-		public Vector3 TransformDirection(float x, float y, float z)
-		{
-			return TransformDirection(new Vector3(x, y, z));
-		}
-
 		public Vector3 InverseTransformDirection(Vector3 d)
 		{
 			return Quaternion.Inverse(rotation) * d;
-		}
-
-		public Vector3 InverseTransformDirection(float x, float y, float z)
-		{
-			return InverseTransformDirection(new Vector3(x, y, z));
 		}
 
 		public Vector3 TransformVector(Vector3 v)
@@ -300,11 +280,6 @@ namespace UnityEngine
 			Translate(new Vector3(x, y, z), relativeTo);
 		}
 
-		public void Translate(Vector3 translation, Transform relativeTo)
-		{
-			position += relativeTo != null ? relativeTo.TransformDirection(translation) : translation;
-		}
-
 		public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
 		{
 			Quaternion r = Quaternion.Euler(eulers);
@@ -328,11 +303,6 @@ namespace UnityEngine
 		public void LookAt(Transform target)
 		{
 			LookAt(target.position, Vector3.up);
-		}
-
-		public void LookAt(Transform target, Vector3 worldUp)
-		{
-			LookAt(target.position, worldUp);
 		}
 
 		public void LookAt(Vector3 worldPosition)

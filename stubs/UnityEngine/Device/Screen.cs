@@ -1,4 +1,4 @@
-// Stand-in for Unity's Screen: a 1280x720 screen whose size the host may set.
+// Stand-in for Unity's Screen: a 1280x720 screen.
 using System;
 
 namespace UnityEngine
@@ -22,13 +22,5 @@ namespace UnityEngine
 		public static int height { get; private set; }
 
 		public static bool fullScreen { get; set; }
-
-		// Host only: Unity's own call for the screen size; the game doesn't make it, the host does to set the device's size.
-		public static void SetResolution(int width, int height, bool fullscreen)
-		{
-			Screen.width = width;
-			Screen.height = height;
-			fullScreen = fullscreen;
-		}
 	}
 }

@@ -59,8 +59,8 @@ namespace UnityEngine.EventSystems
 			s_Touches.Clear();
 		}
 
-		// The finger goes down on target: enter for target and its parents, then down to the first of them
-		// that handles it (else the click handler becomes the pressed object).
+		// The finger goes down on target, over it and its parents: down to the first of them that handles it
+		// (else the click handler becomes the pressed object).
 		static void Down(GameObject target, Vector2 position, int pointerId)
 		{
 			var touch = new TouchState { Data = new PointerEventData(null) { position = position }, Target = target, EligibleForClick = true };
@@ -68,10 +68,7 @@ namespace UnityEngine.EventSystems
 			if (target == null)
 				return;
 			for (Transform t = target.transform; t != null; t = t.parent)
-			{
 				touch.Hovered.Add(t.gameObject);
-				ExecuteEvents.Execute(t.gameObject, touch.Data, ExecuteEvents.pointerEnterHandler);
-			}
 			touch.Press = ExecuteEvents.ExecuteHierarchy(target, touch.Data, ExecuteEvents.pointerDownHandler)
 				?? ExecuteEvents.GetEventHandler<IPointerClickHandler>(target);
 			touch.Drag = ExecuteEvents.GetEventHandler<IDragHandler>(target);

@@ -8,11 +8,6 @@ namespace UnityEngine.EventSystems
 	{
 	}
 
-	public interface IPointerEnterHandler : IEventSystemHandler
-	{
-		void OnPointerEnter(PointerEventData eventData);
-	}
-
 	public interface IPointerExitHandler : IEventSystemHandler
 	{
 		void OnPointerExit(PointerEventData eventData);
@@ -51,8 +46,6 @@ namespace UnityEngine.EventSystems
 	public static class ExecuteEvents
 	{
 		public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
-
-		public static EventFunction<IPointerEnterHandler> pointerEnterHandler { get; } = (h, e) => h.OnPointerEnter((PointerEventData)e);
 
 		public static EventFunction<IPointerExitHandler> pointerExitHandler { get; } = (h, e) => h.OnPointerExit((PointerEventData)e);
 

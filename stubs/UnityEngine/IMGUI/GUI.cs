@@ -30,7 +30,6 @@ namespace UnityEngine
 	public static class GUI
 	{
 		static Vector2? s_Click;
-		static float? s_SliderValue;
 
 		public static Color color { get; set; } = Color.white;
 
@@ -58,20 +57,19 @@ namespace UnityEngine
 			return s_Click.HasValue && position.Contains(s_Click.Value);
 		}
 
-		// With the placed click inside position: the placed value, or else the value at the click's x along
-		// the track, clamped to the slider's range; otherwise value unchanged.
+		// With the placed click inside position: the value at the click's x along the track, clamped to the
+		// slider's range; otherwise value unchanged.
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
 		{
 			if (!s_Click.HasValue || !position.Contains(s_Click.Value))
 				return value;
-			float v = s_SliderValue ?? Mathf.Lerp(leftValue, rightValue, Mathf.InverseLerp(position.xMin, position.xMax, s_Click.Value.x));
+			float v = Mathf.Lerp(leftValue, rightValue, Mathf.InverseLerp(position.xMin, position.xMax, s_Click.Value.x));
 			return Mathf.Clamp(v, Mathf.Min(leftValue, rightValue), Mathf.Max(leftValue, rightValue));
 		}
 
 		internal static void EndFrame()
 		{
 			s_Click = null;
-			s_SliderValue = null;
 		}
 
 		internal static void Reset()
@@ -81,18 +79,10 @@ namespace UnityEngine
 			depth = 0;
 		}
 
-		// Host only: a click at point (GUI coordinates) for the next OnGUI pass; PlaceSlider also gives the
-		// value that a slider under the point takes.
+		// Host only: a click at point (GUI coordinates) for the next OnGUI pass.
 		public static void PlaceClick(Vector2 point)
 		{
 			s_Click = point;
-			s_SliderValue = null;
-		}
-
-		public static void PlaceSlider(Vector2 point, float value)
-		{
-			s_Click = point;
-			s_SliderValue = value;
 		}
 	}
 }

@@ -111,54 +111,14 @@ namespace UnityEngine
 			return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
 		}
 
-		public static Color operator +(Color a, Color b)
-		{
-			return new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a);
-		}
-
-		public static Color operator -(Color a, Color b)
-		{
-			return new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a);
-		}
-
-		public static Color operator *(Color a, Color b)
-		{
-			return new Color(a.r * b.r, a.g * b.g, a.b * b.b, a.a * b.a);
-		}
-
-		public static Color operator *(Color a, float b)
-		{
-			return new Color(a.r * b, a.g * b, a.b * b, a.a * b);
-		}
-
 		public static Color operator *(float b, Color a)
 		{
 			return new Color(a.r * b, a.g * b, a.b * b, a.a * b);
 		}
 
-		public static Color operator /(Color a, float b)
-		{
-			return new Color(a.r / b, a.g / b, a.b / b, a.a / b);
-		}
-
 		public static implicit operator Vector4(Color c)
 		{
 			return new Vector4(c.r, c.g, c.b, c.a);
-		}
-
-		// Approximate, as Unity's (compared as a Vector4).
-		public static bool operator ==(Color lhs, Color rhs)
-		{
-			float dr = lhs.r - rhs.r;
-			float dg = lhs.g - rhs.g;
-			float db = lhs.b - rhs.b;
-			float da = lhs.a - rhs.a;
-			return dr * dr + dg * dg + db * db + da * da < 9.99999944E-11f;
-		}
-
-		public static bool operator !=(Color lhs, Color rhs)
-		{
-			return !(lhs == rhs);
 		}
 
 		public bool Equals(Color other)

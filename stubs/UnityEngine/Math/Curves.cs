@@ -6,9 +6,6 @@ namespace UnityEngine
 	public enum WrapMode
 	{
 		Default = 0,
-		Once = 1,
-		Loop = 2,
-		PingPong = 4,
 		ClampForever = 8
 	}
 
@@ -157,27 +154,6 @@ namespace UnityEngine
 		{
 			m_ColorKeys = new[] { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
 			m_AlphaKeys = new[] { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
-		}
-
-		public GradientColorKey[] colorKeys
-		{
-			get { return (GradientColorKey[])m_ColorKeys.Clone(); }
-		}
-
-		public GradientAlphaKey[] alphaKeys
-		{
-			get { return (GradientAlphaKey[])m_AlphaKeys.Clone(); }
-		}
-
-		// The keys are kept in time order.
-		public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
-		{
-			GradientColorKey[] colors = colorKeys == null ? new GradientColorKey[0] : (GradientColorKey[])colorKeys.Clone();
-			Array.Sort(colors, (a, b) => a.time.CompareTo(b.time));
-			GradientAlphaKey[] alphas = alphaKeys == null ? new GradientAlphaKey[0] : (GradientAlphaKey[])alphaKeys.Clone();
-			Array.Sort(alphas, (a, b) => a.time.CompareTo(b.time));
-			m_ColorKeys = colors;
-			m_AlphaKeys = alphas;
 		}
 
 		public Color Evaluate(float time)

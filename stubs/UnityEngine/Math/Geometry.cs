@@ -67,11 +67,6 @@ namespace UnityEngine
 			get { return m_Center; }
 		}
 
-		public Vector3 size
-		{
-			get { return m_Extents * 2f; }
-		}
-
 		public Vector3 extents
 		{
 			get { return m_Extents; }
@@ -108,14 +103,6 @@ namespace UnityEngine
 			Encapsulate(bounds.max);
 		}
 
-		// Points on the faces are inside.
-		public bool Contains(Vector3 point)
-		{
-			Vector3 lo = min;
-			Vector3 hi = max;
-			return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
-		}
-
 		// Boxes that touch intersect.
 		public bool Intersects(Bounds bounds)
 		{
@@ -124,12 +111,6 @@ namespace UnityEngine
 			Vector3 otherLo = bounds.min;
 			Vector3 otherHi = bounds.max;
 			return lo.x <= otherHi.x && hi.x >= otherLo.x && lo.y <= otherHi.y && hi.y >= otherLo.y && lo.z <= otherHi.z && hi.z >= otherLo.z;
-		}
-
-		public bool IntersectRay(Ray ray)
-		{
-			float distance;
-			return IntersectRay(ray, out distance);
 		}
 
 		// distance is where the ray enters the box along its (unit) direction; it is negative
@@ -196,11 +177,6 @@ namespace UnityEngine
 		public Vector3 direction
 		{
 			get { return m_Direction; }
-		}
-
-		public Vector3 GetPoint(float distance)
-		{
-			return m_Origin + m_Direction * distance;
 		}
 	}
 

@@ -81,11 +81,6 @@ namespace UnityEngine
 			return (float)Math.Log(f);
 		}
 
-		public static float Log(float f, float p)
-		{
-			return (float)Math.Log(f, p);
-		}
-
 		public static float Floor(float f)
 		{
 			return (float)Math.Floor(f);
@@ -212,11 +207,6 @@ namespace UnityEngine
 			return SmoothDamp(current, target, ref currentVelocity, smoothTime, float.PositiveInfinity, Time.deltaTime);
 		}
 
-		public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed)
-		{
-			return SmoothDamp(current, target, ref currentVelocity, smoothTime, maxSpeed, Time.deltaTime);
-		}
-
 		// A critically damped spring (Game Programming Gems 4, 1.10), as Unity computes it.
 		public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed, float deltaTime)
 		{
@@ -243,11 +233,6 @@ namespace UnityEngine
 		public static float SmoothDampAngle(float current, float target, ref float currentVelocity, float smoothTime)
 		{
 			return SmoothDampAngle(current, target, ref currentVelocity, smoothTime, float.PositiveInfinity, Time.deltaTime);
-		}
-
-		public static float SmoothDampAngle(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed)
-		{
-			return SmoothDampAngle(current, target, ref currentVelocity, smoothTime, maxSpeed, Time.deltaTime);
 		}
 
 		public static float SmoothDampAngle(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed, float deltaTime)

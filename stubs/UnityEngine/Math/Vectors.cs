@@ -68,37 +68,6 @@ namespace UnityEngine
 			return new Vector2(a.x - b.x, a.y - b.y);
 		}
 
-		public static Vector2 operator -(Vector2 a)
-		{
-			return new Vector2(-a.x, -a.y);
-		}
-
-		public static Vector2 operator *(Vector2 a, float d)
-		{
-			return new Vector2(a.x * d, a.y * d);
-		}
-
-		public static Vector2 operator *(float d, Vector2 a)
-		{
-			return new Vector2(a.x * d, a.y * d);
-		}
-
-		public static Vector2 operator /(Vector2 a, float d)
-		{
-			return new Vector2(a.x / d, a.y / d);
-		}
-
-		// Approximate, as Unity's: equal when the difference is shorter than 1e-5.
-		public static bool operator ==(Vector2 lhs, Vector2 rhs)
-		{
-			return (lhs - rhs).sqrMagnitude < 9.99999944E-11f;
-		}
-
-		public static bool operator !=(Vector2 lhs, Vector2 rhs)
-		{
-			return !(lhs == rhs);
-		}
-
 		public static implicit operator Vector2(Vector3 v)
 		{
 			return new Vector2(v.x, v.y);
@@ -317,11 +286,6 @@ namespace UnityEngine
 			return vector;
 		}
 
-		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
-		{
-			return SmoothDamp(current, target, ref currentVelocity, smoothTime, float.PositiveInfinity, Time.deltaTime);
-		}
-
 		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime, float maxSpeed)
 		{
 			return SmoothDamp(current, target, ref currentVelocity, smoothTime, maxSpeed, Time.deltaTime);
@@ -431,32 +395,6 @@ namespace UnityEngine
 			this.w = w;
 		}
 
-		public float this[int index]
-		{
-			get
-			{
-				switch (index)
-				{
-					case 0: return x;
-					case 1: return y;
-					case 2: return z;
-					case 3: return w;
-					default: throw new IndexOutOfRangeException("Invalid Vector4 index!");
-				}
-			}
-			set
-			{
-				switch (index)
-				{
-					case 0: x = value; break;
-					case 1: y = value; break;
-					case 2: z = value; break;
-					case 3: w = value; break;
-					default: throw new IndexOutOfRangeException("Invalid Vector4 index!");
-				}
-			}
-		}
-
 		public static Vector4 Scale(Vector4 a, Vector4 b)
 		{
 			return new Vector4(a.x * b.x, a.y * b.y, a.z * b.z, a.w * b.w);
@@ -478,11 +416,6 @@ namespace UnityEngine
 			return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w);
 		}
 
-		public static Vector4 operator -(Vector4 a)
-		{
-			return new Vector4(-a.x, -a.y, -a.z, -a.w);
-		}
-
 		public static Vector4 operator *(Vector4 a, float d)
 		{
 			return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d);
@@ -491,11 +424,6 @@ namespace UnityEngine
 		public static Vector4 operator *(float d, Vector4 a)
 		{
 			return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d);
-		}
-
-		public static Vector4 operator /(Vector4 a, float d)
-		{
-			return new Vector4(a.x / d, a.y / d, a.z / d, a.w / d);
 		}
 
 		// Approximate, as Unity's: equal when the difference is shorter than 1e-5.

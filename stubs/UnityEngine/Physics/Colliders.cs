@@ -35,12 +35,6 @@ namespace UnityEngine
 			}
 		}
 
-		// The world axis-aligned box around the shape; empty while disabled or inactive, as in Unity.
-		public Bounds bounds
-		{
-			get { return IsLive ? WorldBounds() : new Bounds(); }
-		}
-
 		internal bool IsLive
 		{
 			get { return !m_Destroyed && m_Enabled && m_GameObject != null && m_GameObject.activeInHierarchy; }
@@ -63,23 +57,11 @@ namespace UnityEngine
 			}
 			return result;
 		}
-
-		internal static float MaxAbs(float a, float b)
-		{
-			return Math.Max(Math.Abs(a), Math.Abs(b));
-		}
 	}
 
 	public class BoxCollider : Collider
 	{
-		Vector3 m_Center = Vector3.zero;
 		Vector3 m_Size = Vector3.one;
-
-		public Vector3 center
-		{
-			get { return m_Center; }
-			set { m_Center = value; }
-		}
 
 		public Vector3 size
 		{
@@ -89,82 +71,7 @@ namespace UnityEngine
 
 		internal override Bounds WorldBounds()
 		{
-			return LocalBoxToWorld(m_Center, m_Size);
-		}
-	}
-
-	public class SphereCollider : Collider
-	{
-		Vector3 m_Center = Vector3.zero;
-		float m_Radius = 0.5f;
-
-		public Vector3 center
-		{
-			get { return m_Center; }
-			set { m_Center = value; }
-		}
-
-		public float radius
-		{
-			get { return m_Radius; }
-			set { m_Radius = value; }
-		}
-
-		// The radius grows with the largest axis of the scale, as in Unity.
-		internal override Bounds WorldBounds()
-		{
-			Vector3 scale = transform.lossyScale;
-			float r = Math.Abs(m_Radius) * MaxAbs(MaxAbs(scale.x, scale.y), scale.z);
-			return new Bounds(transform.TransformPoint(m_Center), Vector3.one * (2f * r));
-		}
-	}
-
-	public class CapsuleCollider : Collider
-	{
-		Vector3 m_Center = Vector3.zero;
-		float m_Radius = 0.5f;
-		float m_Height = 2f;
-		int m_Direction = 1;
-
-		public Vector3 center
-		{
-			get { return m_Center; }
-			set { m_Center = value; }
-		}
-
-		public float radius
-		{
-			get { return m_Radius; }
-			set { m_Radius = value; }
-		}
-
-		public float height
-		{
-			get { return m_Height; }
-			set { m_Height = value; }
-		}
-
-		// The axis of the height: 0 x, 1 y, 2 z.
-		public int direction
-		{
-			get { return m_Direction; }
-			set { m_Direction = value; }
-		}
-
-		// Two end spheres: the radius scales with the larger of the other two axes, the height with its own axis.
-		internal override Bounds WorldBounds()
-		{
-			Vector3 scale = transform.lossyScale;
-			int axis = Mathf.Clamp(m_Direction, 0, 2);
-			float r = Math.Abs(m_Radius) * MaxAbs(scale[(axis + 1) % 3], scale[(axis + 2) % 3]);
-			float halfSegment = Math.Max(Math.Abs(m_Height * scale[axis]) * 0.5f - r, 0f);
-			Vector3 localAxis = Vector3.zero;
-			localAxis[axis] = 1f;
-			Vector3 worldCenter = transform.TransformPoint(m_Center);
-			Vector3 along = transform.TransformDirection(localAxis).normalized * halfSegment;
-			Bounds result = new Bounds(worldCenter + along, Vector3.one * (2f * r));
-			result.Encapsulate(new Bounds(worldCenter - along, Vector3.one * (2f * r)));
-			return result;
+			return LocalBoxToWorld(Vector3.zero, m_Size);
 		}
 	}
 

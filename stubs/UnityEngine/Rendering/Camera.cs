@@ -7,19 +7,14 @@ namespace UnityEngine
 	public enum CameraClearFlags
 	{
 		Skybox = 1,
-		Color = 2,
-		SolidColor = 2,
-		Depth = 3,
-		Nothing = 4
+		SolidColor = 2
 	}
 
 	[Flags]
 	public enum DepthTextureMode
 	{
 		None = 0,
-		Depth = 1,
-		DepthNormals = 2,
-		MotionVectors = 4
+		Depth = 1
 	}
 
 	public sealed class Camera : Behaviour

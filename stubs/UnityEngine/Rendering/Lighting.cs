@@ -8,8 +8,7 @@ namespace UnityEngine.Rendering
 	{
 		Skybox = 0,
 		Trilight = 1,
-		Flat = 3,
-		Custom = 4
+		Flat = 3
 	}
 
 	// Nine RGB coefficients of the ambient probe, indexed [rgb, coefficient].
@@ -34,10 +33,8 @@ namespace UnityEngine
 {
 	public enum LightType
 	{
-		Spot = 0,
 		Directional = 1,
-		Point = 2,
-		Area = 3
+		Point = 2
 	}
 
 	public enum LightShadows
@@ -49,8 +46,6 @@ namespace UnityEngine
 
 	public enum FogMode
 	{
-		Linear = 1,
-		Exponential = 2,
 		ExponentialSquared = 3
 	}
 

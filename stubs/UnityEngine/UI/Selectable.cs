@@ -77,16 +77,6 @@ namespace UnityEngine.UI
 		float m_Value;
 		SliderEvent m_OnValueChanged = new SliderEvent();
 
-		public float minValue
-		{
-			get { return m_MinValue; }
-			set
-			{
-				m_MinValue = value;
-				Set(m_Value);
-			}
-		}
-
 		public float maxValue
 		{
 			get { return m_MaxValue; }
