@@ -97,7 +97,7 @@ namespace UnityEngine.UI
 			}
 		}
 
-		// Clamped to minValue..maxValue (rounded when wholeNumbers); a change calls onValueChanged.
+		// Clamped to 0..maxValue (rounded when wholeNumbers); a change calls onValueChanged.
 		public virtual float value
 		{
 			get { return m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; }
