@@ -44,19 +44,6 @@ namespace UnityEngine
 		{
 			return new Bounds(transform.position, Vector3.zero);
 		}
-
-		// The world box around a local box of this transform (its rotation and scale applied).
-		internal Bounds LocalBoxToWorld(Vector3 center, Vector3 size)
-		{
-			Vector3 half = size * 0.5f;
-			Bounds result = new Bounds(transform.TransformPoint(center - half), Vector3.zero);
-			for (int i = 1; i < 8; i++)
-			{
-				Vector3 corner = new Vector3((i & 1) != 0 ? half.x : -half.x, (i & 2) != 0 ? half.y : -half.y, (i & 4) != 0 ? half.z : -half.z);
-				result.Encapsulate(transform.TransformPoint(center + corner));
-			}
-			return result;
-		}
 	}
 
 	public class BoxCollider : Collider
@@ -69,9 +56,17 @@ namespace UnityEngine
 			set { m_Size = value; }
 		}
 
+		// The world box around the box centred on this transform (its rotation and scale applied).
 		internal override Bounds WorldBounds()
 		{
-			return LocalBoxToWorld(Vector3.zero, m_Size);
+			Vector3 half = m_Size * 0.5f;
+			Bounds result = new Bounds(transform.TransformPoint(-half), Vector3.zero);
+			for (int i = 1; i < 8; i++)
+			{
+				Vector3 corner = new Vector3((i & 1) != 0 ? half.x : -half.x, (i & 2) != 0 ? half.y : -half.y, (i & 4) != 0 ? half.z : -half.z);
+				result.Encapsulate(transform.TransformPoint(corner));
+			}
+			return result;
 		}
 	}
 
