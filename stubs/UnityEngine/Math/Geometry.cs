@@ -112,49 +112,6 @@ namespace UnityEngine
 			Vector3 otherHi = bounds.max;
 			return lo.x <= otherHi.x && hi.x >= otherLo.x && lo.y <= otherHi.y && hi.y >= otherLo.y && lo.z <= otherHi.z && hi.z >= otherLo.z;
 		}
-
-		// distance is where the ray enters the box along its (unit) direction; it is negative
-		// when the ray starts inside the box.
-		public bool IntersectRay(Ray ray, out float distance)
-		{
-			Vector3 origin = ray.origin;
-			Vector3 direction = ray.direction;
-			Vector3 lo = min;
-			Vector3 hi = max;
-			double tEnter = double.NegativeInfinity;
-			double tExit = double.PositiveInfinity;
-			for (int axis = 0; axis < 3; axis++)
-			{
-				double o = origin[axis];
-				double d = direction[axis];
-				if (Math.Abs(d) < 1E-12)
-				{
-					if (o < lo[axis] || o > hi[axis])
-					{
-						distance = 0f;
-						return false;
-					}
-					continue;
-				}
-				double t1 = (lo[axis] - o) / d;
-				double t2 = (hi[axis] - o) / d;
-				if (t1 > t2)
-				{
-					double swap = t1;
-					t1 = t2;
-					t2 = swap;
-				}
-				tEnter = Math.Max(tEnter, t1);
-				tExit = Math.Min(tExit, t2);
-			}
-			if (tEnter > tExit || tExit < 0.0)
-			{
-				distance = 0f;
-				return false;
-			}
-			distance = (float)tEnter;
-			return true;
-		}
 	}
 
 	public struct Ray
