@@ -306,8 +306,9 @@ public class AircraftTests : EngineTest
 	}
 
 	// Job 5: the aircraft starts on its first camera, the cockpit; switched in turn, the tower camera
-	// watches from its place and zooms on its axis, the orbit camera sits behind and above, and the
-	// velocity camera drifts beside at the speed it took.
+	// watches from its place and zooms on its axis, the orbit camera sits behind and above, the
+	// velocity camera drifts beside at the speed it took, and the cockpit turns by the mouse while its
+	// button is held.
 	[Fact]
 	public void TheAircraftCamerasEachSetTheMainCameraAsTheySetOut()
 	{
@@ -356,6 +357,13 @@ public class AircraftTests : EngineTest
 		EngineHost.Frame(10);
 		AssertNear(start + drift, main.transform.position);
 		AssertLooksAt(main.transform, plane.transform.position - plane.GetComponent<Rigidbody>().velocity * 0.02f);
+
+		chase.SetCameraActive(false);
+		cockpit.SetCameraActive(true);
+		Input.SetMouseButton(0, true);
+		Input.SetMousePosition(new Vector3(100f, 0f, 0f));
+		EngineHost.Frame();
+		Assert.Equal(100f * cockpit.HorizontalSensitivity * Time.deltaTime, cockpit.transform.localEulerAngles.y, 3);
 	}
 
 	// Job 6: the balloon's fuel burns down (fast with the heat consumption on), the burner lights its

@@ -300,7 +300,9 @@ public class WaterSkyCameraTests : EngineTest
 			ambient.TimeStepSpeed = 1;
 			ambient.SunAngleCurve = ambient.SunIntensityCurve = ambient.SkyBlendCurveA = ambient.SkyBlendCurveB = Linear();
 			ambient.AmbientIntensityCurve = ambient.ShadowDistanceCurve = Linear();
-			ambient.SunColorGradient = ambient.FogColorGradient = new Gradient();
+			ambient.SunColorGradient = new Gradient();
+			ambient.SunColorGradient.SetKeys(new[] { new GradientColorKey(Color.red, 0f), new GradientColorKey(Color.white, 0.5f) }, new GradientAlphaKey[0]);
+			ambient.FogColorGradient = new Gradient();
 			ambient.SkyMaterial = new Material(Shader.Find("Sky"));
 			fogged = new Material(Shader.Find("Lit"));
 			fogged.SetColor("_FogColor", Color.black);
@@ -330,6 +332,7 @@ public class WaterSkyCameraTests : EngineTest
 		EngineHost.Frame();
 		Assert.Equal(22.5f, sun.transform.localEulerAngles.x, 3);
 		Assert.Equal(0.25f, sun.intensity, 3);
+		Assert.Equal(new Color(1f, 0.5f, 0.5f, 1f), sun.color);
 		Assert.Equal(1500f, QualitySettings.shadowDistance, 1);
 		Assert.Equal(0.5f, horizon.LinkedMaterial.GetFloat(StringTable.GetText291()));
 		Assert.Equal(70f, ambient.transform.Find("AutoSpin").position.y);

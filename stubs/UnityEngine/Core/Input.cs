@@ -153,6 +153,11 @@ namespace UnityEngine
 			SetKey(KeyCode.Mouse0 + button, held);
 		}
 
+		public static void SetMousePosition(Vector3 position)
+		{
+			mousePosition = position;
+		}
+
 		public static void SetAxis(string axisName, float value)
 		{
 			s_Axes[axisName] = value;

@@ -119,12 +119,106 @@ namespace UnityEngine
 		}
 	}
 
-	// White and opaque throughout, as a new Unity gradient: nothing here sets its keys.
+	public struct GradientColorKey
+	{
+		public Color color;
+		public float time;
+
+		public GradientColorKey(Color col, float time)
+		{
+			color = col;
+			this.time = time;
+		}
+	}
+
+	public struct GradientAlphaKey
+	{
+		public float alpha;
+		public float time;
+
+		public GradientAlphaKey(float alpha, float time)
+		{
+			this.alpha = alpha;
+			this.time = time;
+		}
+	}
+
+	// Blends linearly between its keys: colour from the colour keys, alpha from the alpha keys.
 	public class Gradient
 	{
+		GradientColorKey[] m_ColorKeys;
+		GradientAlphaKey[] m_AlphaKeys;
+
+		// White and opaque throughout, as a new Unity gradient.
+		public Gradient()
+		{
+			m_ColorKeys = new[] { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
+			m_AlphaKeys = new[] { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
+		}
+
+		// The keys are kept in time order.
+		public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
+		{
+			GradientColorKey[] colors = colorKeys == null ? new GradientColorKey[0] : (GradientColorKey[])colorKeys.Clone();
+			Array.Sort(colors, (a, b) => a.time.CompareTo(b.time));
+			GradientAlphaKey[] alphas = alphaKeys == null ? new GradientAlphaKey[0] : (GradientAlphaKey[])alphaKeys.Clone();
+			Array.Sort(alphas, (a, b) => a.time.CompareTo(b.time));
+			m_ColorKeys = colors;
+			m_AlphaKeys = alphas;
+		}
+
 		public Color Evaluate(float time)
 		{
-			return Color.white;
+			Color color = Color.white;
+			int count = m_ColorKeys.Length;
+			if (count > 0)
+			{
+				if (time <= m_ColorKeys[0].time)
+				{
+					color = m_ColorKeys[0].color;
+				}
+				else if (time >= m_ColorKeys[count - 1].time)
+				{
+					color = m_ColorKeys[count - 1].color;
+				}
+				else
+				{
+					int i = 0;
+					while (time >= m_ColorKeys[i + 1].time)
+					{
+						i++;
+					}
+					GradientColorKey a = m_ColorKeys[i];
+					GradientColorKey b = m_ColorKeys[i + 1];
+					color = Color.Lerp(a.color, b.color, (time - a.time) / (b.time - a.time));
+				}
+			}
+			float alpha = 1f;
+			count = m_AlphaKeys.Length;
+			if (count > 0)
+			{
+				if (time <= m_AlphaKeys[0].time)
+				{
+					alpha = m_AlphaKeys[0].alpha;
+				}
+				else if (time >= m_AlphaKeys[count - 1].time)
+				{
+					alpha = m_AlphaKeys[count - 1].alpha;
+				}
+				else
+				{
+					int i = 0;
+					while (time >= m_AlphaKeys[i + 1].time)
+					{
+						i++;
+					}
+					GradientAlphaKey a = m_AlphaKeys[i];
+					GradientAlphaKey b = m_AlphaKeys[i + 1];
+					alpha = Mathf.Lerp(a.alpha, b.alpha, (time - a.time) / (b.time - a.time));
+				}
+			}
+			color.a = alpha;
+			return color;
 		}
 	}
 }
