@@ -173,52 +173,30 @@ namespace UnityEngine
 			int count = m_ColorKeys.Length;
 			if (count > 0)
 			{
-				if (time <= m_ColorKeys[0].time)
-				{
-					color = m_ColorKeys[0].color;
-				}
-				else if (time >= m_ColorKeys[count - 1].time)
-				{
-					color = m_ColorKeys[count - 1].color;
-				}
-				else
-				{
-					int i = 0;
-					while (time >= m_ColorKeys[i + 1].time)
-					{
-						i++;
-					}
-					GradientColorKey a = m_ColorKeys[i];
-					GradientColorKey b = m_ColorKeys[i + 1];
-					color = Color.Lerp(a.color, b.color, (time - a.time) / (b.time - a.time));
-				}
+				int i = Segment(count, k => m_ColorKeys[k].time, time, out float t);
+				color = Color.Lerp(m_ColorKeys[i].color, m_ColorKeys[Math.Min(i + 1, count - 1)].color, t);
 			}
 			float alpha = 1f;
 			count = m_AlphaKeys.Length;
 			if (count > 0)
 			{
-				if (time <= m_AlphaKeys[0].time)
-				{
-					alpha = m_AlphaKeys[0].alpha;
-				}
-				else if (time >= m_AlphaKeys[count - 1].time)
-				{
-					alpha = m_AlphaKeys[count - 1].alpha;
-				}
-				else
-				{
-					int i = 0;
-					while (time >= m_AlphaKeys[i + 1].time)
-					{
-						i++;
-					}
-					GradientAlphaKey a = m_AlphaKeys[i];
-					GradientAlphaKey b = m_AlphaKeys[i + 1];
-					alpha = Mathf.Lerp(a.alpha, b.alpha, (time - a.time) / (b.time - a.time));
-				}
+				int i = Segment(count, k => m_AlphaKeys[k].time, time, out float t);
+				alpha = Mathf.Lerp(m_AlphaKeys[i].alpha, m_AlphaKeys[Math.Min(i + 1, count - 1)].alpha, t);
 			}
 			color.a = alpha;
 			return color;
+		}
+
+		// The last key at or before the time, and how far the time is on to the next; the ends hold.
+		static int Segment(int count, Func<int, float> timeOf, float time, out float t)
+		{
+			int i = 0;
+			while (i < count - 1 && time >= timeOf(i + 1))
+			{
+				i++;
+			}
+			t = i < count - 1 && time > timeOf(i) ? (time - timeOf(i)) / (timeOf(i + 1) - timeOf(i)) : 0f;
+			return i;
 		}
 	}
 }
