@@ -31,18 +31,18 @@ public class AQUAS_BubbleMorph : MonoBehaviour {
 		}
 		else if(timer >= MorphCycleDuration / 2 && timer < MorphCycleDuration)
 		{
-			meshRenderer.SetBlendShapeWeight(0, Mathf.Lerp(50, 100, timer/(MorphCycleDuration)));
-			meshRenderer.SetBlendShapeWeight(1, Mathf.Lerp(0, 50, timer/(MorphCycleDuration)));
+			meshRenderer.SetBlendShapeWeight(0, Mathf.Lerp(50, 100, (timer - MorphCycleDuration/2)/(MorphCycleDuration/2)));
+			meshRenderer.SetBlendShapeWeight(1, Mathf.Lerp(0, 50, (timer - MorphCycleDuration/2)/(MorphCycleDuration/2)));
 		}
 		else if(timer >= MorphCycleDuration && timer < MorphCycleDuration * 1.5f)
 		{
-			meshRenderer.SetBlendShapeWeight(0, Mathf.Lerp(100, 50, timer/(MorphCycleDuration*1.5f)));
-			meshRenderer.SetBlendShapeWeight(1, Mathf.Lerp(50, 100, timer/(MorphCycleDuration*1.5f)));
+			meshRenderer.SetBlendShapeWeight(0, Mathf.Lerp(100, 50, (timer - MorphCycleDuration)/(MorphCycleDuration/2)));
+			meshRenderer.SetBlendShapeWeight(1, Mathf.Lerp(50, 100, (timer - MorphCycleDuration)/(MorphCycleDuration/2)));
 		}
 		else if(timer >= MorphCycleDuration * 1.5f && timer < MorphCycleDuration * 2)
 		{
-			meshRenderer.SetBlendShapeWeight(0, Mathf.Lerp(50, 0, timer/(MorphCycleDuration*2)));
-			meshRenderer.SetBlendShapeWeight(1, Mathf.Lerp(100, 50, timer/(MorphCycleDuration*2)));
+			meshRenderer.SetBlendShapeWeight(0, Mathf.Lerp(50, 0, (timer - MorphCycleDuration*1.5f)/(MorphCycleDuration/2)));
+			meshRenderer.SetBlendShapeWeight(1, Mathf.Lerp(100, 50, (timer - MorphCycleDuration*1.5f)/(MorphCycleDuration/2)));
 		}
 		else
 		{
