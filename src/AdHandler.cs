@@ -20,6 +20,7 @@ public class AdHandler : MonoBehaviour
     static bool adVideoIsAvailable = false;
     static bool adInterstitialIsAvailable = false;
     int sceneIndex = 0;
+    Coroutine videoShowRoutine;
 
     public String DefaultZone = StringTable.GetText27();
     public String InterstitialPlacement = StringTable.GetText28();
@@ -87,7 +88,11 @@ public class AdHandler : MonoBehaviour
 
 
             Debug.Log(StringTable.GetText32() + HZVideoAd.IsAvailable());
-            HZVideoAd.Show();
+            if (videoShowRoutine != null)
+            {
+                StopCoroutine(videoShowRoutine);
+            }
+            videoShowRoutine = StartCoroutine(ShowVideoWhenReady());
             MopubAirpush.loadinterstitial(InterstitialPlacement);
             Debug.Log(StringTable.GetText33() + HZVideoAd.IsAvailable());
         }
@@ -114,6 +119,16 @@ public class AdHandler : MonoBehaviour
     {
         Debug.LogError(StringTable.GetText36() + url);
         StartCoroutine(bekleac());
+    }
+
+    private IEnumerator ShowVideoWhenReady()
+    {
+        yield return new WaitUntil(() => HZVideoAd.IsAvailable());
+        videoShowRoutine = null;
+        if (SceneManager.GetActiveScene().buildIndex == sceneIndex)
+        {
+            HZVideoAd.Show();
+        }
     }
 
     IEnumerator bekleac()

@@ -263,6 +263,11 @@ namespace UnityEngine
 			return c;
 		}
 
+		public void StopCoroutine(Coroutine routine)
+		{
+			routine.Stop();
+		}
+
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine c in m_Coroutines.ToList())

@@ -23,6 +23,28 @@ namespace UnityEngine
 	{
 	}
 
+	// Runs as a nested routine: it keeps the coroutine waiting, a frame at a time, until the predicate is true.
+	public sealed class WaitUntil : IEnumerator
+	{
+		readonly Func<bool> m_Predicate;
+
+		public WaitUntil(Func<bool> predicate)
+		{
+			m_Predicate = predicate;
+		}
+
+		public object Current => null;
+
+		public bool MoveNext()
+		{
+			return !m_Predicate();
+		}
+
+		public void Reset()
+		{
+		}
+	}
+
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal enum Phase
