@@ -59,6 +59,7 @@ public class AudioControl : MonoBehaviour {
 	void Update () {
 
 		Screech = false;
+		bool skid = false;
 
 		if( Car.IsControlEnabled)
 		{
@@ -115,6 +116,7 @@ public class AudioControl : MonoBehaviour {
 			{
 				if(SkidMarkTrails[i].SkidSound)
 				{
+					skid = true;
 					_Audio[3].volume = SkidMarkTrails[i].SkidVol;
 					_Audio[3].pitch = SkidMarkTrails[i].SkidPitch;
 						if( !_Audio[3].isPlaying)
@@ -128,6 +130,11 @@ public class AudioControl : MonoBehaviour {
 		}
 			
 			
+			if( !skid)
+			{
+				_Audio[3].Stop();
+			}
+
 			// startsetup holds the previous frame's state, so sources stop or start only on the
 			// frame the state changes.
 			if( !Car.IsControlEnabled && startsetup)
