@@ -26,6 +26,8 @@ public class CarEngineSound : MonoBehaviour
         // reused.
         drag = this.gameObject.AddComponent<AudioSource>();
         drag.clip = sound;
+        drag.loop = true;
+        drag.Play();
         slide=this.gameObject.AddComponent<AudioSource>();
     }
 
