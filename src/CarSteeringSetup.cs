@@ -54,7 +54,7 @@ public class CarSteeringSetup : MonoBehaviour
             
         }
         // A second controller drives wheel2, which is the same collider as wheel, so this block
-        // decides the final torque.
+        // decides the final torque and keeps the first controller's brake.
         if(inputController2.GetAxis() > 0)
         {
             wheel2.brakeTorque = 90;
@@ -62,7 +62,7 @@ public class CarSteeringSetup : MonoBehaviour
         else
         {
             // The release test reads wheel.rpm, not wheel2.rpm.
-            if(wheel.rpm > 0)
+            if(wheel.rpm > 0 && !(inputController.GetAxis() > 0))
             {
                 wheel2.brakeTorque = 0;
             }
