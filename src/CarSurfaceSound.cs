@@ -49,6 +49,8 @@ public class CarSurfaceSound : MonoBehaviour
         // The drag field is public but always replaced in Start by a new AudioSource.
         drag = this.gameObject.AddComponent<AudioSource>();
         drag.clip = sound;
+        drag.loop = true;
+        drag.Play();
         slide=this.gameObject.AddComponent<AudioSource>();
     }
 
