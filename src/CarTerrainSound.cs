@@ -112,6 +112,8 @@ public class CarTerrainSound : MonoBehaviour
         // so no clip set elsewhere is kept.
         drag = this.gameObject.AddComponent<AudioSource>();
         drag.clip = sound;
+        drag.loop = true;
+        drag.Play();
         slide=this.gameObject.AddComponent<AudioSource>();
     }
     void Update()
