@@ -172,7 +172,7 @@ public class CombineChildrenAFS : MonoBehaviour {
 			MeshFilter filter = (MeshFilter)filters[i];
 			Renderer curRenderer = filters[i].GetComponent<Renderer>();
 			MeshCombineUtilityAFS.MeshInstance combine = new MeshCombineUtilityAFS.MeshInstance ();
-			Vector3 localtrace = curRenderer.transform.position;
+			Vector3 localtrace = filter.transform.position;
 				
 			RaycastHit termap;
 			//If they are nearby distance of terrain, length goes here
@@ -398,7 +398,7 @@ public class CombineChildrenAFS : MonoBehaviour {
 					{
 						UsesFallbackProperty = true;
 					}
-					if(GetComponent<Renderer>().material.GetFloat(StringTable.GetText54()) == 1f)
+					if(GetComponent<Renderer>().sharedMaterial.GetFloat(StringTable.GetText54()) == 1f)
 					{
 						UsesCutoutFlag = true;
 					}
@@ -456,6 +456,7 @@ public class CombineChildrenAFS : MonoBehaviour {
 				HasTransparentMaterial = false;
 				UsesColorProperty = false;
 				UsesFallbackProperty = false;
+				UsesCutoutFlag = false;
 				
 				if(Application.isPlaying)
 				{
