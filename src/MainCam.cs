@@ -34,8 +34,8 @@ public class MainCam : MonoBehaviour {
 		point = new Vector3(0, heightOffset, -distance);
 
 		var angle = transform.localEulerAngles;
-		rotationX = angle.x;
-		rotationY = angle.y;
+		rotationX = angle.y;
+		rotationY = angle.x;
 
 		// rotationX is used as yaw (Euler y) and rotationY as pitch (Euler x).
 		var newRotation = Quaternion.Euler(rotationY, rotationX, 0);
