@@ -19,10 +19,17 @@ public class MaterialSwapper : MonoBehaviour
             return;
         // A new copy is made on every frame, and each one replaces the previous copy on the
         // renderer.
+        if (instanceMaterial != null)
+            Destroy(instanceMaterial);
         instanceMaterial = new Material(baseMaterial);
         instanceMaterial.SetFloat("p", 0.15f);
         instanceMaterial.SetInt("deger", 0);
         GetComponent<Renderer>().material = instanceMaterial;
+    }
+    void OnDestroy()
+    {
+        if (instanceMaterial != null)
+            Destroy(instanceMaterial);
     }
 
 
