@@ -30,10 +30,14 @@ public class MaterialSwapperFull : MonoBehaviour
     {
         if (PrimaryMaterial != null)
         {
-	                primaryCopy = new Material(PrimaryMaterial);
-	                // The field is overwritten with a copy every frame. Later frames copy that
-	                // copy, not the asset originally assigned.
-	                PrimaryMaterial = new Material(PrimaryMaterial);
+	                if (PrimaryMaterial != primaryCopy)
+	                {
+	                    if (primaryCopy != null) Destroy(primaryCopy);
+	                    primaryCopy = new Material(PrimaryMaterial);
+	                    // The field is overwritten with the copy once, and later frames reuse
+	                    // that copy and not the asset originally assigned.
+	                    PrimaryMaterial = primaryCopy;
+	                }
 	                PrimaryMaterial.SetFloat("p", 0.15f);
 	                PrimaryMaterial.SetInt("deger", 0);
 	                GetComponent<Renderer>().material = PrimaryMaterial;
@@ -48,6 +52,11 @@ public class MaterialSwapperFull : MonoBehaviour
         SharedMaterialEight = MaterialEight;
         SharedMaterialNine = MaterialNine;
         SharedMaterialTen = MaterialTen;
+    }
+    void OnDestroy()
+    {
+        if (primaryCopy != null)
+            Destroy(primaryCopy);
     }
 
 }
