@@ -20,10 +20,14 @@ public class MaterialSwapperTwo : MonoBehaviour
     {
         if (PrimaryMaterial != null)
         {
-	                primaryCopy = new Material(PrimaryMaterial);
-	                // PrimaryMaterial is replaced by its own copy, so each frame copies the
-	                // previous frame's copy and not the original asset.
-	                PrimaryMaterial = new Material(PrimaryMaterial);
+	                if (PrimaryMaterial != primaryCopy)
+	                {
+	                    if (primaryCopy != null) Destroy(primaryCopy);
+	                    primaryCopy = new Material(PrimaryMaterial);
+	                    // PrimaryMaterial is replaced by its own copy once, and later frames
+	                    // reuse that copy and not the original asset.
+	                    PrimaryMaterial = primaryCopy;
+	                }
 	                PrimaryMaterial.SetFloat("p", 0.15f);
 	                PrimaryMaterial.SetInt("deger", 0);
 	                GetComponent<Renderer>().material = PrimaryMaterial;
@@ -32,6 +36,10 @@ public class MaterialSwapperTwo : MonoBehaviour
         // last writer wins.
         SharedTertiaryMaterial = TertiaryMaterial;
         SharedQuaternaryMaterial = QuaternaryMaterial;
+    }
+    void OnDestroy()
+    {
+        if (primaryCopy != null) Destroy(primaryCopy);
     }
 
 
