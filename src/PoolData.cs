@@ -35,7 +35,7 @@ public class PoolData
         this.ActiveObjects = new List<GameObject>();
 		this._source = GameObject.Instantiate(srcObject) as GameObject;
         TransformExtensions.AttachTo(this._source.transform, this.PoolRoot);
-        this.InactiveObjects.Add(this._source);
+        MakeInstantiate(this._source);
 		for (int i = 0; i < num - 1; ++i)
         {
             MakeInstantiate(this._source);
