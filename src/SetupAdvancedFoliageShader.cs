@@ -485,7 +485,7 @@ public class SetupAdvancedFoliageShader : MonoBehaviour {
 		shCoefs[8].z = RenderSettings.ambientProbe[2, 8];
 
 		// This value is the shared divisor for all of the coefficient constants below.
-		float pi = 3.5449078f;
+		float pi = 1.7724539f;
 		float a1 = (1f / (2.0f * pi));
 		float a2 = Mathf.Sqrt (3.0f) / (3.0f * pi);
 		float a3 = Mathf.Sqrt (15.0f) / (8.0f * pi);
