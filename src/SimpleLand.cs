@@ -333,6 +333,7 @@ public class SimpleLand : MonoBehaviour
                 if (wheel.Collider.rpm < -50)
                 {
                     wheel.Collider.brakeTorque = target * BrakeTorque * 100;
+                    wheel.Collider.motorTorque = 0;
                 }
                 else
                 {
