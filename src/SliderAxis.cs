@@ -8,9 +8,8 @@ public class SliderAxis : MonoBehaviour {
 
     void Start () {
         GetComponent<Slider>().onValueChanged.AddListener(OnSliderValueChanged);
-        // Pushes 0 so the axis and indicator start in step with the listener; note 0 is the
-        // slider's low end, not its centre.
-        OnSliderValueChanged( 0.0f );
+        // Pushes the slider's current value so the axis and indicator start in step with the listener.
+        OnSliderValueChanged( GetComponent<Slider>().value );
     }
 
     public void OnSliderValueChanged(float value) {
