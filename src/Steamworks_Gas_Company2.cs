@@ -128,9 +128,9 @@ array = instances;
 for (int i = 0; i < array.Length; i++)
 {
 MeshCombineUtilityAFS.MeshInstance meshInstance = array[i];
-// Unlike the other passes there is no null-mesh check here, and offset only advances for meshes
+// Like the other passes null meshes are skipped here, and offset only advances for meshes
 // that took this branch.
-if (meshInstance.Mesh.uv4 != null && useUV4)
+if (meshInstance.Mesh && meshInstance.Mesh.uv4 != null && useUV4)
 {
 // Once any instance supplies uv4, the combined mesh gets a uv4 channel and VaryColors switches
 // blue to the noise value.
