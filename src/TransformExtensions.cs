@@ -34,10 +34,10 @@ public static class TransformExtensions
     /// <param name="trans"></param>
     public static void ResetWorldPose(this Transform trans)
     {
-        // Position is world-space but rotation is local, so a rotated parent still leaves the
-        // world rotation non-identity.
+        // Position and rotation are both set in world space, so a rotated parent does not
+        // affect the result.
         trans.position = Vector3.zero;
-        trans.localRotation = Quaternion.identity;
+        trans.rotation = Quaternion.identity;
     }
 
 }
