@@ -29,8 +29,8 @@ namespace UnityStandardAssets.Utility
 		{
 			// The rigidbody is only read in follow-velocity mode. If the target has none, its
 			// parents are searched.
-			targetRigidbody = m_Target.GetComponent<Rigidbody>();
-			if (!targetRigidbody)
+			targetRigidbody = m_Target != null ? m_Target.GetComponent<Rigidbody>() : null;
+			if (!targetRigidbody && m_Target != null)
 			{
 				targetRigidbody = m_Target.GetComponentInParent<Rigidbody>();
 			}
