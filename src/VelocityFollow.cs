@@ -82,10 +82,6 @@ public class VelocityFollow : MonoBehaviour {
 	}
 
 	#region Methods
-	void FixedUpdate() {
-		LateUpdate();
-	}
-
 
 	// LateUpdate is called once per frame after Update (Also, the camera rotation usually belongs at LateUpdate)
 	void LateUpdate() {
