@@ -226,7 +226,7 @@ public class WingFlapperFull : MonoBehaviour
 
         }
         else
-            BodySwaySpeed += 3.5f;
+            BodySwaySpeed = Mathf.Min(BodySwaySpeed + 3.5f, 150f);
         // Poses are written only at 150 or above. The right wing always takes TailOffset.
         if (BodySwaySpeed >= 150)
         {
