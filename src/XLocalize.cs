@@ -21,7 +21,10 @@ public class XLocalize : UnityEngine.MonoBehaviour
     {
         if (GetComponent<UnityEngine.UI.Text> () != null) {
             // An empty key makes the label's current text act as the key.
-            string _a1 = XLocalization.LocalizeAndRegister (gameObject, (localizationKey == string.Empty) ? GetComponent<UnityEngine.UI.Text> ().text : localizationKey);
+            if (localizationKey == string.Empty) {
+                localizationKey = GetComponent<UnityEngine.UI.Text> ().text;
+            }
+            string _a1 = XLocalization.LocalizeAndRegister (gameObject, localizationKey);
 
             if (_a1 != null) {
                 GetComponent<UnityEngine.UI.Text> ().text = _a1;
