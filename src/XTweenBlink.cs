@@ -163,14 +163,14 @@ public class XTweenBlink : XTweener
     /// </summary>
     public override void Snapshot()
     {
-        // Zeroing OnDuration makes later visible phases end on the next frame.
-        this.OnDuration = 0f;
+        // Restarts the visible-phase countdown from the configured on-time.
+        this.timeCountdown = OnDuration;
     }
 
     public override void Restore()
     {
-        // Zeroing OffDuration makes later hidden phases end on the next frame.
-        this.OffDuration = 0f;
+        // Restarts the hidden-phase countdown from the configured off-time.
+        this.timeCountdown2 = OffDuration;
     }
 
  
