@@ -46,7 +46,6 @@ public class XTweenRotation : XTweener
 
     public override void Restore()
     {
-        FromRotation = StartRotation + EndRotation;
         StartRotation = FromRotation;
         EndRotation = CurrentRotation;
 
