@@ -58,12 +58,12 @@ public class XTweenTransformCamera : XTweener {
 			TransformTarget = transform;
 		}
 
-		// A camera on FromObject wins over one on this object; Apply and Commit use myCam
+		// A camera on this object wins over one on FromObject; Apply and Commit use myCam
 		// directly, so with neither present they fail after the error is logged.
-		if(FromObject != null && FromObject.GetComponent<Camera>() != null){
-			myCam = FromObject.GetComponent<Camera> ();
-		}else if(GetComponent<Camera>() != null){
+		if(GetComponent<Camera>() != null){
 			myCam = GetComponent<Camera> ();
+		}else if(FromObject != null && FromObject.GetComponent<Camera>() != null){
+			myCam = FromObject.GetComponent<Camera> ();
 		}else{
 			Debug.LogError (StringTable.GetNoCameraText()+gameObject.name); 
 		}
@@ -146,8 +146,8 @@ public class XTweenTransformCamera : XTweener {
 
 		if (GetComponent<Camera>() != null) {
 			Camera _cam = GetComponent<Camera> ();
-			// This reassignment makes the copy below read from myCam, which may sit on FromObject
-			// rather than on this object.
+			// This reassignment makes the copy below read from myCam, which Capture sets to this
+			// object's camera when it has one.
 			_cam = myCam;
 			GetComponent<Camera>().backgroundColor = _cam.backgroundColor;
 			GetComponent<Camera>().fieldOfView = _cam.fieldOfView;
