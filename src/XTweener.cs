@@ -40,8 +40,11 @@ public abstract class XTweener: MonoBehaviour, IPointerDownHandler, IPointerUpHa
                 playing = true;
 
                 // A negative elapsed is the delay still to wait; Update counts it up to zero
-                // before any progress is applied.
-                elapsed = -delay;
+                // before any progress is applied. Reverse play starts near the end, as in Start.
+                if (direction != -1)
+                    elapsed = -delay;
+                else
+                    elapsed = duration - 0.01f;
             }
         }
     private void Start ()
@@ -56,6 +59,9 @@ public abstract class XTweener: MonoBehaviour, IPointerDownHandler, IPointerUpHa
                     delay = Mathf.Abs (delay);
 
                 elapsed = -delay;
+            } else {
+
+                elapsed = duration - 0.01f;
             }
             // Hold-driven tweens wait idle until a pointer goes down on this object.
             if (pointerHold == true)
@@ -171,8 +177,6 @@ public abstract class XTweener: MonoBehaviour, IPointerDownHandler, IPointerUpHa
     public void Resume ()
         {
             playing = true;
-
-            Snapshot ();
         }
     public void ResetAndPlay ()
         {
