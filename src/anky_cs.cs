@@ -804,7 +804,7 @@ public class anky_cs : MonoBehaviour
 					{
 					// Turning on the spot only happens in the first 80 percent of each loop, but
 					// speed still builds for the body bend.
-					if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.8)
+					if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
 					{
 						transform.localRotation *= Quaternion.AngleAxis (0.4f, new Vector3(0, -1, 0));
 					}
@@ -812,7 +812,7 @@ public class anky_cs : MonoBehaviour
 					}
 					else if (Input.GetKey (KeyCode.D))
 					{
-						if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.8)
+						if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
 						{
 							transform.localRotation *= Quaternion.AngleAxis (0.4f, new Vector3(0, 1, 0));
 						}
@@ -867,7 +867,7 @@ public class anky_cs : MonoBehaviour
 				{
 				if (Input.GetKey (KeyCode.A))
 				{
-					if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.8)
+					if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
 					{
 						transform.localRotation *= Quaternion.AngleAxis (0.4f, new Vector3(0, 1, 0));
 					}
@@ -875,7 +875,7 @@ public class anky_cs : MonoBehaviour
 				}
 				else if (Input.GetKey (KeyCode.D))
 				{
-					if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.8)
+					if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
 					{
 						transform.localRotation *= Quaternion.AngleAxis (0.4f, new Vector3(0, -1, 0));
 					}
@@ -990,9 +990,9 @@ public class anky_cs : MonoBehaviour
 			AnkyAnimator.GetCurrentAnimatorStateInfo(0).IsName("WalkLeftLeft") ||
 	AnkyAnimator.GetNextAnimatorStateInfo(0).IsName("WalkLeftLeft"))
 			{
-				// These states spin the body 4 degrees per step for the first 80 percent of the
-				// clip, then reset the step so it stops.
-				if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.8)
+				// These states spin the body 4 degrees per step for the first 80 percent of each
+				// loop of the clip, then reset the step so it stops.
+				if (AnkyAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
 				{
 					smidge3+= Time.deltaTime*0.3f;
 					transform.localRotation *= Quaternion.AngleAxis (4, new Vector3(0, -1, 0));
