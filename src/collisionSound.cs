@@ -88,9 +88,8 @@ public class collisionSound : MonoBehaviour
 					bool flag2 = otherCollider.GetType() != typeof(WheelCollider) && thisCollider.GetType() != typeof(WheelCollider);
 					if (flag2)
 					{
-						// The vector keeps growing over the loop, so later contacts add the
-						// earlier ones' velocity again.
-						vector += collision.relativeVelocity;
+						// The vector holds the collision's relative velocity for this contact.
+						vector = collision.relativeVelocity;
 						accumulatedImpact += base.transform.InverseTransformDirection(vector);
 					}
 				}
