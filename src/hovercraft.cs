@@ -29,10 +29,10 @@ public class Hovercraft : MonoBehaviour {
 		// leveling damps spin.
 		Vector3 unScaledTorque = Quaternion.AngleAxis(rb.angularVelocity.magnitude * Mathf.Rad2Deg * Mass / InertiaTensor, rb.angularVelocity) * transform.up;
 		Vector3 levelingTorque = Vector3.Cross(unScaledTorque, Vector3.up);
-		// When upside down the cross product points the wrong way, so it is negated to keep
+		// When upside down the cross product shrinks toward zero, so it is normalized to keep
 		// righting.
 		if (transform.up.y < 0) {
-			levelingTorque *= -1;
+			levelingTorque = levelingTorque.normalized;
 		}
 		rb.AddTorque(levelingTorque * InertiaTensor * InertiaTensor * 2.0f);
 
