@@ -99,7 +99,7 @@ public class WingFlapperExtended : MonoBehaviour
 
         }
         else
-            LeftWingAngle += 3.5f;
+            LeftWingAngle = Mathf.Min(LeftWingAngle + 3.5f, 150f);
         // The transforms are written only at 150 or above. Between 80 and 150 the wing holds its
         // last pose while the angle climbs back.
         if (LeftWingAngle >= 150)
