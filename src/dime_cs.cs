@@ -723,10 +723,10 @@ public class dime_cs : MonoBehaviour
             {
                 if (Input.GetKey(KeyCode.A))
                 {
-                    // In these run states, steering happens only during the first 80% of the
-                    // clip's normalized time. The lean still builds up for the whole time the key
+                    // In these run states, steering happens only during the first 80% of each
+                    // loop of the clip. The lean still builds up for the whole time the key
                     // is held.
-                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.8)
+                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
                     {
                         // One degree per physics step. At a 0.02 s step that is 50 degrees per
                         // second.
@@ -736,7 +736,7 @@ public class dime_cs : MonoBehaviour
                 }
                 else if (Input.GetKey(KeyCode.D))
                 {
-                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.8)
+                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
                     {
                         transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, 1, 0f));
                     }
@@ -789,7 +789,7 @@ public class dime_cs : MonoBehaviour
             {
                 if (Input.GetKey(KeyCode.A))
                 {
-                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.8)
+                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
                     {
                         transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, 1, 0f));
                     }
@@ -797,7 +797,7 @@ public class dime_cs : MonoBehaviour
                 }
                 else if (Input.GetKey(KeyCode.D))
                 {
-                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime < 0.8)
+                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
                     {
                         transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, -1, 0f));
                     }
