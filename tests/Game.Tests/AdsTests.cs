@@ -49,6 +49,7 @@ public class AdsTests : EngineTest
 		Assert.Equal(1, Count(HeyzapAds.Requests, "HeyzapAds.Start"));
 		Assert.Equal(2, Count(HeyzapAds.Requests, "HZVideoAd.Fetch"));
 		Assert.Contains("HZVideoAd.Show", HeyzapAds.Requests);
+		Assert.DoesNotContain("HZVideoAd.Show (none available)", HeyzapAds.Requests);
 		Assert.Equal(3, Count(MopubAirpush.Requests, "create360ad"));
 
 		LevelManager.CompleteLevel();

@@ -255,6 +255,9 @@ public class AircraftTests : EngineTest
 		Assert.Equal(new Vector3(355f, 210f, 0f), full.RightWing.localEulerAngles);
 		flapper.UpdateWingAngle();
 		Assert.Equal("851#673#752#270##38##38#1*3#0", PlayerPrefs.GetString("MachinePos"));
+		// With no fold running the open wing rests at its open pose.
+		EngineHost.Frame(5);
+		Assert.Equal(new Vector3(0f, 150f, 0f), full.LeftWing.localEulerAngles);
 	}
 
 	// Job 4: the fuze locks the first target on its layer ahead; its GUI id fires the weapons in turn,

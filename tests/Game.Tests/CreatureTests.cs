@@ -240,6 +240,16 @@ public class CreatureTests : EngineTest
 			Assert.True(Bend(t.Find(k.TurnBone)) > 1f, k.Walk);
 			Hold(false, KeyCode.W, KeyCode.A);
 		}
+		// Past the first loop of a walking or running state, A still turns it.
+		foreach ((Kind k, string state) in new[] { (Anky, Anky.Walk), (Dime, "W_Run") })
+		{
+			Transform t = Make(k).transform;
+			anim.SetState(state, null, 1.5f);
+			Input.SetKey(KeyCode.A, true);
+			EngineHost.Frame(5);
+			Input.SetKey(KeyCode.A, false);
+			Assert.InRange(t.eulerAngles.y, 270f, 359f);
+		}
 		Assert.Equal("", errors.ToString());
 	}
 

@@ -341,10 +341,11 @@ public class GameFlowTests : EngineTest
 			var yoke = new GameObject("Yoke", typeof(Image)).AddComponent<YokePad>();
 			yoke.DragLimit = 100;
 			yoke.transform.position = new Vector3(600, 400, 0);
-			new GameObject("Throttle", typeof(Slider), typeof(SliderAxis));
+			new GameObject("Throttle", typeof(Slider), typeof(SliderAxis)).GetComponent<Slider>().value = 0.5f;
 			new GameObject("Look").AddComponent<EdyOrbitHelper>();
 		});
 		EngineHost.Frame(3);
+		Assert.Equal(0.5f, CrossInput.GetHorizontalAxis());
 		Assert.Equal(-0.5f, CrossInput.GetAxis("Gas"));
 		EventSystem.PointerDown(GameObject.Find("Gas"), Vector2.zero);
 		EngineHost.Frame();
@@ -506,6 +507,9 @@ public class GameFlowTests : EngineTest
 			var width = new GameObject("Width", typeof(Image)).AddComponent<XTweenWidth>();
 			width.toWidth = 300;
 			width.style = XTweener.Style.PingPong;
+			var back = new GameObject("Back", typeof(Image)).AddComponent<XTweenScale>();
+			back.ToScale = new Vector3(2, 2, 2);
+			back.direction = -1;
 			var blink = new GameObject("Blink", typeof(Text)).AddComponent<XTweenBlink>();
 			blink.OnDuration = blink.OffDuration = 0.3f;
 			blink.BlinkCount = 1;
@@ -527,6 +531,7 @@ public class GameFlowTests : EngineTest
 		Assert.Equal(50f, GameObject.Find("Pos").GetComponent<RectTransform>().anchoredPosition.x, 0);
 		Assert.Equal(45f, GameObject.Find("Rot").transform.eulerAngles.z, 0);
 		Assert.Equal(1.5f, GameObject.Find("Scale").transform.localScale.x, 2);
+		Assert.InRange(GameObject.Find("Back").transform.localScale.x, 1.45f, 1.55f);
 		Assert.Equal(0f, (new Vector2(150, 75) - GameObject.Find("Size").GetComponent<RectTransform>().sizeDelta).magnitude, 2);
 		Assert.Equal(200f, GameObject.Find("Width").GetComponent<RectTransform>().sizeDelta.x, 0);
 		Assert.Equal(5f, GameObject.Find("Move").transform.position.x, 1);
@@ -546,8 +551,15 @@ public class GameFlowTests : EngineTest
 		vh.GetUIVertexStream(stream);
 		AssertNear(new Color(1, 0.5f, 0.5f, 0.5f), stream[1].color);
 
+		// A pause and resume carries on from where it stood.
+		var pos = GameObject.Find("Pos").GetComponent<XTweenPosition>();
+		pos.Pause();
+		pos.Resume();
+		EngineHost.Frame();
+		Assert.InRange(pos.GetComponent<RectTransform>().anchoredPosition.x, 50f, 53f);
+
 		// Once ends and switches itself off; Loop starts again; PingPong turns back.
-		EngineHost.Frame(35);
+		EngineHost.Frame(34);
 		Assert.Equal(0f, GameObject.Find("Alpha").GetComponent<Image>().color.a);
 		Assert.False(GameObject.Find("Alpha").GetComponent<XTweenAlpha>().enabled);
 		Assert.InRange(GameObject.Find("Pos").GetComponent<RectTransform>().anchoredPosition.x, 15f, 25f);
@@ -601,7 +613,9 @@ public class GameFlowTests : EngineTest
 		Assert.Same(first, PoolManager.GetObject("Bullet"));
 		Assert.Equal(new[] { second, first }, pool.ActiveObjects);
 		pool.CanGrow = true;
+		first.AddComponent<BoxCollider>();
 		GameObject third = PoolManager.GetObject("Bullet");
+		Assert.Null(third.GetComponent<BoxCollider>());
 		Assert.NotSame(first, third);
 		Assert.NotSame(second, third);
 		Assert.Equal(new[] { second, first, third }, pool.ActiveObjects);

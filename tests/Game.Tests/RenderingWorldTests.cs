@@ -85,7 +85,10 @@ public class RenderingWorldTests : EngineTest
 			combine.transform.position = new Vector3(10f, 0f, 0f);
 			Shown("A", new Vector3(11f, 0f, 0f), leaves).transform.parent = combine.transform;
 			Shown("B", new Vector3(12f, 0f, 0f), leaves).transform.parent = combine.transform;
-			Shown("C", new Vector3(13f, 0f, 0f), bark).transform.parent = combine.transform;
+			GameObject c = Shown("C", new Vector3(13f, 0f, 0f), bark);
+			c.transform.parent = combine.transform;
+			// A mesh filter with no renderer is left out of the combine.
+			new GameObject("Bare", typeof(MeshFilter)).transform.parent = c.transform;
 			setup = new GameObject("Foliage").AddComponent<SetupAdvancedFoliageShader>();
 		});
 		EngineHost.Frame(40);

@@ -146,6 +146,14 @@ public class VehicleTests : EngineTest
 		EngineHost.Frame();
 		Assert.NotNull(prop.GetComponent<Rigidbody>());
 		Assert.Null(prop.gameObject.GetComponent<Destroyable>());
+
+		// Reversing, then letting go while still rolling backwards: the wheels stop driving.
+		body.velocity = -10f * car.transform.forward;
+		CrossInput.SetAxis(StringTable.GetText272(), -1f);
+		EngineHost.Frame();
+		CrossInput.SetAxis(StringTable.GetText272(), 0f);
+		EngineHost.Frame();
+		Assert.Equal(0f, car.Wheels[2].Collider.motorTorque);
 	}
 
 	// Job 2: CarController's torque, steering and brakes, GearBox's shifts, CarSteeringControl's
@@ -218,6 +226,7 @@ public class VehicleTests : EngineTest
 		Assert.False(gears.IsShifting);
 		Assert.InRange(sources[2].pitch, 1.6f, 1.7f);
 		Assert.True(sources[0].isPlaying);
+		Assert.False(sources[3].isPlaying);
 		Assert.InRange(wheelSound.volume, 0.05f, 0.07f);
 
 		brakes.enabled = false;
@@ -461,12 +470,16 @@ public class VehicleTests : EngineTest
 		// Hovercraft: lift and forward axes; Hovercraft2: its thrust axis, with engine pitch.
 		EngineHost.Reset();
 		ClearGameState();
-		Rigidbody hover = null, hover2 = null;
+		Rigidbody hover = null, hover2 = null, flipped = null;
 		AudioSource engine = null;
 		EngineHost.Build(() =>
 		{
 			hover = new GameObject("Hover").AddComponent<Rigidbody>();
 			hover.gameObject.AddComponent<Hovercraft>();
+			flipped = new GameObject("Flipped").AddComponent<Rigidbody>();
+			flipped.useGravity = false;
+			flipped.transform.rotation = Quaternion.Euler(135f, 0f, 0f);
+			flipped.gameObject.AddComponent<Hovercraft>();
 			hover2 = new GameObject("Hover2").AddComponent<Rigidbody>();
 			hover2.useGravity = false;
 			var h2 = hover2.gameObject.AddComponent<Hovercraft2>();
@@ -476,7 +489,10 @@ public class VehicleTests : EngineTest
 		CrossInput.SetAxis(StringTable.charactergrav(), 1f);
 		CrossInput.SetAxis(StringTable.horizontalMovement(), 1f);
 		CrossInput.SetAxis("Replay_Mouse_Y", 1f);
-		EngineHost.Frame(25);
+		// A craft tipped past its side is turned back towards upright, not further over.
+		EngineHost.Frame();
+		Assert.True(flipped.angularVelocity.x < 0f);
+		EngineHost.Frame(24);
 		Assert.True(hover.velocity.y > 3f);
 		Assert.True(hover.velocity.z > 3f);
 		Assert.True(hover2.velocity.z > 50f);

@@ -413,7 +413,7 @@ public class WaterSkyCameraTests : EngineTest
 		Transform[] mounts = null;
 		MultiCam multi = null;
 		VelocityFollow velocityFollow = null;
-		SmoothFollow smooth = null;
+		SmoothFollow smooth = null, late = null;
 		AxisFollow axis = null;
 		RearLookAt rear = null;
 		CopyForward copy = null;
@@ -435,6 +435,7 @@ public class WaterSkyCameraTests : EngineTest
 			velocityFollow = Rig<VelocityFollow>("VelocityFollow");
 			smooth = new GameObject("SmoothFollow").AddComponent<SmoothFollow>();
 			smooth.m_Target = car.transform;
+			late = new GameObject("LateFollow").AddComponent<SmoothFollow>();
 			axis = new GameObject("AxisFollow").AddComponent<AxisFollow>();
 			rear = new GameObject("Rear").AddComponent<RearLookAt>();
 			rear.Target = car.transform;
@@ -446,7 +447,9 @@ public class WaterSkyCameraTests : EngineTest
 		});
 		Transform cam = multi.GetComponentInChildren<Camera>().transform;
 		Vector3 camLocal = cam.localPosition;
-		EngineHost.Frame(100);
+		EngineHost.Frame();
+		late.m_Target = car.transform;
+		EngineHost.Frame(99);
 		Vector3 carPos = car.transform.position;
 		Assert.Equal(new Vector3(carPos.x, 2, carPos.z), multi.transform.position);
 		Assert.InRange(multi.transform.eulerAngles.y, 10f, 30.1f);
@@ -454,6 +457,7 @@ public class WaterSkyCameraTests : EngineTest
 		Assert.Equal(carPos, velocityFollow.transform.position);
 		Assert.InRange(velocityFollow.transform.eulerAngles.y, 10f, 30.1f);
 		Assert.Equal(new Vector3(carPos.x, 2, carPos.z), smooth.transform.position);
+		Assert.Equal(smooth.transform.position, late.transform.position);
 		Assert.Equal(new Vector3(carPos.x, 450, carPos.z), axis.transform.position);
 		Assert.True(Vector3.Angle(rear.transform.forward, -carPos + Vector3.up) < 0.1f);
 		Assert.Equal(cam.rotation, copy.transform.rotation);
@@ -541,6 +545,16 @@ public class WaterSkyCameraTests : EngineTest
 		Vector3 start = orbit.transform.position;
 		Hold(KeyCode.UpArrow, 10);
 		Near(start + orbit.transform.forward * 1f, orbit.transform.position);
+
+		// A camera placed tilted and turned keeps its pitch and heading at the start.
+		EngineHost.Build(() =>
+		{
+			main = new GameObject("Placed").AddComponent<MainCam>();
+			main.transform.eulerAngles = new Vector3(20, 90, 0);
+			main.target = target;
+		});
+		EngineHost.Frame();
+		Near(new Vector3(20, 90, 0), main.transform.eulerAngles);
 	}
 
 	// Job 6: a fish swims off from its spawn and settles a unit above the ground; the gear steps a tooth
