@@ -143,7 +143,7 @@ public class AntiAliasingAdvanced : PostEffectsBase
     /// <summary>
     /// Always reports support, so the base class never disables this effect.
     /// </summary>
-    public override bool f74()
+    public override bool CheckResources()
     {
         return true;
     }

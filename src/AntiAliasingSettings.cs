@@ -55,7 +55,7 @@ public class AntiAliasingSettings : PostEffectsBase
     /// <summary>
     /// Always reports support, so the base class never disables this effect.
     /// </summary>
-    public override bool f74()
+    public override bool CheckResources()
     {
         return true;
     }
