@@ -2,44 +2,44 @@ using UnityEngine;
 
 public class dime_cs : MonoBehaviour
 {
-    private Transform BackL512;
-    private Transform BackL11;
-    private Transform BackL412;
-    private Transform BackL310;
-    private Transform BackL214;
-    private Transform BackL112;
-    private Transform BackL012;
-    private Transform BackL011;
-    private Transform Main011;
+    private Transform leftFinger;
+    private Transform leftHand;
+    private Transform leftForearm;
+    private Transform leftUpperArm;
+    private Transform leftClavicle;
+    private Transform head;
+    private Transform skull;
+    private Transform neck;
+    private Transform chest;
 
-    private Transform BackR512;
-    private Transform BackR11;
-    private Transform BackR412;
-    private Transform BackR310;
-    private Transform BackR214;
-    private Transform BackR112;
-    private Transform BackR012;
-    private Transform BackR011;
-    private Transform Main012;
+    private Transform rightFinger;
+    private Transform rightHand;
+    private Transform rightForearm;
+    private Transform rightUpperArm;
+    private Transform rightClavicle;
+    private Transform leanHead;
+    private Transform leanSkull;
+    private Transform leanNeck;
+    private Transform upperSpine;
 
-    private float DmeLook_H88;
-    private float DmeLook_V88;
-    private float Force_H88 = 0f;
-    private float PointLook_H88;
-    private float PointLook_V88;
-    private float dime_camdis_8;
-    private bool Mtremble8 = false;
+    private float lookYaw;
+    private float lookPitch;
+    private float turnLean = 0f;
+    private float animFrame;
+    private float sideAngle;
+    private float chestPitch;
+    private bool lookBlocked = false;
 
-    private bool RunSound_8;
-    private bool Canwalk8;
-    private int dime_skin8;
-    private int hud_bool_8;
-    private int hud_facepose8;
-    private string hud_warn8;
-    private Animator Mov_Anim8;
-    private AudioSource Sound8;
-    private LODGroup LODg8;
-    private SkinnedMeshRenderer[] MeshPart8;
+    private bool soundPlayed;
+    private bool sequenceDone;
+    private int skinIndex;
+    private int lodStep;
+    private int faceIndex;
+    private string triangleInfo;
+    private Animator animator;
+    private AudioSource audioSource;
+    private LODGroup lodGroup;
+    private SkinnedMeshRenderer[] meshRenderers;
     public Texture[] skinTextures;
     public Texture[] secondaryTextures;
 
@@ -57,36 +57,36 @@ public class dime_cs : MonoBehaviour
     {
         // A LODGroup, AudioSource and Animator on this object are required. They are used every
         // frame without null checks.
-        LODg8 = GetComponent<LODGroup>();
+        lodGroup = GetComponent<LODGroup>();
 
         // These paths must match the rig's child names exactly. Transform.Find returns null when a
         // path is missing, and LateUpdate would then throw on that bone.
-        Main011 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest");
-        Sound8 = GetComponent<AudioSource>();
-        Mov_Anim8 = GetComponent<Animator>();
+        chest = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest");
+        audioSource = GetComponent<AudioSource>();
+        animator = GetComponent<Animator>();
 
-        BackL512 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle" + "/" + "L_UpperArm" + "/" + "L_Forearm" + "/" + "L_Hand" + "/" + "L_Finger");
-        BackL11 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle" + "/" + "L_UpperArm" + "/" + "L_Forearm" + "/" + "L_Hand");
-        BackL412 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle" + "/" + "L_UpperArm" + "/" + "L_Forearm");
-        BackL310 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle" + "/" + "L_UpperArm");
-        BackL214 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle");
-        BackL112 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck" + "/" + "Head");
-        BackL012 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck" + "/" + "Head" + "/" + "Reference" + "/" + "Skull");
-        BackL011 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck");
+        leftFinger = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle" + "/" + "L_UpperArm" + "/" + "L_Forearm" + "/" + "L_Hand" + "/" + "L_Finger");
+        leftHand = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle" + "/" + "L_UpperArm" + "/" + "L_Forearm" + "/" + "L_Hand");
+        leftForearm = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle" + "/" + "L_UpperArm" + "/" + "L_Forearm");
+        leftUpperArm = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle" + "/" + "L_UpperArm");
+        leftClavicle = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "L_Clavicle");
+        head = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck" + "/" + "Head");
+        skull = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck" + "/" + "Head" + "/" + "Reference" + "/" + "Skull");
+        neck = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck");
 
-        BackR512 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle" + "/" + "R_UpperArm" + "/" + "R_Forearm" + "/" + "R_Hand" + "/" + "R_Finger");
-        BackR11 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle" + "/" + "R_UpperArm" + "/" + "R_Forearm" + "/" + "R_Hand");
-        BackR412 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle" + "/" + "R_UpperArm" + "/" + "R_Forearm");
-        BackR310 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle" + "/" + "R_UpperArm");
-        BackR214 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle");
-        BackR112 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck" + "/" + "Head");
-        BackR012 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck" + "/" + "Head" + "/" + "Reference" + "/" + "Skull");
-        BackR011 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck");
-        Main012 = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2");
+        rightFinger = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle" + "/" + "R_UpperArm" + "/" + "R_Forearm" + "/" + "R_Hand" + "/" + "R_Finger");
+        rightHand = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle" + "/" + "R_UpperArm" + "/" + "R_Forearm" + "/" + "R_Hand");
+        rightForearm = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle" + "/" + "R_UpperArm" + "/" + "R_Forearm");
+        rightUpperArm = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle" + "/" + "R_UpperArm");
+        rightClavicle = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "R_Clavicle");
+        leanHead = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck" + "/" + "Head");
+        leanSkull = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck" + "/" + "Head" + "/" + "Reference" + "/" + "Skull");
+        leanNeck = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2" + "/" + "Chest" + "/" + "Neck");
+        upperSpine = transform.Find("Reference" + "/" + "Hip" + "/" + "Waist" + "/" + "Spine" + "/" + "Spine1" + "/" + "Spine2");
 
         // At least three skinned renderers are expected, each with a second material slot. OnGUI
         // indexes renderers 0 to 2 and materials[1].
-        MeshPart8 = GetComponentsInChildren<SkinnedMeshRenderer>();
+        meshRenderers = GetComponentsInChildren<SkinnedMeshRenderer>();
     }
 
     void OnGUI()
@@ -95,85 +95,85 @@ public class dime_cs : MonoBehaviour
         if (GUI.Button(new Rect(5, 40, 40, 20), "Skin_Sel"))
         {
             // The skin index wraps 2 → 0, so skinTextures needs at least 3 entries.
-            if (dime_skin8 != 2)
+            if (skinIndex != 2)
             {
-                dime_skin8++;
+                skinIndex++;
             }
             else
             {
-                dime_skin8 = 0;
+                skinIndex = 0;
             }
             // Accessing .material makes a copy of the material for each renderer, so the change
             // affects only this character.
-            MeshPart8[0].material.mainTexture = skinTextures[dime_skin8];
-            MeshPart8[1].material.mainTexture = skinTextures[dime_skin8];
-            MeshPart8[2].material.mainTexture = skinTextures[dime_skin8];
+            meshRenderers[0].material.mainTexture = skinTextures[skinIndex];
+            meshRenderers[1].material.mainTexture = skinTextures[skinIndex];
+            meshRenderers[2].material.mainTexture = skinTextures[skinIndex];
         }
         if (GUI.Button(new Rect(50, 40, 40, 20), "Face_sel"))
         {
             // The face index wraps 15 → 0, so secondaryTextures needs at least 16 entries.
-            if (hud_facepose8 != 15)
+            if (faceIndex != 15)
             {
-                hud_facepose8++;
+                faceIndex++;
             }
             else
             {
-                hud_facepose8 = 0;
+                faceIndex = 0;
             }
             // .materials returns copies of the instance materials, and the face texture goes into
             // slot 1 of each renderer.
-            MeshPart8[0].materials[1].mainTexture = secondaryTextures[hud_facepose8];
-            MeshPart8[1].materials[1].mainTexture = secondaryTextures[hud_facepose8];
-            MeshPart8[2].materials[1].mainTexture = secondaryTextures[hud_facepose8];
+            meshRenderers[0].materials[1].mainTexture = secondaryTextures[faceIndex];
+            meshRenderers[1].materials[1].mainTexture = secondaryTextures[faceIndex];
+            meshRenderers[2].materials[1].mainTexture = secondaryTextures[faceIndex];
         }
 
         // The count comes from the first visible renderer. When none is visible, the last value is
         // kept.
-        if (MeshPart8[0].isVisible)
+        if (meshRenderers[0].isVisible)
         {
             // The triangle index array holds three entries per triangle. For example, 3000 indices
             // give 1000 triangles.
-            hud_warn8 = (MeshPart8[0].sharedMesh.triangles.Length / 3) + " " + "Tris";
+            triangleInfo = (meshRenderers[0].sharedMesh.triangles.Length / 3) + " " + "Tris";
         }
-        else if (MeshPart8[1].isVisible)
+        else if (meshRenderers[1].isVisible)
         {
-            hud_warn8 = (MeshPart8[1].sharedMesh.triangles.Length / 3) + " " + "Tris";
+            triangleInfo = (meshRenderers[1].sharedMesh.triangles.Length / 3) + " " + "Tris";
         }
-        else if (MeshPart8[2].isVisible)
+        else if (meshRenderers[2].isVisible)
         {
-            hud_warn8 = (MeshPart8[2].sharedMesh.triangles.Length / 3) + " " + "Tris";
+            triangleInfo = (meshRenderers[2].sharedMesh.triangles.Length / 3) + " " + "Tris";
         }
 
 
         // The button shows the level it is about to force, then moves on to the next one. The
         // fourth press passes -1, which gives LOD selection back to the LODGroup and returns to
         // case 0.
-        switch (hud_bool_8)
+        switch (lodStep)
         {
             case 0:
-                if (GUI.Button(new Rect(5, 100, 190, 30), "LOD0  :  " + hud_warn8))
+                if (GUI.Button(new Rect(5, 100, 190, 30), "LOD0  :  " + triangleInfo))
                 {
-                    LODg8.ForceLOD(0); hud_bool_8 = 1;
+                    lodGroup.ForceLOD(0); lodStep = 1;
                 }
                 break;
             case 1:
-                if (GUI.Button(new Rect(5, 100, 190, 30), "LOD1  :  " + hud_warn8))
+                if (GUI.Button(new Rect(5, 100, 190, 30), "LOD1  :  " + triangleInfo))
                 {
-                    LODg8.ForceLOD(1); hud_bool_8 = 2;
+                    lodGroup.ForceLOD(1); lodStep = 2;
                 }
                 break;
 
             case 2:
-                if (GUI.Button(new Rect(5, 100, 190, 30), "LOD2  :  " + hud_warn8))
+                if (GUI.Button(new Rect(5, 100, 190, 30), "LOD2  :  " + triangleInfo))
                 {
-                    LODg8.ForceLOD(2); hud_bool_8 = 3;
+                    lodGroup.ForceLOD(2); lodStep = 3;
                 }
                 break;
 
             case 3:
-                if (GUI.Button(new Rect(5, 100, 190, 30), "LOD3  :  " + hud_warn8))
+                if (GUI.Button(new Rect(5, 100, 190, 30), "LOD3  :  " + triangleInfo))
                 {
-                    LODg8.ForceLOD(-1); hud_bool_8 = 0;
+                    lodGroup.ForceLOD(-1); lodStep = 0;
                 }
                 break;
         }
@@ -205,191 +205,191 @@ public class dime_cs : MonoBehaviour
         // when neither W nor S is held. Reordering changes which Mov_int value the Animator gets.
         if (Input.GetKey(KeyCode.Space) && Input.GetKey(KeyCode.W))
         {
-            Mov_Anim8.SetInteger("Mov_int", 2);
+            animator.SetInteger("Mov_int", 2);
         }
         else if (Input.GetKey(KeyCode.LeftShift) && Input.GetKey(KeyCode.W))
         {
-            Mov_Anim8.SetInteger("Mov_int", 3);
+            animator.SetInteger("Mov_int", 3);
         }
         else if (Input.GetKey(KeyCode.W))
         {
-            Mov_Anim8.SetInteger("Mov_int", 1);
+            animator.SetInteger("Mov_int", 1);
         }
         else if (Input.GetKey(KeyCode.Space) && Input.GetKey(KeyCode.S))
         {
-            Mov_Anim8.SetInteger("Mov_int", -2);
+            animator.SetInteger("Mov_int", -2);
         }
         else if (Input.GetKey(KeyCode.S))
         {
-            Mov_Anim8.SetInteger("Mov_int", -1);
+            animator.SetInteger("Mov_int", -1);
         }
         else if (Input.GetKey(KeyCode.A))
         {
-            Mov_Anim8.SetInteger("Mov_int", 10);
+            animator.SetInteger("Mov_int", 10);
         }
         else if (Input.GetKey(KeyCode.D))
         {
-            Mov_Anim8.SetInteger("Mov_int", -10);
+            animator.SetInteger("Mov_int", -10);
         }
 
         else if (Input.GetKey(KeyCode.Space))
         {
-            Mov_Anim8.SetInteger("Mov_int", 100);
+            animator.SetInteger("Mov_int", 100);
         }
         else
         {
-            Mov_Anim8.SetInteger("Mov_int", 0);
+            animator.SetInteger("Mov_int", 0);
         }
 
         // These parameters are written every frame, so each one is true or non-zero only while its
         // key is held.
         if (Input.GetKey(KeyCode.Mouse0))
         {
-            Mov_Anim8.SetBool("Change_Cloth_bool", true);
+            animator.SetBool("Change_Cloth_bool", true);
         }
         else
         {
-            Mov_Anim8.SetBool("Change_Cloth_bool", false);
+            animator.SetBool("Change_Cloth_bool", false);
         }
 
 
         if (Input.GetKey(KeyCode.E))
         {
-            Mov_Anim8.SetBool("LR_Punch", true);
+            animator.SetBool("LR_Punch", true);
         }
         else
         {
-            Mov_Anim8.SetBool("LR_Punch", false);
+            animator.SetBool("LR_Punch", false);
         }
 
         // Only one attack value is sent per frame. With several number keys held, the lowest
         // number wins.
         if (Input.GetKey(KeyCode.Alpha1))
         {
-            Mov_Anim8.SetInteger("Attack_int", 1);
+            animator.SetInteger("Attack_int", 1);
         }
         else if (Input.GetKey(KeyCode.Alpha2))
         {
-            Mov_Anim8.SetInteger("Attack_int", 2);
+            animator.SetInteger("Attack_int", 2);
         }
         else if (Input.GetKey(KeyCode.Alpha3))
         {
-            Mov_Anim8.SetInteger("Attack_int", 3);
+            animator.SetInteger("Attack_int", 3);
         }
         else if (Input.GetKey(KeyCode.Alpha4))
         {
-            Mov_Anim8.SetInteger("Attack_int", 4);
+            animator.SetInteger("Attack_int", 4);
         }
         else if (Input.GetKey(KeyCode.Alpha5))
         {
-            Mov_Anim8.SetInteger("Attack_int", 5);
+            animator.SetInteger("Attack_int", 5);
         }
         else if (Input.GetKey(KeyCode.Alpha6))
         {
-            Mov_Anim8.SetInteger("Attack_int", 6);
+            animator.SetInteger("Attack_int", 6);
         }
         else
         {
-            Mov_Anim8.SetInteger("Attack_int", 0);
+            animator.SetInteger("Attack_int", 0);
         }
 
-        // Mouse-look is ignored while Mtremble8 is set. That flag is recomputed from the jump
+        // Mouse-look is ignored while lookBlocked is set. That flag is recomputed from the jump
         // states every frame at line 330, so it lasts only as long as a jump state is playing.
-        if (Input.GetKey(KeyCode.Mouse1) && !Mtremble8)
+        if (Input.GetKey(KeyCode.Mouse1) && !lookBlocked)
         {
             // The mouse delta is doubled and builds up each frame. LateUpdate then limits it to
             // ±30 horizontal and ±15 vertical.
-            DmeLook_H88 += Input.GetAxis("Mouse X") * 2f;
-            DmeLook_V88 += Input.GetAxis("Mouse Y") * 2f;
+            lookYaw += Input.GetAxis("Mouse X") * 2f;
+            lookPitch += Input.GetAxis("Mouse Y") * 2f;
         }
-        else if (DmeLook_H88 != 0 || DmeLook_V88 != 0)
+        else if (lookYaw != 0 || lookPitch != 0)
         {
-            if (DmeLook_H88 < 0)
+            if (lookYaw < 0)
             {
                 // For example, -1.0 takes four frames: -0.75, -0.5, -0.25, then 0 because -0.25 is
                 // not below -0.25.
-                if (DmeLook_H88 < -0.25)
+                if (lookYaw < -0.25)
                 {
-                    DmeLook_H88 += 0.25f;
+                    lookYaw += 0.25f;
                 }
                 else
                 {
-                    DmeLook_H88 = 0;
+                    lookYaw = 0;
                 }
             }
-            else if (DmeLook_H88 > 0)
+            else if (lookYaw > 0)
             {
-                if (DmeLook_H88 > 0.25)
+                if (lookYaw > 0.25)
                 {
-                    DmeLook_H88 -= 0.25f;
+                    lookYaw -= 0.25f;
                 }
                 else
                 {
-                    DmeLook_H88 = 0;
+                    lookYaw = 0;
                 }
             }
 
-            if (DmeLook_V88 < 0)
+            if (lookPitch < 0)
             {
-                if (DmeLook_V88 < -0.5f)
+                if (lookPitch < -0.5f)
                 {
-                    DmeLook_V88 += 0.5f;
+                    lookPitch += 0.5f;
                 }
                 else
                 {
-                    DmeLook_V88 = 0;
-                    Mtremble8 = false;
+                    lookPitch = 0;
+                    lookBlocked = false;
                 }
             }
-            else if (DmeLook_V88 > 0)
+            else if (lookPitch > 0)
             {
-                if (DmeLook_V88 > 0.5f)
+                if (lookPitch > 0.5f)
                 {
-                    DmeLook_V88 -= 0.5f;
+                    lookPitch -= 0.5f;
                 }
                 else
                 {
-                    DmeLook_V88 = 0;
-                    Mtremble8 = false;
+                    lookPitch = 0;
+                    lookBlocked = false;
                 }
             }
         }
 
-        if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("CL_JumpLToR") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("CL_JumpRToL") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_JumpB") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_JumpF") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Fly_JumpB") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Fly_JumpF"))
+        if (animator.GetCurrentAnimatorStateInfo(0).IsName("CL_JumpLToR") || animator.GetCurrentAnimatorStateInfo(0).IsName("CL_JumpRToL") || animator.GetCurrentAnimatorStateInfo(0).IsName("Run_JumpB") || animator.GetCurrentAnimatorStateInfo(0).IsName("Run_JumpF") || animator.GetCurrentAnimatorStateInfo(0).IsName("Fly_JumpB") || animator.GetCurrentAnimatorStateInfo(0).IsName("Fly_JumpF"))
         {
-            Mtremble8 = true;
+            lookBlocked = true;
         }
         else
         {
-            Mtremble8 = false;
+            lookBlocked = false;
         }
 
-        if (Mov_Anim8.GetInteger("Mov_int") != 1 && Mov_Anim8.GetInteger("Mov_int") != 3)
+        if (animator.GetInteger("Mov_int") != 1 && animator.GetInteger("Mov_int") != 3)
         {
             // Eases the turn lean toward zero by 0.1 per frame. Turning in FixedUpdate adds 0.2
             // per physics step, so the lean grows only while A or D is held.
-            if (Force_H88 != 0)
+            if (turnLean != 0)
             {
-                if (Force_H88 < 0)
+                if (turnLean < 0)
                 {
-                    if (Force_H88 < -0.1f)
+                    if (turnLean < -0.1f)
                     {
-                        Force_H88 += 0.1f;
+                        turnLean += 0.1f;
                     }
                     else
                     {
-                        Force_H88 = 0;
+                        turnLean = 0;
                     }
                 }
-                else if (Force_H88 > 0)
+                else if (turnLean > 0)
                 {
-                    if (Force_H88 > 0.1f)
+                    if (turnLean > 0.1f)
                     {
-                        Force_H88 -= 0.1f;
+                        turnLean -= 0.1f;
                     }
                     else
                     {
-                        Force_H88 = 0;
+                        turnLean = 0;
                     }
                 }
             }
@@ -398,262 +398,262 @@ public class dime_cs : MonoBehaviour
         // Turns the current loop's progress into a frame index from 0 to 30. For example,
         // normalizedTime 2.27 keeps 0.27, and 0.27 * 30 = 8.1 rounds to 8. The sound triggers
         // below match these whole numbers.
-        PointLook_H88 = Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime % 1;
+        animFrame = animator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1;
         // While a transition is in progress the index is forced to 0. No trigger below fires at 0,
         // so cross-fades stay silent.
-        if (Mov_Anim8.GetAnimatorTransitionInfo(0).normalizedTime != 0)
+        if (animator.GetAnimatorTransitionInfo(0).normalizedTime != 0)
         {
-            PointLook_H88 = 0;
+            animFrame = 0;
         }
-        PointLook_H88 = Mathf.Round(PointLook_H88 * 30);
+        animFrame = Mathf.Round(animFrame * 30);
 
-        if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("W_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("W_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("B_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("B_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("L_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("L_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("R_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("R_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LW_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LW_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LB_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LB_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RW_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RW_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RB_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RB_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RR_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RR_Walk"))
+        if (animator.GetCurrentAnimatorStateInfo(0).IsName("W_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("W_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("B_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("B_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("L_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("L_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("R_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("R_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("LW_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("LW_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("LB_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("LB_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("RW_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("RW_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("RB_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("RB_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("RR_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("RR_Walk"))
         {
-            if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LW_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LW_Walk"))
+            if (animator.GetCurrentAnimatorStateInfo(0).IsName("LW_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("LW_Walk"))
             {
-                // RunSound_8 latches after a sound plays, so frames that round to the same index
+                // soundPlayed latches after a sound plays, so frames that round to the same index
                 // don't replay it. Each branch clears the latch only once the index leaves all of
                 // its trigger values.
-                if (PointLook_H88 == 4 && RunSound_8 == false)
+                if (animFrame == 4 && soundPlayed == false)
                 {
-                    Sound8.pitch = Random.Range(1f, 1.25f);
-                    Sound8.PlayOneShot(stepHardClip, Random.Range(0.75f, 1f));
-                    RunSound_8 = true;
+                    audioSource.pitch = Random.Range(1f, 1.25f);
+                    audioSource.PlayOneShot(stepHardClip, Random.Range(0.75f, 1f));
+                    soundPlayed = true;
                 }
             }
             // Checked after the LW_Walk trigger at index 4, so a hard step played there blocks the
             // soft step until the latch is cleared.
-            if (RunSound_8 == false)
+            if (soundPlayed == false)
             {
-                if (PointLook_H88 == 8 || PointLook_H88 == 22)
+                if (animFrame == 8 || animFrame == 22)
                 {
-                    Sound8.pitch = Random.Range(0.8f, 1f);
-                    Sound8.PlayOneShot(stepSoftClip, Random.Range(0.4f, 0.6f));
-                    RunSound_8 = true;
+                    audioSource.pitch = Random.Range(0.8f, 1f);
+                    audioSource.PlayOneShot(stepSoftClip, Random.Range(0.4f, 0.6f));
+                    soundPlayed = true;
                 }
             }
             // The clear condition must list every trigger index used in this branch. If one is
             // left out, the latch is reset on that same frame and the sound plays again on each
             // following frame.
-            if (PointLook_H88 != 4 && PointLook_H88 != 8 && PointLook_H88 != 22)
+            if (animFrame != 4 && animFrame != 8 && animFrame != 22)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("W_Run") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("W_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("W_Run2") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("W_Run2") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LW_Run") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LW_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RW_Run") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RW_Run"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("W_Run") || animator.GetNextAnimatorStateInfo(0).IsName("W_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("W_Run2") || animator.GetNextAnimatorStateInfo(0).IsName("W_Run2") || animator.GetCurrentAnimatorStateInfo(0).IsName("LW_Run") || animator.GetNextAnimatorStateInfo(0).IsName("LW_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("RW_Run") || animator.GetNextAnimatorStateInfo(0).IsName("RW_Run"))
         {
-            if (PointLook_H88 == 20 && RunSound_8 == false)
+            if (animFrame == 20 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(0.75f, 1f);
-                Sound8.PlayOneShot(stepSoftClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(0.75f, 1f);
+                audioSource.PlayOneShot(stepSoftClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
-            else if (PointLook_H88 != 20)
+            else if (animFrame != 20)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Walk_Start") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Walk_Start") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_Start") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Run_Start"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("Walk_Start") || animator.GetNextAnimatorStateInfo(0).IsName("Walk_Start") || animator.GetCurrentAnimatorStateInfo(0).IsName("Run_Start") || animator.GetNextAnimatorStateInfo(0).IsName("Run_Start"))
         {
-            if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_Start") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Run_Start"))
+            if (animator.GetCurrentAnimatorStateInfo(0).IsName("Run_Start") || animator.GetNextAnimatorStateInfo(0).IsName("Run_Start"))
             {
-                if (PointLook_H88 == 5 && RunSound_8 == false)
+                if (animFrame == 5 && soundPlayed == false)
                 {
-                    Sound8.pitch = Random.Range(0.8f, 1.25f);
-                    Sound8.PlayOneShot(flapClip, Random.Range(0.75f, 1f));
-                    RunSound_8 = true;
+                    audioSource.pitch = Random.Range(0.8f, 1.25f);
+                    audioSource.PlayOneShot(flapClip, Random.Range(0.75f, 1f));
+                    soundPlayed = true;
                 }
             }
-            if (PointLook_H88 == 3 && RunSound_8 == false)
+            if (animFrame == 3 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(0.8f, 1f);
-                Sound8.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(0.8f, 1f);
+                audioSource.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
-            if (RunSound_8 == false)
+            if (soundPlayed == false)
             {
-                if (PointLook_H88 == 8 || PointLook_H88 == 22)
+                if (animFrame == 8 || animFrame == 22)
                 {
-                    Sound8.pitch = Random.Range(0.8f, 1f);
-                    Sound8.PlayOneShot(stepSoftClip, Random.Range(0.4f, 0.6f));
-                    RunSound_8 = true;
+                    audioSource.pitch = Random.Range(0.8f, 1f);
+                    audioSource.PlayOneShot(stepSoftClip, Random.Range(0.4f, 0.6f));
+                    soundPlayed = true;
                 }
             }
             // This branch triggers at 3, 5, 8 and 22, and all four must stay in this list.
-            if (PointLook_H88 != 3 && PointLook_H88 != 5 && PointLook_H88 != 8 && PointLook_H88 != 22)
+            if (animFrame != 3 && animFrame != 5 && animFrame != 8 && animFrame != 22)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_Slow") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Run_Slow") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_Stop") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Run_Stop"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("Run_Slow") || animator.GetNextAnimatorStateInfo(0).IsName("Run_Slow") || animator.GetCurrentAnimatorStateInfo(0).IsName("Run_Stop") || animator.GetNextAnimatorStateInfo(0).IsName("Run_Stop"))
         {
-            if (PointLook_H88 == 4 && RunSound_8 == false)
+            if (animFrame == 4 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(0.75f, 1f);
-                Sound8.PlayOneShot(flapClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(0.75f, 1f);
+                audioSource.PlayOneShot(flapClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
-            if (PointLook_H88 == 11 && RunSound_8 == false)
+            if (animFrame == 11 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(1f, 1.5f);
-                Sound8.PlayOneShot(peckClip, Random.Range(0.75f, 1f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(1f, 1.5f);
+                audioSource.PlayOneShot(peckClip, Random.Range(0.75f, 1f));
+                soundPlayed = true;
             }
-            else if (PointLook_H88 != 4 && PointLook_H88 != 11)
+            else if (animFrame != 4 && animFrame != 11)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Walk_Stop") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Walk_Stop"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("Walk_Stop") || animator.GetNextAnimatorStateInfo(0).IsName("Walk_Stop"))
         {
-            if (PointLook_H88 == 3 && RunSound_8 == false)
+            if (animFrame == 3 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(0.75f, 1f);
-                Sound8.PlayOneShot(flapClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(0.75f, 1f);
+                audioSource.PlayOneShot(flapClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
-            if (PointLook_H88 == 11 && RunSound_8 == false)
+            if (animFrame == 11 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(1f, 1.5f);
-                Sound8.PlayOneShot(peckClip, Random.Range(0.75f, 1f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(1f, 1.5f);
+                audioSource.PlayOneShot(peckClip, Random.Range(0.75f, 1f));
+                soundPlayed = true;
             }
-            else if (PointLook_H88 != 3 && PointLook_H88 != 11)
+            else if (animFrame != 3 && animFrame != 11)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LClose_Punch") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RClose_Punch") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Fly_JumpF"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("LClose_Punch") || animator.GetCurrentAnimatorStateInfo(0).IsName("RClose_Punch") || animator.GetCurrentAnimatorStateInfo(0).IsName("Fly_JumpF"))
         {
 
-            if (PointLook_H88 == 5 && RunSound_8 == false)
+            if (animFrame == 5 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(1f, 1.25f);
-                Sound8.PlayOneShot(growlClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(1f, 1.25f);
+                audioSource.PlayOneShot(growlClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
-            else if (PointLook_H88 != 5)
+            else if (animFrame != 5)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RR_Punch") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LL_ReceivePunch"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("RR_Punch") || animator.GetCurrentAnimatorStateInfo(0).IsName("LL_ReceivePunch"))
         {
-            if (PointLook_H88 == 5 && RunSound_8 == false)
+            if (animFrame == 5 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(1f, 1.25f);
-                Sound8.PlayOneShot(chirpClip, Random.Range(0.75f, 1f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(1f, 1.25f);
+                audioSource.PlayOneShot(chirpClip, Random.Range(0.75f, 1f));
+                soundPlayed = true;
             }
-            else if (PointLook_H88 != 5)
+            else if (animFrame != 5)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Sky_Attack"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("Sky_Attack"))
         {
-            if (PointLook_H88 == 10 && RunSound_8 == false)
+            if (animFrame == 10 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(1f, 1.5f);
-                Sound8.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(1f, 1.5f);
+                audioSource.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
 
-            if (PointLook_H88 == 15 && RunSound_8 == false)
+            if (animFrame == 15 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(1f, 1.5f);
-                Sound8.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(1f, 1.5f);
+                audioSource.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
-            if (PointLook_H88 == 20 && RunSound_8 == false)
+            if (animFrame == 20 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(1f, 1.5f);
-                Sound8.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(1f, 1.5f);
+                audioSource.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
-            else if (PointLook_H88 != 10 && PointLook_H88 != 15 && PointLook_H88 != 20)
+            else if (animFrame != 10 && animFrame != 15 && animFrame != 20)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_JumpF"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("Run_JumpF"))
         {
-            if (PointLook_H88 == 3 && RunSound_8 == false)
+            if (animFrame == 3 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(1f, 1.5f);
-                Sound8.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(1f, 1.5f);
+                audioSource.PlayOneShot(squawkClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
-            else if (PointLook_H88 != 3)
+            else if (animFrame != 3)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("CL_JumpLToR") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("CL_JumpLToR"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("CL_JumpLToR") || animator.GetNextAnimatorStateInfo(0).IsName("CL_JumpLToR"))
         {
-            if (PointLook_H88 == 5 && RunSound_8 == false)
+            if (animFrame == 5 && soundPlayed == false)
             {
-                Sound8.pitch = Random.Range(1f, 1.5f);
-                Sound8.PlayOneShot(purrClip, Random.Range(0.4f, 0.6f));
-                RunSound_8 = true;
+                audioSource.pitch = Random.Range(1f, 1.5f);
+                audioSource.PlayOneShot(purrClip, Random.Range(0.4f, 0.6f));
+                soundPlayed = true;
             }
-            else if (PointLook_H88 != 5)
+            else if (animFrame != 5)
             {
-                RunSound_8 = false;
+                soundPlayed = false;
             }
         }
 
         else
         {
-            // The Run_FH/Run_FL sounds play only until the index passes 25. After that Canwalk8
+            // The Run_FH/Run_FL sounds play only until the index passes 25. After that sequenceDone
             // stays true until a B_Attack or LAtk_Punch state clears it at line 608.
-            if (Canwalk8 == false && (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_FH") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_FL")))
+            if (sequenceDone == false && (animator.GetCurrentAnimatorStateInfo(0).IsName("Run_FH") || animator.GetCurrentAnimatorStateInfo(0).IsName("Run_FL")))
             {
-                if (PointLook_H88 == 2 && RunSound_8 == false)
+                if (animFrame == 2 && soundPlayed == false)
                 {
-                    Sound8.pitch = Random.Range(0.75f, 1f);
-                    Sound8.PlayOneShot(chirpClip, Random.Range(0.75f, 1f));
-                    RunSound_8 = true;
+                    audioSource.pitch = Random.Range(0.75f, 1f);
+                    audioSource.PlayOneShot(chirpClip, Random.Range(0.75f, 1f));
+                    soundPlayed = true;
                 }
-                else if (PointLook_H88 == 22 && RunSound_8 == false)
+                else if (animFrame == 22 && soundPlayed == false)
                 {
-                    Sound8.PlayOneShot(stepSoftClip, Random.Range(0.75f, 1f));
-                    RunSound_8 = true;
+                    audioSource.PlayOneShot(stepSoftClip, Random.Range(0.75f, 1f));
+                    soundPlayed = true;
                 }
-                else if (PointLook_H88 != 2 && PointLook_H88 != 22)
+                else if (animFrame != 2 && animFrame != 22)
                 {
-                    RunSound_8 = false;
+                    soundPlayed = false;
                 }
 
                 // 25 is close to the end of the 0 to 30 range, so this sets the flag near the end
                 // of the first loop.
-                if (PointLook_H88 > 25)
+                if (animFrame > 25)
                 {
-                    Canwalk8 = true;
+                    sequenceDone = true;
                 }
             }
-            else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("B_Attack") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LAtk_Punch"))
+            else if (animator.GetCurrentAnimatorStateInfo(0).IsName("B_Attack") || animator.GetCurrentAnimatorStateInfo(0).IsName("LAtk_Punch"))
             {
-                if (PointLook_H88 == 5 && RunSound_8 == false)
+                if (animFrame == 5 && soundPlayed == false)
                 {
-                    Sound8.pitch = Random.Range(0.75f, 1.25f);
-                    Sound8.PlayOneShot(stepHardClip, Random.Range(0.75f, 1f));
-                    RunSound_8 = true;
+                    audioSource.pitch = Random.Range(0.75f, 1.25f);
+                    audioSource.PlayOneShot(stepHardClip, Random.Range(0.75f, 1f));
+                    soundPlayed = true;
                 }
-                else if (PointLook_H88 != 5)
+                else if (animFrame != 5)
                 {
-                    RunSound_8 = false;
+                    soundPlayed = false;
                 }
-                Canwalk8 = false;
+                sequenceDone = false;
             }
         }
     }
@@ -667,80 +667,80 @@ public class dime_cs : MonoBehaviour
     {
         // Clamped here rather than where they change, so Update and FixedUpdate can push these
         // values past their range for a frame before they are limited.
-        Force_H88 = Mathf.Clamp(Force_H88, -10, 10);
-        dime_camdis_8 = Mathf.Clamp(dime_camdis_8, -20, 0);
-        DmeLook_H88 = Mathf.Clamp(DmeLook_H88, -30, 30);
-        DmeLook_V88 = Mathf.Clamp(DmeLook_V88, -15, 15);
+        turnLean = Mathf.Clamp(turnLean, -10, 10);
+        chestPitch = Mathf.Clamp(chestPitch, -20, 0);
+        lookYaw = Mathf.Clamp(lookYaw, -30, 30);
+        lookPitch = Mathf.Clamp(lookPitch, -15, 15);
 
-        // The sideways look is the mouse offset minus the turn lean. For example, DmeLook_H88 = 30
-        // and Force_H88 = -10 give 40, which the next clamp cuts to 30.
-        PointLook_V88 = DmeLook_H88;
-        PointLook_V88 -= Force_H88;
-        PointLook_V88 = Mathf.Clamp(PointLook_V88, -30, 30);
+        // The sideways look is the mouse offset minus the turn lean. For example, lookYaw = 30
+        // and turnLean = -10 give 40, which the next clamp cuts to 30.
+        sideAngle = lookYaw;
+        sideAngle -= turnLean;
+        sideAngle = Mathf.Clamp(sideAngle, -30, 30);
 
         // Neck, head and skull are in both the L and R lists, so they take this look rotation and
-        // then the -Force_H88 roll at lines 637-639 in the same frame.
-        BackL214.transform.localRotation *= Quaternion.Euler(new Vector3(-DmeLook_V88, 0f, -PointLook_V88));
-        BackL112.transform.localRotation *= Quaternion.Euler(new Vector3(-DmeLook_V88, 0f, -PointLook_V88));
-        BackL012.transform.localRotation *= Quaternion.Euler(new Vector3(-DmeLook_V88, 0f, -PointLook_V88));
-        BackL011.transform.localRotation *= Quaternion.Euler(new Vector3(-DmeLook_V88, 0f, -PointLook_V88));
-        BackL512.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, Force_H88));
-        BackL11.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, Force_H88));
-        BackL412.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, Force_H88));
-        BackL310.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, Force_H88));
-        BackR512.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -Force_H88));
-        BackR11.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -Force_H88));
-        BackR412.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -Force_H88));
-        BackR310.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -Force_H88));
-        BackR214.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -Force_H88));
-        BackR112.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -Force_H88));
-        BackR012.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -Force_H88));
-        BackR011.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -Force_H88));
-        Main012.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -Force_H88));
-        Main011.transform.localRotation *= Quaternion.Euler(new Vector3(dime_camdis_8, 0, 0));
+        // then the -turnLean roll at lines 637-639 in the same frame.
+        leftClavicle.transform.localRotation *= Quaternion.Euler(new Vector3(-lookPitch, 0f, -sideAngle));
+        head.transform.localRotation *= Quaternion.Euler(new Vector3(-lookPitch, 0f, -sideAngle));
+        skull.transform.localRotation *= Quaternion.Euler(new Vector3(-lookPitch, 0f, -sideAngle));
+        neck.transform.localRotation *= Quaternion.Euler(new Vector3(-lookPitch, 0f, -sideAngle));
+        leftFinger.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, turnLean));
+        leftHand.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, turnLean));
+        leftForearm.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, turnLean));
+        leftUpperArm.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, turnLean));
+        rightFinger.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -turnLean));
+        rightHand.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -turnLean));
+        rightForearm.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -turnLean));
+        rightUpperArm.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -turnLean));
+        rightClavicle.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -turnLean));
+        leanHead.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -turnLean));
+        leanSkull.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -turnLean));
+        leanNeck.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -turnLean));
+        upperSpine.transform.localRotation *= Quaternion.Euler(new Vector3(0, 0f, -turnLean));
+        chest.transform.localRotation *= Quaternion.Euler(new Vector3(chestPitch, 0, 0));
     }
 
-    private float dime_standheight_8;
-    private float GraSet;
+    private float scale;
+    private float moveSpeed;
 
     /// <summary>
-    /// Time.deltaTime here gives the fixed timestep, so GraSet changes by the same amount every
+    /// Time.deltaTime here gives the fixed timestep, so moveSpeed changes by the same amount every
     /// physics step whatever the frame rate.
     /// </summary>
     void FixedUpdate()
     {
         // Uses the x scale as the size factor for gravity and for every Translate below. This
         // assumes the object is scaled evenly on all axes.
-        dime_standheight_8 = transform.localScale.x;
+        scale = transform.localScale.x;
 
         // This sets the global gravity, so it affects every rigidbody in the scene, not only this
         // character. For example, a scale of 0.5 gives (0, -20, 0).
-        Physics.gravity = new Vector3(0f, -dime_standheight_8 * 40f, 0f);
+        Physics.gravity = new Vector3(0f, -scale * 40f, 0f);
 
-        if (Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("W_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("W_Run") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LW_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LW_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LR_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LR_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("L_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("L_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("W_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("W_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LW_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LW_Walk"))
+        if (animator.GetNextAnimatorStateInfo(0).IsName("W_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("W_Run") || animator.GetNextAnimatorStateInfo(0).IsName("LW_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("LW_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("LR_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("LR_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("L_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("L_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("W_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("W_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("LW_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("LW_Walk"))
         {
-            if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("W_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LW_Run"))
+            if (animator.GetCurrentAnimatorStateInfo(0).IsName("W_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("LW_Run"))
             {
                 if (Input.GetKey(KeyCode.A))
                 {
                     // In these run states, steering happens only during the first 80% of each
                     // loop of the clip. The lean still builds up for the whole time the key
                     // is held.
-                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
+                    if (animator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
                     {
                         // One degree per physics step. At a 0.02 s step that is 50 degrees per
                         // second.
                         transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, -1, 0f));
                     }
-                    Force_H88 += 0.2f;
+                    turnLean += 0.2f;
                 }
                 else if (Input.GetKey(KeyCode.D))
                 {
-                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
+                    if (animator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
                     {
                         transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, 1, 0f));
                     }
-                    Force_H88 -= 0.2f;
+                    turnLean -= 0.2f;
                 }
             }
             else
@@ -748,12 +748,12 @@ public class dime_cs : MonoBehaviour
                 if (Input.GetKey(KeyCode.A))
                 {
                     transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, -1, 0f));
-                    Force_H88 += 0.2f;
+                    turnLean += 0.2f;
                 }
                 else if (Input.GetKey(KeyCode.D))
                 {
                     transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, 1, 0f));
-                    Force_H88 -= 0.2f;
+                    turnLean -= 0.2f;
                 }
             }
 
@@ -761,47 +761,47 @@ public class dime_cs : MonoBehaviour
             // Moves the forward speed toward 0.1, rising at 0.5 per second and falling at 1 per
             // second. At a 0.02 s step it rises 0.01 per step, so starting from 0 it reaches 0.1
             // in about 10 steps.
-            if (GraSet < 0.1f)
+            if (moveSpeed < 0.1f)
             {
-                GraSet += Time.deltaTime * 0.5f;
+                moveSpeed += Time.deltaTime * 0.5f;
             }
-            else if (GraSet > 0.1f)
+            else if (moveSpeed > 0.1f)
             {
-                GraSet -= Time.deltaTime * 1f;
+                moveSpeed -= Time.deltaTime * 1f;
             }
 
             // When the next state is a close punch, the speed drops by a further 0.9 per second so
             // that movement winds down before the punch.
-            if (Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LClose_Punch") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RClose_Punch"))
+            if (animator.GetNextAnimatorStateInfo(0).IsName("LClose_Punch") || animator.GetNextAnimatorStateInfo(0).IsName("RClose_Punch"))
             {
-                GraSet -= Time.deltaTime * 0.9f;
+                moveSpeed -= Time.deltaTime * 0.9f;
             }
-            // Moves in local space by GraSet * scale on each physics step, not per second. For
+            // Moves in local space by moveSpeed * scale on each physics step, not per second. For
             // example, 0.1 at scale 1 gives 0.1 units every step.
-            transform.Translate(0f, 0f, GraSet * dime_standheight_8);
+            transform.Translate(0f, 0f, moveSpeed * scale);
 
         }
-        else if (Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("W_Run2") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("W_Run2") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RW_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RW_Run") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("R_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("R_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LR_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LR_Run") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RR_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RR_Run") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("W_Tired") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("W_Tired") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LB_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LB_Run") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RB_Run") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RB_Run") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("B_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("B_Walk"))
+        else if (animator.GetNextAnimatorStateInfo(0).IsName("W_Run2") || animator.GetCurrentAnimatorStateInfo(0).IsName("W_Run2") || animator.GetNextAnimatorStateInfo(0).IsName("RW_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("RW_Run") || animator.GetNextAnimatorStateInfo(0).IsName("R_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("R_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("LR_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("LR_Run") || animator.GetNextAnimatorStateInfo(0).IsName("RR_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("RR_Run") || animator.GetNextAnimatorStateInfo(0).IsName("W_Tired") || animator.GetCurrentAnimatorStateInfo(0).IsName("W_Tired") || animator.GetNextAnimatorStateInfo(0).IsName("LB_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("LB_Run") || animator.GetNextAnimatorStateInfo(0).IsName("RB_Run") || animator.GetCurrentAnimatorStateInfo(0).IsName("RB_Run") || animator.GetNextAnimatorStateInfo(0).IsName("B_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("B_Walk"))
         {
             // The steering axes are the reverse of the first group, so A and D turn the other way
             // in these states.
-            if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("W_Run2") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RW_Run"))
+            if (animator.GetCurrentAnimatorStateInfo(0).IsName("W_Run2") || animator.GetCurrentAnimatorStateInfo(0).IsName("RW_Run"))
             {
                 if (Input.GetKey(KeyCode.A))
                 {
-                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
+                    if (animator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
                     {
                         transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, 1, 0f));
                     }
-                    Force_H88 += 0.2f;
+                    turnLean += 0.2f;
                 }
                 else if (Input.GetKey(KeyCode.D))
                 {
-                    if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
+                    if (animator.GetCurrentAnimatorStateInfo(0).normalizedTime % 1 < 0.8)
                     {
                         transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, -1, 0f));
                     }
-                    Force_H88 -= 0.2f;
+                    turnLean -= 0.2f;
                 }
             }
             else
@@ -809,115 +809,115 @@ public class dime_cs : MonoBehaviour
                 if (Input.GetKey(KeyCode.A))
                 {
                     transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, 1, 0f));
-                    Force_H88 += 0.2f;
+                    turnLean += 0.2f;
                 }
                 else if (Input.GetKey(KeyCode.D))
                 {
                     transform.localRotation *= Quaternion.AngleAxis(1, new Vector3(0f, -1, 0f));
-                    Force_H88 -= 0.2f;
+                    turnLean -= 0.2f;
                 }
             }
 
             // Drives the speed down to about -0.05, which means moving backward along local z.
             // There is no upward correction in this branch, so a speed that starts below -0.05
             // stays there.
-            if (GraSet > -0.05f)
+            if (moveSpeed > -0.05f)
             {
-                GraSet -= Time.deltaTime * 0.5f;
+                moveSpeed -= Time.deltaTime * 0.5f;
             }
 
-            if (Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LClose_Punch") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RClose_Punch"))
+            if (animator.GetNextAnimatorStateInfo(0).IsName("LClose_Punch") || animator.GetNextAnimatorStateInfo(0).IsName("RClose_Punch"))
             {
-                GraSet += Time.deltaTime * 0.6f;
+                moveSpeed += Time.deltaTime * 0.6f;
             }
-            transform.Translate(0f, 0f, GraSet * dime_standheight_8);
+            transform.Translate(0f, 0f, moveSpeed * scale);
         }
 
-        else if (Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("LB_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LB_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RR_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RR_Walk"))
+        else if (animator.GetNextAnimatorStateInfo(0).IsName("LB_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("LB_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("RR_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("RR_Walk"))
         {
             if (Input.GetKey(KeyCode.Mouse1))
             {
                 // In these sideways states the body turns by the mouse-look offset divided by 16
                 // on each step. For example, an offset of 30 gives 1.875 degrees.
-                transform.localRotation *= Quaternion.AngleAxis(DmeLook_H88 / 16, new Vector3(0f, 1, 0f));
-                if (DmeLook_H88 < 0)
+                transform.localRotation *= Quaternion.AngleAxis(lookYaw / 16, new Vector3(0f, 1, 0f));
+                if (lookYaw < 0)
                 {
-                    Force_H88 += 0.5f;
+                    turnLean += 0.5f;
                 }
                 else
                 {
-                    Force_H88 -= 0.5f;
+                    turnLean -= 0.5f;
                 }
             }
-            if (GraSet < 0.04f)
+            if (moveSpeed < 0.04f)
             {
-                GraSet += Time.deltaTime * 0.5f;
+                moveSpeed += Time.deltaTime * 0.5f;
             }
             // Negative x moves left in local space. The next branch uses positive x for the
             // right-hand states.
-            transform.Translate(-GraSet * dime_standheight_8, 0f, 0f);
+            transform.Translate(-moveSpeed * scale, 0f, 0f);
         }
-        else if (Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RW_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RW_Walk") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RB_Walk") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("RB_Walk"))
+        else if (animator.GetNextAnimatorStateInfo(0).IsName("RW_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("RW_Walk") || animator.GetNextAnimatorStateInfo(0).IsName("RB_Walk") || animator.GetCurrentAnimatorStateInfo(0).IsName("RB_Walk"))
 
         {
             if (Input.GetKey(KeyCode.Mouse1))
             {
-                transform.localRotation *= Quaternion.AngleAxis(DmeLook_H88 / 16, new Vector3(0f, 1, 0f));
-                if (DmeLook_H88 < 0)
+                transform.localRotation *= Quaternion.AngleAxis(lookYaw / 16, new Vector3(0f, 1, 0f));
+                if (lookYaw < 0)
                 {
-                    Force_H88 += 0.5f;
+                    turnLean += 0.5f;
                 }
                 else
                 {
-                    Force_H88 -= 0.5f;
+                    turnLean -= 0.5f;
                 }
             }
-            if (GraSet < 0.04f)
+            if (moveSpeed < 0.04f)
             {
-                GraSet += Time.deltaTime * 0.5f;
+                moveSpeed += Time.deltaTime * 0.5f;
             }
-            transform.Translate(GraSet * dime_standheight_8, 0f, 0f);
+            transform.Translate(moveSpeed * scale, 0f, 0f);
         }
 
-        else if (Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Walk_Start") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Walk_Start") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Walk_Stop") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Walk_Stop") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Fly_JumpStart") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Fly_JumpStart") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Run_Start") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_Start"))
+        else if (animator.GetNextAnimatorStateInfo(0).IsName("Walk_Start") || animator.GetCurrentAnimatorStateInfo(0).IsName("Walk_Start") || animator.GetNextAnimatorStateInfo(0).IsName("Walk_Stop") || animator.GetCurrentAnimatorStateInfo(0).IsName("Walk_Stop") || animator.GetNextAnimatorStateInfo(0).IsName("Fly_JumpStart") || animator.GetCurrentAnimatorStateInfo(0).IsName("Fly_JumpStart") || animator.GetNextAnimatorStateInfo(0).IsName("Run_Start") || animator.GetCurrentAnimatorStateInfo(0).IsName("Run_Start"))
         {
             if (Input.GetKey(KeyCode.A))
             {
 
                 transform.localRotation *= Quaternion.AngleAxis(1.25f, new Vector3(0f, -1, 0f));
-                Force_H88 += 0.2f;
+                turnLean += 0.2f;
             }
             else if (Input.GetKey(KeyCode.D))
             {
                 transform.localRotation *= Quaternion.AngleAxis(1.25f, new Vector3(0f, 1, 0f));
-                Force_H88 -= 0.2f;
+                turnLean -= 0.2f;
             }
 
             // Start states speed up faster, at 1.5 per second, up to about 0.3.
-            if (GraSet < 0.3f)
+            if (moveSpeed < 0.3f)
             {
-                GraSet += Time.deltaTime * 1.5f;
+                moveSpeed += Time.deltaTime * 1.5f;
             }
-            transform.Translate(0f, 0f, GraSet * dime_standheight_8);
+            transform.Translate(0f, 0f, moveSpeed * scale);
         }
-        else if (Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Run_Slow") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_Slow") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("Run_Stop") || Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("Run_Stop"))
+        else if (animator.GetNextAnimatorStateInfo(0).IsName("Run_Slow") || animator.GetCurrentAnimatorStateInfo(0).IsName("Run_Slow") || animator.GetNextAnimatorStateInfo(0).IsName("Run_Stop") || animator.GetCurrentAnimatorStateInfo(0).IsName("Run_Stop"))
         {
-            if (GraSet < 0.15f)
+            if (moveSpeed < 0.15f)
             {
-                GraSet += Time.deltaTime * 2.5f;
+                moveSpeed += Time.deltaTime * 2.5f;
             }
             // After half the clip has played, the speed is zeroed on every step, so the character
             // stops moving for the rest of the stop animation.
-            if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.5)
+            if (animator.GetCurrentAnimatorStateInfo(0).normalizedTime > 0.5)
             {
-                GraSet = 0;
+                moveSpeed = 0;
             }
-            transform.Translate(0f, 0f, GraSet * dime_standheight_8);
+            transform.Translate(0f, 0f, moveSpeed * scale);
         }
-        else if (Mov_Anim8.GetCurrentAnimatorStateInfo(0).IsName("LClose_Punch") || Mov_Anim8.GetNextAnimatorStateInfo(0).IsName("RClose_Punch"))
+        else if (animator.GetCurrentAnimatorStateInfo(0).IsName("LClose_Punch") || animator.GetNextAnimatorStateInfo(0).IsName("RClose_Punch"))
         {
-            GraSet = 0;
-            transform.Translate(0f, 0f, GraSet * dime_standheight_8);
+            moveSpeed = 0;
+            transform.Translate(0f, 0f, moveSpeed * scale);
         }
     }
 }
