@@ -108,10 +108,10 @@ public class Imposter : MonoBehaviour {
 		imposterObject.SetActive(true);
 
 		proxy = imposterObject.GetComponent<ImposterProxy>();
-		proxy.f79 = CaptureMargin;
-		proxy.f24 = FadeDistance;
-		proxy.f14 = 1 << ProxyLayerIndex;
-		proxy.f69 = TextureScale;
+		proxy.CaptureMargin = CaptureMargin;
+		proxy.FadeDistance = FadeDistance;
+		proxy.CaptureLayerMask = 1 << ProxyLayerIndex;
+		proxy.TextureScale = TextureScale;
 		proxy.Init(renderers, (AllowBatching && ImposterManager.Instance.UseShadows));
 	}
 	
@@ -153,7 +153,7 @@ public class Imposter : MonoBehaviour {
 			return;
 		}
 		
-		Vector3 vectorVisualToCamera = proxy.f90.center - ImposterManager.Instance.ViewCamera.transform.position;
+		Vector3 vectorVisualToCamera = proxy.RendererBounds.center - ImposterManager.Instance.ViewCamera.transform.position;
 		bool shouldBeEnabled = ShouldUseImposter();
 		bool isVisible = proxy.isVisible();
 		bool vectorChanged = HasViewChanged() || forceRenderPending;
@@ -216,7 +216,7 @@ public class Imposter : MonoBehaviour {
 	
 	private bool HasViewChanged()
 	{
-		Vector3 vectorVisualToCamera = proxy.f90.center - ImposterManager.Instance.ViewCamera.transform.position;
+		Vector3 vectorVisualToCamera = proxy.RendererBounds.center - ImposterManager.Instance.ViewCamera.transform.position;
 		
 		float degrees = Vector3.Angle(vectorVisualToCamera, lastCameraVector);
 		float meters = Mathf.Abs(vectorVisualToCamera.magnitude - lastCameraVector.magnitude);
@@ -233,10 +233,10 @@ public class Imposter : MonoBehaviour {
 	private bool ShouldUseImposter()
 	{
 		bool b1 = false;
-		float dist = Vector3.Distance(ImposterManager.Instance.ViewCamera.transform.position, proxy.f90.center);
-		// Angular size in degrees from the f46 extent over distance, e.g. f46 = 1 at 10 m gives
+		float dist = Vector3.Distance(ImposterManager.Instance.ViewCamera.transform.position, proxy.RendererBounds.center);
+		// Angular size in degrees from the Radius extent over distance, e.g. Radius = 1 at 10 m gives
 		// about 5.7 degrees.
-		float degrees = proxy.f46 / dist * Mathf.Rad2Deg;
+		float degrees = proxy.Radius / dist * Mathf.Rad2Deg;
 		// Converts degrees to pixels through the vertical field of view, e.g. 5.7 degrees at 1080
 		// px and 60 fov is about 103 px.
 		screenSize = degrees * Screen.height / ImposterManager.Instance.ViewCamera.fieldOfView;

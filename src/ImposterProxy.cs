@@ -11,14 +11,14 @@ public class ImposterProxy : MonoBehaviour {
 
 	// Set by Imposter: the margin around the renderers in the picture (a share of their radius),
 	// the fade distance, the layer mask the picture is taken on, and the scale of the texture size.
-	public float f79;
-	public float f24;
-	public int f14;
-	public float f69 = 1.0f;
+	public float CaptureMargin;
+	public float FadeDistance;
+	public int CaptureLayerMask;
+	public float TextureScale = 1.0f;
 
 	// Read by Imposter: the world bounds of the renderers and their radius.
-	public Bounds f90;
-	public float f46;
+	public Bounds RendererBounds;
+	public float Radius;
 
 	// One disabled camera takes the pictures of every proxy.
 	private static Camera captureCamera;
@@ -30,24 +30,24 @@ public class ImposterProxy : MonoBehaviour {
 	public void Init(List<Renderer> renderers, bool castShadows) {
 		this.renderers = renderers;
 
-		f90 = renderers.Count > 0 ? renderers[0].bounds : new Bounds(transform.position, Vector3.zero);
-		foreach (var renderer in renderers) { f90.Encapsulate(renderer.bounds); }
-		f46 = f90.extents.magnitude;
+		RendererBounds = renderers.Count > 0 ? renderers[0].bounds : new Bounds(transform.position, Vector3.zero);
+		foreach (var renderer in renderers) { RendererBounds.Encapsulate(renderer.bounds); }
+		Radius = RendererBounds.extents.magnitude;
 
 		// A square quad wide enough for the renderers and the margin, facing along its forward axis.
-		float size = f46 * (1.0f + f79);
+		float size = Radius * (1.0f + CaptureMargin);
 		Mesh quad = new Mesh();
 		quad.vertices = new Vector3[] { new Vector3(-size, -size, 0), new Vector3(size, -size, 0), new Vector3(-size, size, 0), new Vector3(size, size, 0) };
 		quad.uv = new Vector2[] { new Vector2(0, 0), new Vector2(1, 0), new Vector2(0, 1), new Vector2(1, 1) };
 		quad.triangles = new int[] { 0, 2, 1, 2, 3, 1 };
 		GetComponent<MeshFilter>().mesh = quad;
-		transform.position = f90.center;
+		transform.position = RendererBounds.center;
 
 		GetComponent<Renderer>().shadowCastingMode = castShadows ? ShadowCastingMode.On : ShadowCastingMode.Off;
 	}
 
 	public void AdjustTextureSize(int size) {
-		int scaledSize = Mathf.Max(1, (int)(size * f69));
+		int scaledSize = Mathf.Max(1, (int)(size * TextureScale));
 		if (texture != null && texture.Size == scaledSize) { return; }
 
 		InvalidateTexture();
@@ -57,9 +57,9 @@ public class ImposterProxy : MonoBehaviour {
 
 	public void Render() {
 		Camera viewCamera = ImposterManager.Instance.ViewCamera;
-		Vector3 toCenter = f90.center - viewCamera.transform.position;
+		Vector3 toCenter = RendererBounds.center - viewCamera.transform.position;
 		float distance = toCenter.magnitude;
-		float radius = f46 * (1.0f + f79);
+		float radius = Radius * (1.0f + CaptureMargin);
 
 		transform.rotation = Quaternion.LookRotation(toCenter);
 
@@ -73,13 +73,13 @@ public class ImposterProxy : MonoBehaviour {
 		captureCamera.fieldOfView = 2.0f * Mathf.Atan(radius / distance) * Mathf.Rad2Deg;
 		captureCamera.nearClipPlane = Mathf.Max(distance - radius, 0.01f);
 		captureCamera.farClipPlane = distance + radius;
-		captureCamera.cullingMask = f14;
+		captureCamera.cullingMask = CaptureLayerMask;
 		captureCamera.targetTexture = texture.Atlas;
 
 		// The hidden renderers are shown on the mask's layer for the capture, then put back in
 		// reverse order, since a renderer may be listed twice.
 		int captureLayer = 0;
-		while ((f14 >> captureLayer) > 1) { captureLayer++; }
+		while ((CaptureLayerMask >> captureLayer) > 1) { captureLayer++; }
 		int[] layers = new int[renderers.Count];
 		bool[] shown = new bool[renderers.Count];
 		for (int i = 0; i < renderers.Count; i++) {
@@ -112,11 +112,11 @@ public class ImposterProxy : MonoBehaviour {
 	}
 
 	public bool isVisible() {
-		return ImposterManager.Instance.IsInViewFrustum(f90);
+		return ImposterManager.Instance.IsInViewFrustum(RendererBounds);
 	}
 
 	public bool isVisibleInCache() {
-		return ImposterManager.Instance.IsInCaptureFrustum(f90);
+		return ImposterManager.Instance.IsInCaptureFrustum(RendererBounds);
 	}
 
 	public void setVisibility(bool visible) {
