@@ -14,7 +14,7 @@ public class AnimWing : MonoBehaviour {
 		public string ClipName;
 		public AudioClip Sound;
 		// Set by the WingFlappers: whether the clip's wing is opening.
-		public bool f582;
+		public bool IsOpening;
 	}
 	public WingSoundClip[] clips;
 

@@ -6,5 +6,5 @@ using UnityEngine;
 /// </summary>
 public class CameraSettings : MonoBehaviour
 {
-	public Transform[] f20 = new Transform[0];
+	public Transform[] FixedPoints = new Transform[0];
 }

@@ -43,9 +43,9 @@ public class WingFlapper : MonoBehaviour
         LeftWing.localEulerAngles = leftWingEuler;
         RightWing.localEulerAngles = rightWingEuler;
         foreach (AnimWing.WingSoundClip clip in LeftWingClips)
-            clip.f582 = leftWingOpening;
+            clip.IsOpening = leftWingOpening;
         foreach (AnimWing.WingSoundClip clip in RightWingClips)
-            clip.f582 = rightWingOpening;
+            clip.IsOpening = rightWingOpening;
     }
     public void LateUpdate()
     {

@@ -65,9 +65,9 @@ public class WingFlapperExtended : MonoBehaviour
         LeftWing.localEulerAngles = LeftWingEuler;
         RightWing.localEulerAngles = rightWingEuler;
         foreach (AnimWing.WingSoundClip clip in LeftWingClips)
-            clip.f582 = closing;
+            clip.IsOpening = closing;
         foreach (AnimWing.WingSoundClip clip in RightWingClips)
-            clip.f582 = closing;
+            clip.IsOpening = closing;
 
         SharedBodyClips = BodyClips;
         SharedTailClips = TailClips;

@@ -158,9 +158,9 @@ public class WingFlapperFull : MonoBehaviour
         LeftWing.localEulerAngles = BodyOffset;
         RightWing.localEulerAngles = TailOffset;
         foreach (AnimWing.WingSoundClip clip in LeftWingClips)
-            clip.f582 = closing;
+            clip.IsOpening = closing;
         foreach (AnimWing.WingSoundClip clip in RightWingClips)
-            clip.f582 = closing;
+            clip.IsOpening = closing;
 
         SharedBodyTransform = BodyTransform;
         SharedTailTransform = TailTransform;

@@ -13,7 +13,7 @@ public class XGradient: UnityEngine.UI.BaseMeshEffect
         // A colour tween on the same object drives the top colour, and an alpha tween drives the
         // alpha of both ends.
         if (GetComponent<XTweenColor> () != null) {
-            topColor = GetComponent<XTweenColor> ().f26;
+            topColor = GetComponent<XTweenColor> ().CurrentColor;
         }
 
         if (GetComponent<XTweenAlpha> () != null) {

@@ -29,7 +29,7 @@ public class XHGradient: UnityEngine.UI.BaseMeshEffect
         // The right colour follows a colour tween, and both ends take the alpha tween's current
         // alpha, so the gradient fades and tints with the animation.
         if (GetComponent<XTweenColor> () != null) {
-            rightColor = GetComponent<XTweenColor> ().f26;
+            rightColor = GetComponent<XTweenColor> ().CurrentColor;
         }
 
         if (GetComponent<XTweenAlpha> () != null) {

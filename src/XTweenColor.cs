@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Tween the colour of the object's Graphic; f26 is the current colour, which the gradients read.
+/// Tween the colour of the object's Graphic; CurrentColor is the current colour, which the gradients read.
 /// </summary>
 public class XTweenColor : XTweener
 {
@@ -12,12 +12,12 @@ public class XTweenColor : XTweener
     public Color DefaultColor = Color.white;
 
     [HideInInspector]
-    public Color f26 = Color.white;
+    public Color CurrentColor = Color.white;
 
     public override void Capture()
     {
         Graphic graphic = GetComponent<Graphic>();
-        f26 = graphic != null ? graphic.color : DefaultColor;
+        CurrentColor = graphic != null ? graphic.color : DefaultColor;
         // Like XTweenAlpha, Capture starts the tween from the default, not the captured colour.
         FromColor = DefaultColor;
         ToColor = TargetColor;
@@ -25,7 +25,7 @@ public class XTweenColor : XTweener
 
     public override void Apply(float value)
     {
-        f26 = Color.Lerp(FromColor, ToColor, value);
+        CurrentColor = Color.Lerp(FromColor, ToColor, value);
         Commit();
     }
 
@@ -33,18 +33,18 @@ public class XTweenColor : XTweener
     {
         Graphic graphic = GetComponent<Graphic>();
         if (graphic != null)
-            graphic.color = f26;
+            graphic.color = CurrentColor;
     }
 
     public override void Snapshot()
     {
-        FromColor = f26;
+        FromColor = CurrentColor;
         ToColor = TargetColor;
     }
 
     public override void Restore()
     {
         FromColor = DefaultColor;
-        ToColor = f26;
+        ToColor = CurrentColor;
     }
 }

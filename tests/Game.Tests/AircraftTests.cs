@@ -237,7 +237,7 @@ public class AircraftTests : EngineTest
 		Assert.InRange(anim.wingTransform.localEulerAngles.y, 0f, 1f);
 
 		PlayerPrefs.SetFloat("Kanat0", 200f);
-		var opened = new AnimWing.WingSoundClip { f582 = true };
+		var opened = new AnimWing.WingSoundClip { IsOpening = true };
 		var flapper = Child<WingFlapper>(plane, "Flapper");
 		var full = Child<WingFlapperFull>(plane, "Full");
 		flapper.LeftWing = Child<Transform>(flapper, "Left");
@@ -250,7 +250,7 @@ public class AircraftTests : EngineTest
 		full.SendMessage("SetWings");
 		Assert.Equal(new Vector3(0f, 200f, 0f), flapper.LeftWing.localEulerAngles);
 		Assert.Equal(new Vector3(18f, 0f, 0f), flapper.RightWing.localEulerAngles);
-		Assert.False(opened.f582);
+		Assert.False(opened.IsOpening);
 		Assert.Equal(new Vector3(357.5f, 150f, 0f), full.LeftWing.localEulerAngles);
 		Assert.Equal(new Vector3(355f, 210f, 0f), full.RightWing.localEulerAngles);
 		flapper.UpdateWingAngle();

@@ -536,7 +536,7 @@ public class GameFlowTests : EngineTest
 		Assert.Equal(200f, GameObject.Find("Width").GetComponent<RectTransform>().sizeDelta.x, 0);
 		Assert.Equal(5f, GameObject.Find("Move").transform.position.x, 1);
 		Assert.Equal(45f, far.fieldOfView, 0);
-		AssertNear(new Color(1, 0.5f, 0.5f, 1), GameObject.Find("Tint").GetComponent<XTweenColor>().f26);
+		AssertNear(new Color(1, 0.5f, 0.5f, 1), GameObject.Find("Tint").GetComponent<XTweenColor>().CurrentColor);
 		Assert.False(GameObject.Find("Blink").GetComponent<Text>().enabled);
 
 		// The gradients take the colour tween's colour and the alpha tween's alpha.

@@ -429,7 +429,7 @@ public class WaterSkyCameraTests : EngineTest
 			mounts[1].SetParent(car.transform, false);
 			mounts[1].localPosition = new Vector3(1, 0, -1);
 			mounts[1].localRotation = Quaternion.Euler(0, 180, 0);
-			car.gameObject.AddComponent<CameraSettings>().f20 = mounts;
+			car.gameObject.AddComponent<CameraSettings>().FixedPoints = mounts;
 			multi = Rig<MultiCam>("MultiCam");
 			multi.GetComponentInChildren<Camera>().tag = "MainCamera";
 			velocityFollow = Rig<VelocityFollow>("VelocityFollow");

@@ -70,8 +70,8 @@ namespace UnityStandardAssets.Utility
         private CameraSettings tarsettings;
         /// <summary>
         /// Does nothing unless the target has CameraSettings. The mode steps follow -&gt; velocity
-        /// -&gt; fix, then walks the f20 mounts. With two mounts the order is follow, velocity,
-        /// mount 0, mount 1, follow. If f20 is empty, the request after velocity goes straight back
+        /// -&gt; fix, then walks the FixedPoints mounts. With two mounts the order is follow, velocity,
+        /// mount 0, mount 1, follow. If FixedPoints is empty, the request after velocity goes straight back
         /// to follow.
         /// </summary>
         private void SwitchCamera(object[] A)
@@ -83,7 +83,7 @@ namespace UnityStandardAssets.Utility
                 switch (type)
                 {
                     case camtype.fix:
-                        if (fixedindex >= tarsettings.f20.Length)
+                        if (fixedindex >= tarsettings.FixedPoints.Length)
                         {
                             fixedindex = 0;
                             type = camtype.follow;
@@ -94,7 +94,7 @@ namespace UnityStandardAssets.Utility
                         }
                         else
                         {
-                            FixedPoint = tarsettings.f20[fixedindex];
+                            FixedPoint = tarsettings.FixedPoints[fixedindex];
                             fixedindex++;
                         }
                         break;
