@@ -91,9 +91,9 @@ public class PoolData
 
 	public void Dispose()
 	{
-        for (int i_0 = this.ActiveObjects.Count - 1; i_0 >= 0; --i_0)
+        for (int i = this.ActiveObjects.Count - 1; i >= 0; --i)
 	    {
-			Despawn(this.ActiveObjects[i_0]);
+			Despawn(this.ActiveObjects[i]);
 	    }
 		UnityEngine.Object.Destroy(this.PoolRoot);
 	}

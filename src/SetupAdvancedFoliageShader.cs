@@ -484,12 +484,12 @@ public class SetupAdvancedFoliageShader : MonoBehaviour {
 		shCoefs[8].y = RenderSettings.ambientProbe[1, 8];
 		shCoefs[8].z = RenderSettings.ambientProbe[2, 8];
 
-		// This value is the shared divisor for all of the coefficient constants below.
-		float pi = 1.7724539f;
-		float a1 = (1f / (2.0f * pi));
-		float a2 = Mathf.Sqrt (3.0f) / (3.0f * pi);
-		float a3 = Mathf.Sqrt (15.0f) / (8.0f * pi);
-		float a4 = Mathf.Sqrt (5.0f) / (16.0f * pi);
+		// The square root of pi is the shared divisor for all of the coefficient constants below.
+		float sqrtPi = 1.7724539f;
+		float a1 = (1f / (2.0f * sqrtPi));
+		float a2 = Mathf.Sqrt (3.0f) / (3.0f * sqrtPi);
+		float a3 = Mathf.Sqrt (15.0f) / (8.0f * sqrtPi);
+		float a4 = Mathf.Sqrt (5.0f) / (16.0f * sqrtPi);
 		float a5 = 0.5f * a3;
 
 		for (var j = 0; j < 3; j++) {
