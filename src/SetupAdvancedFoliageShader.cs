@@ -386,8 +386,7 @@ public class SetupAdvancedFoliageShader : MonoBehaviour {
 			for (int i = 0; i < Camera.allCameras.Length; i++) {
 				// layerCullDistances returns a copy of the 32 per-layer values, so the edited
 				// array must be assigned back to take effect.
-				float[] distances = new float[32];
-				distances = Camera.allCameras [i].layerCullDistances;
+				float[] distances = Camera.allCameras [i].layerCullDistances;
 				// Layers 8 and 9 are fixed here for grass and trees. All other layers keep their
 				// existing distances.
 				distances [8] = LayerCullGrass;

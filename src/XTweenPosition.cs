@@ -39,9 +39,7 @@ public class XTweenPosition : XTweener
     }
     public override void Commit()
     {
-        Vector3 ap = transform.position;
-        ap =CurrentPosition;
-        GetComponent<RectTransform>().anchoredPosition = ap;
+        GetComponent<RectTransform>().anchoredPosition = CurrentPosition;
     }
 
     public override void Snapshot()

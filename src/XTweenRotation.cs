@@ -32,9 +32,7 @@ public class XTweenRotation : XTweener
     }
     public override void Commit()
     {
-        Vector3 ane =transform.eulerAngles;
-        ane = CurrentRotation;
-        transform.eulerAngles = ane;
+        transform.eulerAngles = CurrentRotation;
     }
 
     public override void Snapshot()

@@ -28,9 +28,7 @@ public class XTweenScale : XTweener
     }
     public override void Commit()
     {
-        Vector3 ans = transform.localScale;
-        ans = CurrentScale;
-        transform.localScale = ans;
+        transform.localScale = CurrentScale;
     }
   
     public override void Snapshot()

@@ -104,9 +104,7 @@ public abstract class XTweener: MonoBehaviour, IPointerDownHandler, IPointerUpHa
 
                 // Gives the normalised progress elapsed / duration, e.g. 0.5 s of 2 s gives 0.25,
                 // before the curve reshapes it.
-                float _a2 = elapsed / (duration / 100.0f) / 100.0f;
-
-                _a2 = (elapsed / (duration / 100.0f)) / 100.0f;
+                float _a2 = (elapsed / (duration / 100.0f)) / 100.0f;
 
                 _a2 = curve.Evaluate (_a2);
 
