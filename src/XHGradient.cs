@@ -9,22 +9,22 @@ public class XHGradient: UnityEngine.UI.BaseMeshEffect
     [UnityEngine.SerializeField]
     public UnityEngine.Color32 leftColor = UnityEngine.Color.black;
 
-    public override void ModifyMesh (VertexHelper a)
+    public override void ModifyMesh (VertexHelper vh)
     {
         if (!IsActive ()) {
             return;
         }
 
-        List<UIVertex> _a1 = new List<UIVertex> ();
-        a.GetUIVertexStream (_a1);
+        List<UIVertex> vertices = new List<UIVertex> ();
+        vh.GetUIVertexStream (vertices);
 
-        ApplyGradient (_a1);
+        ApplyGradient (vertices);
 
-        a.Clear ();
-        a.AddUIVertexTriangleStream (_a1);
+        vh.Clear ();
+        vh.AddUIVertexTriangleStream (vertices);
     }
 
-    public void ApplyGradient (List<UIVertex> a)
+    public void ApplyGradient (List<UIVertex> vertices)
     {
         // The right colour follows a colour tween, and both ends take the alpha tween's current
         // alpha, so the gradient fades and tints with the animation.
@@ -33,43 +33,43 @@ public class XHGradient: UnityEngine.UI.BaseMeshEffect
         }
 
         if (GetComponent<XTweenAlpha> () != null) {
-            Color _t = rightColor;
-            _t.a = GetComponent<XTweenAlpha> ().CurrentAlpha;
-            rightColor = _t;
+            Color color = rightColor;
+            color.a = GetComponent<XTweenAlpha> ().CurrentAlpha;
+            rightColor = color;
 
-            _t = leftColor;
-            _t.a = GetComponent<XTweenAlpha> ().CurrentAlpha;
-            leftColor = _t;
+            color = leftColor;
+            color.a = GetComponent<XTweenAlpha> ().CurrentAlpha;
+            leftColor = color;
         }
 
         if (!IsActive ()) {
             return;
         }
 
-        int _a1 = a.Count;
+        int count = vertices.Count;
         // An empty list has no first vertex to start the min and max search from.
-        if (_a1 == 0) {
+        if (count == 0) {
             return;
         }
-        float _a2 = a[0].position.x;
-        float _a3 = a[0].position.x;
-        for (int _a4 = 1; _a4 < _a1; _a4++) {
-            float _a5 = a[_a4].position.x;
-            if (_a5 > _a3) {
-                _a3 = _a5;
-            } else if (_a5 < _a2) {
-                _a2 = _a5;
+        float minX = vertices[0].position.x;
+        float maxX = vertices[0].position.x;
+        for (int i = 1; i < count; i++) {
+            float x = vertices[i].position.x;
+            if (x > maxX) {
+                maxX = x;
+            } else if (x < minX) {
+                minX = x;
             }
         }
 
         // A zero width, all vertices at one x, makes the blend factor NaN.
-        float _a6 = _a3 - _a2;
-        for (int _a7 = 0; _a7 < _a1; _a7++) {
-            UIVertex _a8 = a[_a7];
+        float width = maxX - minX;
+        for (int i = 0; i < count; i++) {
+            UIVertex vertex = vertices[i];
             // Leftmost vertex takes leftColor and rightmost takes rightColor, e.g. a vertex a
             // quarter of the way across gets 25% right colour.
-            _a8.color = Color32.Lerp (leftColor, rightColor, (a[_a7].position.x - _a2) / _a6);
-            a[_a7] = _a8;
+            vertex.color = Color32.Lerp (leftColor, rightColor, (vertices[i].position.x - minX) / width);
+            vertices[i] = vertex;
         }
     }
 }

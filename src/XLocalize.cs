@@ -24,16 +24,16 @@ public class XLocalize : UnityEngine.MonoBehaviour
             if (localizationKey == string.Empty) {
                 localizationKey = GetComponent<UnityEngine.UI.Text> ().text;
             }
-            string _a1 = XLocalization.LocalizeAndRegister (gameObject, localizationKey);
+            string localized = XLocalization.LocalizeAndRegister (gameObject, localizationKey);
 
-            if (_a1 != null) {
-                GetComponent<UnityEngine.UI.Text> ().text = _a1;
+            if (localized != null) {
+                GetComponent<UnityEngine.UI.Text> ().text = localized;
 
                 // For Arabic the suffix goes in front of the text rather than after it.
                 if (Application.systemLanguage == SystemLanguage.Arabic) {
-                    GetComponent<UnityEngine.UI.Text> ().text = suffix + _a1;
+                    GetComponent<UnityEngine.UI.Text> ().text = suffix + localized;
                 } else {
-                    GetComponent<UnityEngine.UI.Text> ().text = _a1 + suffix;
+                    GetComponent<UnityEngine.UI.Text> ().text = localized + suffix;
                 }
             }
 
@@ -41,13 +41,13 @@ public class XLocalize : UnityEngine.MonoBehaviour
             // The folder comes from a localized entry, and the sprite is loaded from Resources at
             // folder plus the localized key; a failed load gives a null sprite.
             folderPath = XLocalization.LocalizeAndRegister (gameObject, App.Strings.StringTable.livn ());
-            Sprite _a1 = Resources.Load<Sprite> (folderPath + XLocalization.LocalizeAndRegister (gameObject, localizationKey));
-            GetComponent<UnityEngine.UI.Image> ().sprite = _a1;
+            Sprite sprite = Resources.Load<Sprite> (folderPath + XLocalization.LocalizeAndRegister (gameObject, localizationKey));
+            GetComponent<UnityEngine.UI.Image> ().sprite = sprite;
 
         } else if (GetComponent<UnityEngine.UI.RawImage> () != null) {
             folderPath = XLocalization.LocalizeAndRegister (gameObject, App.Strings.StringTable.livn ());
-            Texture _a1 = Resources.Load<Texture> (folderPath + XLocalization.LocalizeAndRegister (gameObject, localizationKey));
-            GetComponent<UnityEngine.UI.RawImage> ().texture = _a1;
+            Texture texture = Resources.Load<Texture> (folderPath + XLocalization.LocalizeAndRegister (gameObject, localizationKey));
+            GetComponent<UnityEngine.UI.RawImage> ().texture = texture;
         }
     }
 }

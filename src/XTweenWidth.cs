@@ -30,12 +30,12 @@ public class XTweenWidth: XTweener
 
     public override void Commit ()
         {
-            UnityEngine.Vector2 _a1;
+            UnityEngine.Vector2 size;
             // sizeDelta is a struct copy, so it is changed and written back whole to keep the
             // height.
-            _a1 = GetComponent<RectTransform> ().sizeDelta;
-            _a1.x = currentWidth;
-            GetComponent<RectTransform> ().sizeDelta = _a1;
+            size = GetComponent<RectTransform> ().sizeDelta;
+            size.x = currentWidth;
+            GetComponent<RectTransform> ().sizeDelta = size;
         }
 
     /// <summary>

@@ -76,11 +76,11 @@ public abstract class XTweener: MonoBehaviour, IPointerDownHandler, IPointerUpHa
 
             // Steps are capped at 0.2 seconds, so a long frame hitch advances the tween by at most
             // that much.
-            float _a1 = Mathf.Min (0.2f, Time.unscaledDeltaTime);
+            float step = Mathf.Min (0.2f, Time.unscaledDeltaTime);
 
             if (elapsed < 0.0f) {
 
-                elapsed = (elapsed + _a1);
+                elapsed = (elapsed + step);
 
                 return;
             }
@@ -98,17 +98,17 @@ public abstract class XTweener: MonoBehaviour, IPointerDownHandler, IPointerUpHa
             if (elapsed < duration) {
 
                 if (direction == -1)
-                    elapsed += (-_a1);
+                    elapsed += (-step);
                 else
-                    elapsed += _a1;
+                    elapsed += step;
 
                 // Gives the normalised progress elapsed / duration, e.g. 0.5 s of 2 s gives 0.25,
                 // before the curve reshapes it.
-                float _a2 = (elapsed / (duration / 100.0f)) / 100.0f;
+                float progress = (elapsed / (duration / 100.0f)) / 100.0f;
 
-                _a2 = curve.Evaluate (_a2);
+                progress = curve.Evaluate (progress);
 
-                Apply (_a2);
+                Apply (progress);
 
                 // Running past either end, forward beyond duration or reverse below zero, finishes
                 // one cycle.
