@@ -250,6 +250,11 @@ public class CreatureTests : EngineTest
 			Input.SetKey(KeyCode.A, false);
 			Assert.InRange(t.eulerAngles.y, 270f, 359f);
 		}
+		// comp's second landing state runs up to about 0.2 a step and drops to rest, not on to the run's 0.4.
+		Transform comp = Make(Comp).transform;
+		anim.SetState(S.LoadString485());
+		EngineHost.Frame(20);
+		Assert.InRange(comp.position.z, 1f, 3f);
 		Assert.Equal("", errors.ToString());
 	}
 
