@@ -52,19 +52,19 @@ public class CarDamage : MonoBehaviour
 	{
 				if (coll.contacts.Length > 0) {
 
+						// Health drops once by the relative speed of the impact, however many
+						// contacts it has, e.g. 2000 health survives forty 50 m/s hits.
+						health -= coll.relativeVelocity.magnitude;
+						if (health < 0) {
+							NavigationManager.Find (StringTable.GetText266 ()).gameObject.SetActive(false);
+							NavigationManager.Find (StringTable.GetText265 ()).gameObject.SetActive(true);			
+							}
 						for (int i = 0; i < coll.contacts.Length; i++) {
 								
 								Vector3 contactPoint = coll.contacts [i].point;
 								
 								Vector3 Vel = coll.relativeVelocity;
 								
-								// Health drops by the relative speed of the impact, e.g. 2000
-								// health survives forty 50 m/s hits.
-								health -= coll.relativeVelocity.magnitude;
-								if (health < 0) {
-									NavigationManager.Find (StringTable.GetText266 ()).gameObject.SetActive(false);
-									NavigationManager.Find (StringTable.GetText265 ()).gameObject.SetActive(true);			
-									}
 								Vector3 direction = (transform.position - contactPoint);
 								// Scaled by how squarely the contact normal faces the object's
 								// centre, so glancing hits dent less or not at all.

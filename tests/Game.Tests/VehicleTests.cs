@@ -260,7 +260,7 @@ public class VehicleTests : EngineTest
 		Assert.Equal(1f, trail.SkidVol);
 	}
 
-	// Job 3: a collision takes health by impact speed and dents near each contact; at no health
+	// Job 3: a collision takes health once by impact speed and dents near each contact; at no health
 	// the death page shows; Restore takes the dents out.
 	[Fact]
 	public void CollisionsDentTheMeshTakeHealthAndShowTheDeathPage()
@@ -288,7 +288,7 @@ public class VehicleTests : EngineTest
 		damage.OnCollisionEnter(new Collision(wall, new Vector3(10f, 0f, 0f), Vector3.zero,
 			new ContactPoint(new Vector3(1.2f, 0f, 0f), new Vector3(-1f, 0f, 0f), null, wall),
 			new ContactPoint(new Vector3(-1.2f, 0f, 0f), Vector3.right, null, wall)));
-		Assert.Equal(1980f, damage.health);
+		Assert.Equal(1990f, damage.health);
 		Assert.InRange(mesh.vertices[0].x, 0.69f, 0.72f);
 		Assert.InRange(mesh.vertices[1].x, -0.72f, -0.69f);
 		Assert.Equal(start[2], mesh.vertices[2]);
