@@ -96,7 +96,8 @@ public class CarSteeringControl : MonoBehaviour
                 wheel22.brakeTorque = 90;
             }
         }
-        // The blocks run in order and a later block overwrites an earlier one on a shared wheel.
+        // The blocks run in order and a later block overwrites an earlier one on a shared wheel,
+        // except that this block keeps the first controller's brake on wheel.
         if(inputController2.GetAxis() > 0)
         {
             wheel2.brakeTorque = 90;
@@ -106,7 +107,8 @@ public class CarSteeringControl : MonoBehaviour
         {
             if(wheel.rpm > 0)
             {
-                wheel2.brakeTorque = 0;
+                if(!(inputController.GetAxis() > 0))
+                    wheel2.brakeTorque = 0;
                 wheel24.brakeTorque = 0;
             }
             else

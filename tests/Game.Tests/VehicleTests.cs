@@ -169,6 +169,7 @@ public class VehicleTests : EngineTest
 		AudioSource wheelSound = null;
 		CarSteeringControl brakes = null;
 		var input = new InputController { Source = InputController.InputSource.Script };
+		var first = new InputController { Source = InputController.InputSource.Script };
 		EngineHost.Build(() =>
 		{
 			Ground();
@@ -191,7 +192,8 @@ public class VehicleTests : EngineTest
 			audio.SkidMarkTrails = new[] { trail };
 			car.RearRightWheel.gameObject.AddComponent<WheelAudio>().LoopClip = AudioClip.Create("Roll", 100, 1, 100, false);
 			brakes = car.RearLeftWheel.gameObject.AddComponent<CarSteeringControl>();
-			brakes.inputController = brakes.inputController2 = brakes.inputController3 = brakes.inputController4 = input;
+			brakes.inputController = first;
+			brakes.inputController2 = brakes.inputController3 = brakes.inputController4 = input;
 			brakes.inputController5 = brakes.inputController6 = brakes.inputController7 = brakes.inputController8 = input;
 			brakes.wheel3 = brakes.wheel4 = brakes.wheel43 = car.FrontLeftWheel;
 			brakes.wheel5 = brakes.wheel6 = brakes.wheel44 = car.FrontRightWheel;
@@ -219,6 +221,11 @@ public class VehicleTests : EngineTest
 		EngineHost.Frame();
 		Assert.All(new[] { car.FrontLeftWheel, car.FrontRightWheel, car.RearRightWheel }, w => Assert.Equal(90f, w.brakeTorque));
 		input.SetAxis(0f);
+		// The first controller brakes its own wheel, though the second shares it and lets go.
+		first.SetAxis(1f);
+		EngineHost.Frame();
+		Assert.Equal(90f, car.RearLeftWheel.brakeTorque);
+		first.SetAxis(0f);
 
 		// 45 km/h is past the second gear's 40: the box shifts for half a second.
 		Assert.True(gears.IsShifting);
