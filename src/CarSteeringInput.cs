@@ -45,8 +45,9 @@ public class CarSteeringInput : MonoBehaviour
         }
         else
         {
-            // This branch reads wheel's rpm, not wheel2's.
-            if(wheel.rpm > 0)
+            // This branch reads wheel's rpm, not wheel2's, and keeps the first controller's brake
+            // on the shared collider.
+            if(wheel.rpm > 0 && !(inputController.GetAxis() > 0))
             {
                 wheel2.brakeTorque = 0;
             }
