@@ -128,16 +128,20 @@ public static class CommonTools
 		return foundColor;
 	}
 
-	//Wraps angle by 360, moving values above 180 into the negative range
+	//Wraps angle by 360, moving values above 180 into the negative range and below -180 into the positive
 	public static float WrapAngleSigned(float value)
 	{
-		// C# % keeps the dividend's sign, so results fall in (-360, 180]. 190 becomes -170, while
-		// -190 stays -190.
+		// C# % keeps the dividend's sign, so both ends are wrapped and results fall in [-180, 180].
+		// 190 becomes -170, and -190 becomes 170.
 		value = value % 360;
             
         if (value > 180)
         {
             value -= 360;
+        }
+        else if (value < -180)
+        {
+            value += 360;
         }
 		return value;
 	}
