@@ -10,12 +10,16 @@ public class YokePad : MonoBehaviour, IDragHandler, IEndDragHandler
 	Vector3 eulerAngles;
 	public float DeadZone;
 	public bool ResetVertical;
+	bool dragLimitScaled;
 
 	void OnEnable ()
 	{
 		// Scales the limit from a 1280-pixel-wide reference, so 100 becomes 150 on a 1920-wide
-		// screen. Runs on every enable, so repeated enables compound it.
-		DragLimit *= (float)Screen.width / 1280;
+		// screen. Only the first enable scales it, so repeated enables don't compound it.
+		if (!dragLimitScaled) {
+			DragLimit *= (float)Screen.width / 1280;
+			dragLimitScaled = true;
+		}
 		StartCoroutine (SetCenterPos ());
 	}
 
