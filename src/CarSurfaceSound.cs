@@ -58,11 +58,11 @@ public class CarSurfaceSound : MonoBehaviour
     {
             if (wheel.rpm > 0)
         {
-            drag.maxDistance = backwardVolume;
+            drag.maxDistance = forwardVolume;
         }
         else
         {
-            drag.maxDistance = forwardVolume;
+            drag.maxDistance = backwardVolume;
         }
         WheelHit wheel_hit;
         if(wheel.GetGroundHit(out wheel_hit))

@@ -168,6 +168,7 @@ public class VehicleTests : EngineTest
 		skidMarks trail = null;
 		AudioSource wheelSound = null;
 		CarSteeringControl brakes = null;
+		CarSurfaceSound surface = null;
 		var input = new InputController { Source = InputController.InputSource.Script };
 		var first = new InputController { Source = InputController.InputSource.Script };
 		EngineHost.Build(() =>
@@ -198,6 +199,9 @@ public class VehicleTests : EngineTest
 			brakes.wheel3 = brakes.wheel4 = brakes.wheel43 = car.FrontLeftWheel;
 			brakes.wheel5 = brakes.wheel6 = brakes.wheel44 = car.FrontRightWheel;
 			brakes.wheel7 = brakes.wheel8 = car.RearRightWheel;
+			surface = car.FrontLeftWheel.gameObject.AddComponent<CarSurfaceSound>();
+			surface.forwardVolume = 10f;
+			surface.backwardVolume = 20f;
 		});
 		CrossInput.SetAxis("Vertical", 1f);
 		CrossInput.SetAxis("Horizontal", 1f);
@@ -217,6 +221,7 @@ public class VehicleTests : EngineTest
 		body.velocity = new Vector3(0f, 0f, 45f / 3.6f);
 		EngineHost.Frame(2);
 		Assert.All(new[] { car.FrontLeftWheel, car.FrontRightWheel, car.RearRightWheel }, w => Assert.Equal(0f, w.brakeTorque));
+		Assert.Equal(10f, surface.drag.maxDistance);
 		input.SetAxis(1f);
 		EngineHost.Frame();
 		Assert.All(new[] { car.FrontLeftWheel, car.FrontRightWheel, car.RearRightWheel }, w => Assert.Equal(90f, w.brakeTorque));
