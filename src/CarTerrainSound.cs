@@ -118,15 +118,15 @@ public class CarTerrainSound : MonoBehaviour
     }
     void Update()
     {
-        // Positive rpm selects backwardVolume, and the chosen value goes to maxDistance, the
-        // audible range, rather than to loudness.
+        // Positive rpm (rolling forward) selects forwardVolume, and the chosen value goes to
+        // maxDistance, the audible range, since the loudness is set from rpm below.
         if (wheel.rpm > 0)
         {
-            drag.maxDistance = backwardVolume;
+            drag.maxDistance = forwardVolume;
         }
         else
         {
-            drag.maxDistance = forwardVolume;
+            drag.maxDistance = backwardVolume;
         }
         WheelHit wheel_hit;
         // GetGroundHit returns false while the wheel is airborne, and the volume is then forced to
