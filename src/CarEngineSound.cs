@@ -33,15 +33,15 @@ public class CarEngineSound : MonoBehaviour
 
     void Update()
     {
-            // Positive rpm picks the backward value; the value is written to maxDistance, not to
-            // volume.
+            // Positive rpm (rolling forward) picks the forward value; the value is written to
+            // maxDistance, since the volume is set from rpm below.
             if (wheel.rpm > 0)
         {
-            drag.maxDistance = backwardVolume;
+            drag.maxDistance = forwardVolume;
         }
         else
         {
-            drag.maxDistance = forwardVolume;
+            drag.maxDistance = backwardVolume;
         }
         WheelHit wheel_hit;
         if(wheel.GetGroundHit(out wheel_hit))
